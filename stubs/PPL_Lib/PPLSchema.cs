@@ -1,6 +1,6 @@
 // Stand-in for the host library's schema: each element kind (by schema key) and its attributes with
-// defaults. The table is read from the element classes' own static cDefaults lists (name, default, ...),
-// a class's list adding to those of its base classes.
+// defaults. The table is read from the element classes' own static cDefaults... lists (name, default, ...;
+// a class may hold several, in partial files), a class's lists adding to those of its base classes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,8 +33,9 @@ namespace PPL_Lib
                 for (Type t = lPair.Value; t != null && t != typeof(object); t = t.BaseType) lChain.Insert(0, t);
                 foreach (Type t in lChain)
                 {
-                    FieldInfo lField = t.GetField("cDefaults", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly);
-                    object[] lDefaults = lField == null ? null : (object[])lField.GetValue(null);
+                    foreach (FieldInfo lField in t.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
+                    {
+                    object[] lDefaults = lField.Name.StartsWith("cDefaults") ? lField.GetValue(null) as object[] : null;
                     if (lDefaults == null) continue;
                     for (int i = 0; i + 1 < lDefaults.Length; i += 2)
                     {
@@ -42,6 +43,7 @@ namespace PPL_Lib
                         lObject.cAttributes.RemoveAll(a => a.cAttrName == lName);
                         PPLGridModel.Attribute lAttr = lObject.AddAttrDef(lName, lName, PPLGridModel.Attribute.TypeOf(lDefaults[i + 1]), 10);
                         lAttr.cDefaultValue = lDefaults[i + 1];
+                    }
                     }
                 }
                 Model.cObjects[lPair.Key] = lObject;
