@@ -31,10 +31,8 @@ namespace PPL_Lib
                 PPLGridModel.Object lObject = new PPLGridModel.Object { cKey = lPair.Key };
                 List<Type> lChain = new List<Type>();
                 for (Type t = lPair.Value; t != null && t != typeof(object); t = t.BaseType) lChain.Insert(0, t);
-                foreach (Type t in lChain)
+                foreach (FieldInfo lField in lChain.SelectMany(t => t.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly)))
                 {
-                    foreach (FieldInfo lField in t.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
-                    {
                     object[] lDefaults = lField.Name.StartsWith("cDefaults") ? lField.GetValue(null) as object[] : null;
                     if (lDefaults == null) continue;
                     for (int i = 0; i + 1 < lDefaults.Length; i += 2)
@@ -43,7 +41,6 @@ namespace PPL_Lib
                         lObject.cAttributes.RemoveAll(a => a.cAttrName == lName);
                         PPLGridModel.Attribute lAttr = lObject.AddAttrDef(lName, lName, PPLGridModel.Attribute.TypeOf(lDefaults[i + 1]), 10);
                         lAttr.cDefaultValue = lDefaults[i + 1];
-                    }
                     }
                 }
                 Model.cObjects[lPair.Key] = lObject;
