@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace PPL_Lib
 {
-    public static class PPLMessageBox
+    public static partial class PPLMessageBox
     {
         public static DialogResult? Answer;
         public static readonly List<string> Shown = new List<string>();
