@@ -41,14 +41,16 @@ namespace Oikonomos
 
 		//=================================================
 		PPL_Lib.PPLMain cPPLMain;
+		/// <summary>The folder of the plug-in, which holds the default map data and pole folders.</summary>
+		static readonly string cDataRoot = Path.GetDirectoryName(typeof(LandbaseControl).Assembly.Location) + Path.DirectorySeparatorChar;
 		//=================================================
 		public void Setup(PPLMain pPPLMain)
 		{
 			// The paths are static and shared by every instance. Load reads the index from
 			// cMapTileBase, so Setup must run before Load for the registry path to be used there.
 			this.cPPLMain = pPPLMain;
-			cMapTileBase = cPPLMain.GetRegistryValueString("Plugins\\Oikonomos", "MapTileBase", @"G:\OMVT\");
-			cPPLX_Base = cPPLMain.GetRegistryValueString("Plugins\\Oikonomos", "PPLX_Base", @"G:\PPLX\");
+			cMapTileBase = cPPLMain.GetRegistryValueString("Plugins\\Oikonomos", "MapTileBase", cDataRoot + "OMVT" + Path.DirectorySeparatorChar);
+			cPPLX_Base = cPPLMain.GetRegistryValueString("Plugins\\Oikonomos", "PPLX_Base", cDataRoot + "PPLX" + Path.DirectorySeparatorChar);
 		}
 
 		/// <summary>

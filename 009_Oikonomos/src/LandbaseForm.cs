@@ -20,6 +20,9 @@ namespace Oikonomos
 
       public LandbaseForm() { InitializeComponent(); }
 
+      /// <summary>Saved views are kept in LOCATIONS beside the map data folder (G:\OMVT\ gives G:\LOCATIONS\).</summary>
+      private static string LocationFolder { get { return Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(LandbaseControl.cMapTileBase)), "LOCATIONS") + Path.DirectorySeparatorChar; } }
+
       private void LandbaseForm_Load(object sender, EventArgs e)
       {
          SetMode(LandbaseControl.MOUSE_MODE.NAVIGATION);
@@ -63,7 +66,7 @@ namespace Oikonomos
             string locationName = locationComboBox.Text;
             if (MessageBox.Show("Delete location \"" + locationName + "\"?", "Delete?", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-               string fileName = "G:\\LOCATIONS\\" + locationName + ".loc";
+               string fileName = LocationFolder + locationName + ".loc";
                try
                {
                   FileDelete(fileName);
@@ -94,7 +97,7 @@ namespace Oikonomos
       {
          try
          {
-            string folder = "G:\\LOCATIONS\\";
+            string folder = LocationFolder;
             // Only top-level *.loc files are listed. If the folder is missing, the list stays
             // empty.
             string[] paths = Directory.GetFiles(folder, "*.loc");
@@ -146,7 +149,7 @@ namespace Oikonomos
          }
          if (locationComboBox.Items.Count < 1) return;
          locationDeleteButton.Enabled = true;
-         string path = "G:\\LOCATIONS\\" + locationComboBox.Text.Trim() + ".loc";
+         string path = LocationFolder + locationComboBox.Text.Trim() + ".loc";
          try
          {
             if (File.Exists(path))
@@ -179,7 +182,7 @@ namespace Oikonomos
                      MessageBox.Show("The selected name is illegal.  Names may not contain \"" + invalidChars + "\"", "Illegal name");
                      return;
                   }
-                  string fileName = "G:\\LOCATIONS\\" + name + ".loc";
+                  string fileName = LocationFolder + name + ".loc";
                   try
                   {
                      SaveLocation(fileName);

@@ -46,7 +46,10 @@ namespace Host
         public static void Attach(PPLMain pMain, PPLPluginInterface pPlugin)
         {
             if (pPlugin.Type == PLUGIN_TYPE.PLUGINTYPE_USERCONTROL)
+            {
                 pPlugin.AddForm(pMain);
+                pMain.ShowDockedPanels();
+            }
             else
                 pPlugin.AddToMenu(pMain, pMain.cToolStrip);
         }
