@@ -94,6 +94,38 @@ namespace Tests
             return lPoles;
         }
 
+        /// <summary>Puts the map point at the centre of the view at that zoom.</summary>
+        private void CenterOn(double pLat, double pLon, double pZoom)
+        {
+            cMap.cZoom = pZoom;
+            cMap.cTopOffset = 45000000 - pLat * 500000 - cControl.ClientSize.Height / 2.0 * pZoom;
+            double lFactor = (double)cControl.GetType().GetProperty("LongitudeAdjustedZoomFactor", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cControl);
+            cMap.cLeftOffset = pLon * 500000 - cControl.ClientSize.Width / 2.0 * lFactor;
+        }
+
+        /// <summary>The control's paint, as the window does it, into a bitmap.</summary>
+        private Bitmap Paint()
+        {
+            Bitmap lBitmap = new Bitmap(cControl.ClientSize.Width, cControl.ClientSize.Height);
+            using (Graphics lGr = Graphics.FromImage(lBitmap))
+            {
+                lGr.Clear(Color.White);
+                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(cControl, new object[] { new PaintEventArgs(lGr, cControl.ClientRectangle) });
+            }
+            return lBitmap;
+        }
+
+        private static bool Has(Bitmap pBitmap, Color pColor)
+        {
+            System.Drawing.Imaging.BitmapData lData = pBitmap.LockBits(new Rectangle(Point.Empty, pBitmap.Size),
+                System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            int[] lPixels = new int[lData.Stride / 4 * lData.Height];
+            System.Runtime.InteropServices.Marshal.Copy(lData.Scan0, lPixels, 0, lPixels.Length);
+            pBitmap.UnlockBits(lData);
+            return lPixels.Contains(pColor.ToArgb());
+        }
+
         private object FormField(string pName)
         {
             return cForm.GetType().GetField(pName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cForm);
@@ -180,6 +212,108 @@ namespace Tests
             using (new MessageBoxAnswer(DialogResult.Yes)) Button("X").PerformClick();
             Assert.False(File.Exists(lFile));
             Assert.DoesNotContain("Depot", lNames.Items.Cast<string>());
+        }
+            [Fact]
+        public void ZoomToFitShowsTheWholeIndexCentred()
+        {
+            Start();
+            CenterOn(30, -90, 5000);
+            Button("Zoom To Fit").PerformClick();
+            Size lSize = cControl.ClientSize;
+            Assert.Equal(Math.Max(10000.0 / lSize.Width, 10000.0 / lSize.Height), (double)cMap.cZoom, 6);
+            Point lCentre = Screen(40.0, -105.0);
+            Assert.InRange(lCentre.X, lSize.Width / 2 - 1, lSize.Width / 2 + 1);
+            Assert.InRange(lCentre.Y, lSize.Height / 2 - 1, lSize.Height / 2 + 1);
+        }
+
+        [Fact]
+        public void RubberBandDownwardZoomsInOnTheBoxAndAClickRecentres()
+        {
+            Start();
+            CenterOn(40.0, -105.0, 1000);
+            Size lSize = cControl.ClientSize;
+            double lZoom = cMap.cZoom;
+            int lLeft, lTop;
+            cMap.ViewportToLatLon(200, 150, out lTop, out lLeft);
+            Mouse("OnMouseDown", new Point(100, 100));
+            Mouse("OnMouseMove", new Point(250, 150));
+            Mouse("OnMouseMove", new Point(300, 200));
+            Mouse("OnMouseUp", new Point(300, 200));
+            Assert.Equal(lZoom * Math.Max(200.0 / lSize.Width, 100.0 / lSize.Height), (double)cMap.cZoom, 6);
+            Point lBoxCentre = cMap.LatLonToViewport((double)lTop, (double)lLeft);
+            Assert.InRange(lBoxCentre.X, lSize.Width / 2 - 1, lSize.Width / 2 + 1);
+            Assert.InRange(lBoxCentre.Y, lSize.Height / 2 - 1, lSize.Height / 2 + 1);
+
+            lZoom = cMap.cZoom;
+            cMap.ViewportToLatLon(40, 50, out lTop, out lLeft);
+            Mouse("OnMouseDown", new Point(40, 50));
+            Mouse("OnMouseUp", new Point(45, 55));
+            Assert.Equal(lZoom, (double)cMap.cZoom);
+            Point lClicked = cMap.LatLonToViewport((double)lTop, (double)lLeft);
+            Assert.InRange(lClicked.X, lSize.Width / 2 - 4, lSize.Width / 2);
+            Assert.InRange(lClicked.Y, lSize.Height / 2 - 4, lSize.Height / 2);
+        }
+
+        [Fact]
+        public void RotateModeDragTurnsThePolesSpansHalfADegreePerPixel()
+        {
+            Start();
+            dynamic lP2 = Poles().Single(p => p.cInspectionID == "INS-2");
+            Button("Rotate Pole").PerformClick();
+            Point lAt = Screen(Lat2, Lon2);
+            Mouse("OnMouseDown", lAt);
+            Mouse("OnMouseMove", new Point(lAt.X + 10, lAt.Y + 4));
+            Mouse("OnMouseUp", new Point(lAt.X + 10, lAt.Y + 4));
+            Assert.Equal(10 * 0.5 * Math.PI / 180, (double)lP2.cDisplayedSpans[0].cRealWorldAngle, 5);
+            Assert.True((bool)cMap.cIndexIsDirty);
+        }
+
+        [Fact]
+        public void PositionModeDragMovesThePoleToThePointer()
+        {
+            Start();
+            dynamic lP1 = Poles().Single(p => p.cInspectionID == "INS-1");
+            Button("Position").PerformClick();
+            Mouse("OnMouseDown", Screen(Lat1, Lon1));
+            Mouse("OnMouseMove", new Point(50, 60));
+            Mouse("OnMouseUp", new Point(50, 60));
+            int lLat, lLon;
+            cMap.ViewportToLatLon(50, 60, out lLat, out lLon);
+            Assert.Equal(lLat, (int)lP1.cLatitude);
+            Assert.Equal(lLon, (int)lP1.cLongitude);
+
+            cMap.cZoom = 100.0;
+            Mouse("OnMouseDown", Screen(Lat2, Lon2));
+            Mouse("OnMouseMove", new Point(70, 80));
+            Mouse("OnMouseUp", new Point(70, 80));
+            Assert.Equal((int)Math.Round(Lat2 * 500000), (int)Poles().Single(p => p.cInspectionID == "INS-2").cLatitude);
+        }
+
+        [Fact]
+        public void EachZoomBandDrawsItsMapDataAndPolesColouredByMCU()
+        {
+            Start();
+            CenterOn(37, -96, 20000);
+            Assert.True(Has(Paint(), Color.Blue));
+            CenterOn(39.5, -105, 2000);
+            using (Bitmap lStates = Paint())
+            {
+                Assert.True(Has(lStates, Color.Blue));
+                Assert.True(Has(lStates, Color.Green));
+            }
+            CenterOn(40.0, -105.0, 14);
+            using (Bitmap lTile = Paint())
+            {
+                Assert.True(Has(lTile, Color.DarkCyan));
+                Assert.Equal(Color.Green.ToArgb(), lTile.GetPixel(Screen(Lat1, Lon1).X, Screen(Lat1, Lon1).Y).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), lTile.GetPixel(Screen(Lat2, Lon2).X, Screen(Lat2, Lon2).Y).ToArgb());
+            }
+            CenterOn(Lat1, Lon1, 100);
+            using (Bitmap lSquares = Paint())
+                Assert.Equal(Color.Red.ToArgb(), lSquares.GetPixel(Screen(Lat2, Lon2).X, Screen(Lat2, Lon2).Y).ToArgb());
+            CenterOn(40.0, -105.0, 2);
+            using (Bitmap lStreets = Paint())
+                Assert.True(Has(lStreets, Color.AntiqueWhite));
         }
     }
 }
