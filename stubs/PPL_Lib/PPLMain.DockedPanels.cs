@@ -25,7 +25,7 @@ namespace PPL_Lib
                 if (!cShownPanels.Add(lForm)) continue;
                 if (cAllShownPanels.Count == 0) AppDomain.CurrentDomain.DomainUnload += (s, e) => DisposeShownPanels();
                 cAllShownPanels.Add(lForm);
-                lForm.Show();
+                lForm.Show(this);
             }
         }
 
