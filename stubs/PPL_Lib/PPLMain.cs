@@ -70,6 +70,7 @@ namespace PPL_Lib
             cFileMenu.DropDownItems.Add("Save As...", null, (s, e) => SaveAsWithDialog());
             cFileMenu.DropDownItems.Add("Close", null, (s, e) => { if (TestAndPromptSave()) DoClosePole(); });
             cViewMenu.DropDownItems.Add("Capacity Summary", null, (s, e) => UpdateCapacitySummary());
+            cToolsMenu.DropDownItems.Add(new ToolStripSeparator()); // the Tools menu's last entry: plug-ins insert before it
             cToolStrip.Items.AddRange(new ToolStripItem[] { cFileMenu, cEditMenu, cViewMenu, cToolsMenu });
 
             cAttributeGrid.Dock = DockStyle.Fill;

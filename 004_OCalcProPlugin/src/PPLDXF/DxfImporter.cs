@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using PPL_Lib;
 using System.IO;
+using PPLGridModel = PPL_Lib.PPLGridModel;
 
 namespace PPLDXF
 {
