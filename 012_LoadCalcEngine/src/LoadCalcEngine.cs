@@ -153,13 +153,13 @@ namespace LoadCalcEngine
 				if (!loadCase.AnalysisEnvironment.TryGetValue("StandardsBody", out standardsBody))
 					throw new Exception("Unable to get standards body from LoadCase");
 
-				OCalcLE_Engine.LoadCase.STANDARDS_BODY body = OCalcLE_Engine.LoadCase.STANDARDS_BODY.ANSI;
-				// Any standards body text containing "95" selects NESC_1997, and everything else
-				// selects ANSI. Soil class 5 is always used for the default depth.
+				OCalcLE_Engine.LoadCase.STANDARDS_BODY body = OCalcLE_Engine.LoadCase.STANDARDS_BODY.NESC;
+				// Any standards body text containing "95" selects GO_95, and everything else
+				// selects NESC. Soil class 5 is always used for the default depth.
 				if (standardsBody.Contains("95"))
-					body = OCalcLE_Engine.LoadCase.STANDARDS_BODY.NESC_1997;
+					body = OCalcLE_Engine.LoadCase.STANDARDS_BODY.GO_95;
 
-				double retVal = OCalcLE_Engine.Pole.GetDefaultDepth(poleLenIn, body, OCalcLE_Engine.LoadCase.SOIL_CLASS.CLASS_5);
+				double retVal = OCalcLE_Engine.Pole.GetDefaultDepth(poleLenIn, body, OCalcLE_Engine.LoadCase.SOIL_CLASS.Class_5);
 				return retVal;
 			}
 			public static double GetDefaultLengthAglIn(LoadCalc.Analysis pAnalysis, Schema pSchema, bool pVerifyPoleSpecs = true)
@@ -335,9 +335,9 @@ namespace LoadCalcEngine
 		    		{
 		    		    foreach (var span in cAnalysis.Spans)
 		    		    {
-		    		        // Any span whose construction is neither PRIM nor TRC counts as a
+		    		        // Any span whose construction is neither ON_POLE nor EXTENSION counts as a
 		    		        // crossarm. No spans means no crossarms.
-		    		        if (span.Construction != CollectedSpan.ConstructionCode.PRIM && span.Construction != CollectedSpan.ConstructionCode.TRC)
+		    		        if (span.Construction != CollectedSpan.ConstructionCode.ON_POLE && span.Construction != CollectedSpan.ConstructionCode.EXTENSION)
 		    		        {
 		    		            return true;
 		    		        }
@@ -372,11 +372,11 @@ namespace LoadCalcEngine
 		    		    if (cAnalysis.Guys.Count > 0)
 		    		    {
 		    		       if (terminations.Count == 1)
-		    		            return OCalcLE_Engine.LoadCase.STRUCTURE_TYPE.DEADEND;
-		    		        return OCalcLE_Engine.LoadCase.STRUCTURE_TYPE.ANGLE;
+		    		            return OCalcLE_Engine.LoadCase.STRUCTURE_TYPE.GuyedDeadend;
+		    		        return OCalcLE_Engine.LoadCase.STRUCTURE_TYPE.GuyedAngleOrJunction;
 		    		    }
 		    		    if (terminations.Count > 2)
-		    		        return OCalcLE_Engine.LoadCase.STRUCTURE_TYPE.ANGLE;
+		    		        return OCalcLE_Engine.LoadCase.STRUCTURE_TYPE.GuyedAngleOrJunction;
 		    		    if (terminations.Count == 2)
 		    		    {
 		    		         int d = Math.Abs(terminations[0] - terminations[1]);
@@ -384,12 +384,12 @@ namespace LoadCalcEngine
 		    		         // and less than 190 degrees apart. For example, 0 and 180 gives
 		    		         // tangent, and 0 and 170 gives angle.
 		    		         if (d <= 170 || d >= 190)
-		    		            return OCalcLE_Engine.LoadCase.STRUCTURE_TYPE.ANGLE;
-		    		         return OCalcLE_Engine.LoadCase.STRUCTURE_TYPE.TANGENT;
+		    		            return OCalcLE_Engine.LoadCase.STRUCTURE_TYPE.GuyedAngleOrJunction;
+		    		         return OCalcLE_Engine.LoadCase.STRUCTURE_TYPE.Tangent;
 		    		    }
 		    		    // No tensioned span at all, or only one without guys, is treated as an
 		    		    // angle structure.
-		    		    return OCalcLE_Engine.LoadCase.STRUCTURE_TYPE.ANGLE;
+		    		    return OCalcLE_Engine.LoadCase.STRUCTURE_TYPE.GuyedAngleOrJunction;
 		    		}
 					public void Calculate(LoadCalc.Schema pSchema,bool pVerbose = false,bool pVerifyPoleSpecs = true)
 					{
@@ -566,7 +566,7 @@ namespace LoadCalcEngine
         					// second pass.
         					for(int i = 0;i < 2;i++)
         					{
-        						if (i != 0 && guy.Type != CollectedGuy.GuyType.DEADENDED)
+        						if (i != 0 && guy.Type != CollectedGuy.GuyType.SPAN_HEAD)
         							break;
 				        		OCalcLE_Engine.GuyGroup.Guy oGuy = new OCalcLE_Engine.GuyGroup.Guy();
 								oGuy.Type = (OCalcLE_Engine.GuyGroup.Guy.GuyType)guy.Type;
@@ -591,7 +591,7 @@ namespace LoadCalcEngine
 		        				// value and every other type gets 1000.
 		        				if (cLoadCase.AvailableGuys.TryGet(guy.Key, out template))
         							oGuy.AllowedTension = template.Capacity;
-        						else if (oGuy.Type == OCalcLE_Engine.GuyGroup.Guy.GuyType.ANY)
+        						else if (oGuy.Type == OCalcLE_Engine.GuyGroup.Guy.GuyType.PUSHBRACE)
         							oGuy.AllowedTension = 100000000.0;
         						else
        								oGuy.AllowedTension = 1000;
@@ -630,9 +630,9 @@ namespace LoadCalcEngine
 			    		    {
 		        			    	var load = new OCalcLE_Engine.SpanLoadSource(pPole);
 		        			    	double	determined_add = 0;
-		        			    	// Spans with any construction other than PRIM are placed 10
+		        			    	// Spans with any construction other than ON_POLE are placed 10
 		        			    	// inches above their specified height.
-		        			    	if (span.Construction != LoadCalc.CollectedSpan.ConstructionCode.PRIM)
+		        			    	if (span.Construction != LoadCalc.CollectedSpan.ConstructionCode.ON_POLE)
 		        			    	    determined_add = 10.0;
         						load.HeightFromGroundlineInInches = span.HeightSpecification.AbsHeightInches(cAnalysis) +  determined_add;
 							    load.Quantity = span.Count;

@@ -226,7 +226,7 @@ namespace LoadCalcEngine
             switch (pGuy.Type)
             {
 
-                case LoadCalc.CollectedGuy.GuyType.Head:
+                case LoadCalc.CollectedGuy.GuyType.SIDEWALK:
                     {
                         double guyHeight = HeightToView(pGuy.HeightSpecification.AbsHeightFeet(cAnalysis));
                         LoadCalc.DistanceBearingPair db = pGuy.DistanceAndBearing;
@@ -256,7 +256,7 @@ namespace LoadCalcEngine
                         AddEdge(vertIndex, vertIndex + 1, 2, Color_DarkGray); // clamp (armor rod not represented just to height at pole)
                     }
                     break;
-                case LoadCalc.CollectedGuy.GuyType.Span:
+                case LoadCalc.CollectedGuy.GuyType.SPAN_HEAD:
                     {
 
                         double guyHeight = HeightToView(pGuy.HeightSpecification.AbsHeightFeet(cAnalysis));
@@ -271,7 +271,7 @@ namespace LoadCalcEngine
                         AddEdge(vertIndex, vertIndex + 1, 1, Color_Gray); // span guy line from head
                     }
                     break;
-                case LoadCalc.CollectedGuy.GuyType.Push:
+                case LoadCalc.CollectedGuy.GuyType.PUSHBRACE:
                     {
                         double guyHeight = HeightToView(pGuy.HeightSpecification.AbsHeightFeet(cAnalysis));
                         LoadCalc.DistanceBearingPair db = pGuy.DistanceAndBearing;
@@ -322,8 +322,8 @@ namespace LoadCalcEngine
             //      other phase then back the the ending braces.
             switch (pSpan.Construction)
             {
-                    case LoadCalc.CollectedSpan.ConstructionCode.Cross:
-                    case LoadCalc.CollectedSpan.ConstructionCode.CatLine:
+                    case LoadCalc.CollectedSpan.ConstructionCode.CROSSARM_X1:
+                    case LoadCalc.CollectedSpan.ConstructionCode.CROSSARM_X2:
                         {
                             double spanHeight = HeightToView(pSpan.HeightSpecification.AbsHeightFeet(cAnalysis));
                             // The crossarm lies across the mean angle of the span's bearings. Its
