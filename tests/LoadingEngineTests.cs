@@ -170,6 +170,19 @@ namespace Tests
             lAnalysis.Guys[0].Type = CollectedGuy.GuyType.SIDEWALK;
             lAnalysis.Guys[0].StrutHeightSpecification.DistanceInFeet = 12;
             lAnalysis.Spans[0].DistancesAndBearings[0].MidspanHeight = new HeightSpecification() { DistanceInFeet = 22 };
+            LoadCase.EquipmentTemplateCollection lTransformers = new LoadCase.EquipmentTemplateCollection();
+            lTransformers.Name = "Transformer";
+            LoadCase.EquipmentTemplate l25kVA = new LoadCase.EquipmentTemplate();
+            l25kVA.SizeKey = "25 kVA";
+            l25kVA.WeightPerUnitLbs = 400;
+            l25kVA.OffestDistanceIn = 18;
+            l25kVA.WindAreaIn2 = 600;
+            lTransformers.Add(l25kVA);
+            lSchema.LoadCases.Get("Heavy").AvailableEquipment.Add(lTransformers);
+            CollectedEquipment lEquipment = new CollectedEquipment(l25kVA);
+            lEquipment.HeightSpecification.DistanceInFeet = 28;
+            lEquipment.BearingDeg = 180;
+            lAnalysis.Equipment.Add(lEquipment);
 
             Schema lSchema2 = RoundTrip(lSchema, new Schema());
             Analysis lAnalysis2 = RoundTrip(lAnalysis, new Analysis());
@@ -195,6 +208,8 @@ namespace Tests
             Assert.Equal(32, lAnalysis2.Spans[1].HeightSpecification.DistanceInFeet);
             Assert.Equal(CollectedGuy.GuyType.SIDEWALK, lAnalysis2.Guys[0].Type);
             Assert.Equal(12, lAnalysis2.Guys[0].StrutHeightSpecification.DistanceInFeet);
+            Assert.Equal("Transformer - 25 kVA", lAnalysis2.Equipment[0].ToString());
+            Assert.Equal(18, lCase2.AvailableEquipment.Get("Transformer").Get("25 kVA").OffestDistanceIn);
 
             // The restored pair analyses exactly as the original.
             new Calculator(lAnalysis, lSchema.LoadCases.Get("Heavy")).Calculate(lSchema);
