@@ -6,6 +6,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Text;
 using System.Windows.Forms;
+using PPLGridModel = PPL_Lib.PPLGridModel;
 
 namespace OCalcProPlugin
 {

@@ -36,7 +36,7 @@ namespace PPL_Lib
         }
     }
 
-    public class PPLFolderSelectDialog
+    public partial class PPLFolderSelectDialog
     {
         public static string Answer;
 

@@ -10,7 +10,7 @@ namespace PPL_Lib
 {
     public partial class PPLElement
     {
-        public enum DISPLAY_NAME_MODE { NORMAL, WO_SIGN_VALUES }
+        public enum DISPLAY_NAME_MODE { NORMAL, WO_SIGN_VALUES, Normal = NORMAL }
 
         public Guid Guid = Guid.NewGuid();
         public PPLElement Parent;

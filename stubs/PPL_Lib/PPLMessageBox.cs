@@ -28,6 +28,7 @@ namespace PPL_Lib
         public static DialogResult Show(string pText, string pCaption, MessageBoxButtons pButtons, MessageBoxIcon pIcon)
         {
             Shown.Add(pText);
+            if (cSuppressMessageBoxes) return DialogResult.OK;
             if (Answer.HasValue) return Answer.Value;
             return MessageBox.Show(pText, pCaption, pButtons, pIcon);
         }
