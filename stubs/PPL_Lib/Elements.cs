@@ -10,7 +10,7 @@ namespace PPL_Lib
     public partial class PPLGroundLine : PPLElement
     {
         public static string SchemaKey = "GroundLine";
-        private static object[] cDefaults = { "Latitude", 0.0, "Longitude", 0.0, "Elevation", 0.0 };
+        private static object[] cDefaults = {  };
         public PPLGroundLine(PPLSchema pSchema) : base(pSchema) { }
         public override string GetSchemaKey() { return SchemaKey; }
     }

@@ -2,14 +2,17 @@
 using System;
 using System.Collections.Generic;
 
-namespace PPL_Lib.PPLGridModel
+namespace PPL_Lib
 {
+    // A class holding the model's types, as the host's code names them (PPLGridModel.Attribute, ...).
+    public partial class PPLGridModel
+    {
     public class Model
     {
         public Dictionary<string, Object> cObjects = new Dictionary<string, Object>();
     }
 
-    public class Object
+    public partial class Object
     {
         public string cKey;
         public List<Attribute> cAttributes = new List<Attribute>();
@@ -29,7 +32,14 @@ namespace PPL_Lib.PPLGridModel
 
     public partial class Attribute
     {
-        public enum ATTR_TYPE { STRING, DOUBLE, INTEGER, BOOLEAN, ENUMERATION, COLOR }
+        public enum ATTR_TYPE
+        {
+            STRING, DOUBLE, INTEGER, BOOLEAN, ENUMERATION, COLOR,
+            cAttrTextOneLiner, cAttrBool, cAttrYPoleNumber, cAttrDouble, cAttrComboBox, cAttrInt, cAttrDate, cAttrTime,
+            cAttrDateTime, cAttrAngle, cAttrLength, cAttrLengthLarge, cAttrPressure, cAttrForce, cAttrMoment, cAttrWeight,
+            cAttrArea, cAttrColor, cAttrCounty, cAttrMultiLineComment, cAttrTextMultiLine, cAttrTextMultiLineRTF,
+            cAttrTextMultiLineRTFimp, cAttrImagePath, cAttrImageType, cAttrMemoMulti
+        }
         public enum DISPLAY_UNITS { NONE, INCHES, FEET, DEGREES, POUNDS }
         public enum UNITS_CONVENTION { IMPERIAL, METRIC }
 
@@ -66,4 +76,5 @@ namespace PPL_Lib.PPLGridModel
         public static double DegreesToRadians(double p) { return p * Math.PI / 180.0; }
         public static double PoundsToKilograms(double p) { return p * 0.45359237; }
     }
+}
 }

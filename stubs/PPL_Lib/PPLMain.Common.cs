@@ -88,7 +88,7 @@ namespace PPL_Lib
             catch (UnauthorizedAccessException) { }
         }
 
-        public static void DoEvents(Control pControl)
+        public static void DoEvents(object pSender)
         {
             Application.DoEvents();
         }

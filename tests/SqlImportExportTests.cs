@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PPL_Lib;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>SQL Import Export (021) against the SQL Server stand-in, started here on a free loopback port.</summary>
+    public class SqlImportExportTests : IDisposable
+    {
+        private readonly SqlServer.TdsServer cServer = new SqlServer.TdsServer(":memory:", 0);
+        private readonly List<string> cMessages = new List<string>();
+        private Guid cAnalysisToPick;
+
+        public SqlImportExportTests()
+        {
+            cServer.Start();
+        }
+
+        public void Dispose()
+        {
+            cServer.Dispose();
+        }
+
+        /// <summary>Clicks the menu item while a timer answers the plug-in's modal windows as a user would.</summary>
+        private void Click(HostRun pHost, string pItem, bool pDropTables = false)
+        {
+            Timer lTimer = new Timer { Interval = 50 };
+            lTimer.Tick += (s, e) =>
+            {
+                foreach (Form lForm in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (lForm is SqlImportExport.Credentials lCreds)
+                    {
+                        lCreds.connectString.Text = "Data Source=127.0.0.1," + cServer.Port + ";Initial Catalog=master";
+                        lCreds.userName.Text = "sa";
+                        lCreds.password.Text = "secret";
+                        lCreds.dropDB.Checked = pDropTables;
+                        lCreds.cOKButton.PerformClick();
+                    }
+                    else if (lForm is SqlImportExport.SelectAnalysis lSelect)
+                    {
+                        foreach (ListViewItem lItem in lSelect.cAnalysisList.Items)
+                            lItem.Selected = (Guid)lItem.Tag == cAnalysisToPick;
+                        lSelect.cOKButton.PerformClick();
+                    }
+                    else if (lForm.GetType().Name.Contains("MessageBox"))
+                    {
+                        FieldInfo lText = lForm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        cMessages.Add(lText == null ? lForm.Text : (string)lText.GetValue(lForm));
+                        lForm.Close();
+                    }
+                }
+            };
+            lTimer.Start();
+            try
+            {
+                pHost.MenuItem(pItem).PerformClick();
+            }
+            finally
+            {
+                lTimer.Dispose();
+            }
+        }
+
+        /// <summary>The tree as text: kind, Guid and values of every element, children in Guid order.</summary>
+        private static string Tree(PPLElement pElem)
+        {
+            string lValues = string.Join(";", pElem.Data.OrderBy(p => p.Key).Select(p => p.Key + "=" + Convert.ToString(p.Value, CultureInfo.InvariantCulture)));
+            return pElem.GetSchemaKey() + "{" + pElem.Guid + " " + lValues + string.Concat(pElem.Children.OrderBy(c => c.Guid).Select(c => " " + Tree(c))) + "}";
+        }
+
+        [Fact]
+        public void ConfigureExportAndImportGiveBackTheSamePole()
+        {
+            HostRun lHost = new HostRun();
+            PPLMain lMain = lHost.Main;
+            lMain.CreateNewPole(PPLMain.POLE_TYPE.POLE_TYPE_wood);
+            PPLGroundLine lGround = lMain.cCurrentGroundlineElement;
+            lGround.cPoleLocation.Latitude = 40.125;
+            lGround.cPoleLocation.Longitude = -105.0625;
+            lGround.cPoleLocation.Elevation = 1624.5;
+            PPLPole lPole = lMain.GetPole();
+            lPole.SetValue("Owner", "ACME");
+            lPole.SetValue("Pole Number", "P-17");
+            lPole.SetValue("LengthInInches", 540.0);
+            PPLInsulator lInsulator = new PPLInsulator(lMain.cSchema);
+            lInsulator.SetValue("Description", "Top pin");
+            lPole.AddChild(lInsulator);
+            PPLSpan lSpan = new PPLSpan(lMain.cSchema);
+            lSpan.SetValue("Description", "Primary");
+            lInsulator.AddChild(lSpan);
+            PPLAnchor lAnchor = new PPLAnchor(lMain.cSchema);
+            lGround.AddChild(lAnchor);
+            PPLGuyBrace lGuy = new PPLGuyBrace(lMain.cSchema);
+            lGuy.SetValue("Description", "Down guy");
+            lAnchor.AddChild(lGuy);
+            string lBefore = Tree(lGround);
+
+            Click(lHost, "SQL Configure");
+            Click(lHost, "SQL Export");
+            Assert.Equal(new[] { "Written to database" }, cMessages);
+
+            lMain.DoClosePole();
+            cAnalysisToPick = lGround.Guid;
+            Click(lHost, "SQL Import");
+
+            Assert.Equal(new[] { "Written to database" }, cMessages);
+            Assert.NotSame(lGround, lMain.cCurrentGroundlineElement);
+            Assert.Equal(lBefore, Tree(lMain.cCurrentGroundlineElement));
+            Assert.Equal(-105.0625, lMain.cCurrentGroundlineElement.cPoleLocation.Longitude);
+        }
+
+        [Fact]
+        public void SchemaWritesOneCreateTablePerSchemaObject()
+        {
+            HostRun lHost = new HostRun();
+            string lPath = Path.GetTempPath() + "sql.txt";
+            File.Delete(lPath);
+
+            Click(lHost, "SQL Schema");
+
+            string lScript = File.ReadAllText(lPath);
+            int lCreates = lScript.Split(new[] { "CREATE TABLE " }, StringSplitOptions.None).Length - 1;
+            Assert.Equal(lHost.Main.cSchema.Model.cObjects.Count - 1, lCreates);
+            Assert.Contains("CREATE TABLE OCalcProAnalysis", lScript);
+            Assert.Contains(" Pole_Number VARCHAR(120)", lScript);
+            Assert.Contains("Schema saved to " + lPath, PPLMessageBox.Shown);
+        }
+    }
+}
