@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PPL_Lib;
+using SqlImportExport.masterDataSetTableAdapters;
 using Xunit;
 
 namespace Tests
@@ -131,6 +134,59 @@ namespace Tests
             Assert.Contains("CREATE TABLE OCalcProAnalysis", lScript);
             Assert.Contains(" Pole_Number VARCHAR(120)", lScript);
             Assert.Contains("Schema saved to " + lPath, PPLMessageBox.Shown);
+        }
+
+        /// <summary>A value for the column: version 0 as inserted, 1 as updated.</summary>
+        private static object Value(string pColumn, Type pType, int pVersion, Guid pGuid)
+        {
+            Type lType = Nullable.GetUnderlyingType(pType) ?? pType;
+            if (lType == typeof(Guid)) return pColumn == "Guid" ? pGuid : new Guid(pColumn.Length, 17, 21, new byte[8]);
+            if (lType == typeof(bool)) return pVersion == 0;
+            if (lType == typeof(decimal)) return pColumn.Length + 0.25m + pVersion;
+            return pColumn + pVersion;
+        }
+
+        /// <summary>Inserts a row through the adapter, updates every value through its Update, checks that a
+        /// second update from the old values finds no row, and returns the stored row.</summary>
+        private DataRow InsertUpdateAndRead(object pAdapter, string pTable, SqlConnection pConnection)
+        {
+            Guid lGuid = Guid.NewGuid();
+            System.Reflection.MethodInfo lInsert = pAdapter.GetType().GetMethod("Insert");
+            object[] lInserted = lInsert.GetParameters().Select(p => Value(p.Name, p.ParameterType, 0, lGuid)).ToArray();
+            Assert.Equal(1, lInsert.Invoke(pAdapter, lInserted));
+
+            System.Reflection.MethodInfo lUpdate = pAdapter.GetType().GetMethods().Single(m => m.Name == "Update" && m.GetParameters()[0].Name == "AnalysisId");
+            object[] lUpdated = lUpdate.GetParameters().Select(p => p.Name.StartsWith("Original_")
+                ? Value(p.Name.Substring(9), p.ParameterType, 0, lGuid) : Value(p.Name, p.ParameterType, 1, lGuid)).ToArray();
+            Assert.Equal(1, lUpdate.Invoke(pAdapter, lUpdated));
+            Assert.Equal(0, lUpdate.Invoke(pAdapter, lUpdated));
+
+            DataTable lTbl = new DataTable();
+            SqlDataAdapter lRead = new SqlDataAdapter("SELECT * FROM " + pTable + " WHERE Guid=@Guid", pConnection);
+            lRead.SelectCommand.Parameters.AddWithValue("@Guid", lGuid);
+            lRead.Fill(lTbl);
+            return lTbl.Rows.Cast<DataRow>().Single();
+        }
+
+        [Fact]
+        public void TableAdaptersInsertAndUpdateRowsInTheConfiguredTables()
+        {
+            HostRun lHost = new HostRun();
+            Click(lHost, "SQL Configure");
+            using (SqlConnection lConnection = new SqlConnection("Data Source=127.0.0.1," + cServer.Port + ";User ID=sa;Password=secret"))
+            {
+                lConnection.Open();
+                DataRow lLoadCase = InsertUpdateAndRead(new LoadCaseTableAdapter { Connection = lConnection }, "LoadCase", lConnection);
+                DataRow lBundle = InsertUpdateAndRead(new SpanBundleTableAdapter { Connection = lConnection }, "SpanBundle", lConnection);
+
+                Assert.Equal("Name1", lLoadCase["Name"]);
+                Assert.Equal(11.25m, lLoadCase["Wind_Speed"]);
+                Assert.Equal(false, lLoadCase["Apply_FSR"]);
+                Assert.Equal("COL_250_Rule1", lLoadCase["COL_250_Rule"]);
+                Assert.Equal("TensionTable1", lBundle["TensionTable"]);
+                Assert.Equal(10.25m, lBundle["BoxWeight"]);
+                Assert.Equal(new Guid(10, 17, 21, new byte[8]), lBundle["AttachedTo"]);
+            }
         }
     }
 }

@@ -217,6 +217,19 @@ namespace SqlServer
                         if (lText) return Encoding.GetEncoding(1252).GetString(lValue);
                         return lValue;
                     }
+                case 0x22:
+                case 0x23:
+                case 0x63:
+                    {
+                        Int();
+                        if (lType != 0x22) Bytes(5);
+                        int lLength = Int();
+                        if (lLength == -1) return null;
+                        byte[] lValue = Bytes(lLength);
+                        if (lType == 0x63) return Encoding.Unicode.GetString(lValue);
+                        if (lType == 0x23) return Encoding.GetEncoding(1252).GetString(lValue);
+                        return lValue;
+                    }
                 default:
                     throw new NotSupportedException("TDS type 0x" + lType.ToString("X2", CultureInfo.InvariantCulture));
             }

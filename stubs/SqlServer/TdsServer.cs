@@ -155,15 +155,25 @@ namespace SqlServer
                         byte[] lMessage = ReadMessage(lStream, out lType);
                         if (lMessage == null) return;
                         TokenWriter lOut = new TokenWriter();
-                        switch (lType)
+                        try
                         {
-                            case 0x12: PreLogin(lOut); break;
-                            case 0x10: Login(lOut); break;
-                            case 0x01: Batch(lMessage, lOut); break;
-                            case 0x03: Rpc(lMessage, lOut); break;
-                            case 0x06: lOut.Done(0xFD, 0x20, 0, 0); break;
-                            case 0x0E: lOut.Done(0xFD, 0x00, 0, 0); break;
-                            default: return;
+                            switch (lType)
+                            {
+                                case 0x12: PreLogin(lOut); break;
+                                case 0x10: Login(lOut); break;
+                                case 0x01: Batch(lMessage, lOut); break;
+                                case 0x03: Rpc(lMessage, lOut); break;
+                                case 0x06: lOut.Done(0xFD, 0x20, 0, 0); break;
+                                case 0x0E: lOut.Done(0xFD, 0x00, 0, 0); break;
+                                default: return;
+                            }
+                        }
+                        catch (Exception lEx) when (!(lEx is IOException))
+                        {
+                            // A request the stand-in can't read or run is answered with an error, as the server does.
+                            lOut = new TokenWriter();
+                            lOut.Error(50000, lEx.Message);
+                            lOut.Done(0xFD, 0x02, 0, 0);
                         }
                         WriteMessage(lStream, cTabular, lOut.ToArray());
                     }
