@@ -7,6 +7,6 @@ dotnet build OCalcTools.slnx -nologo -v:q 2>&1 | grep -E "error" | sort -u || tr
 ARGS=()
 if [ $# -gt 0 ]; then ARGS=("$(realpath "$1")"); fi
 if [ -z "${DISPLAY:-}" ]; then
-  exec xvfb-run -a -s "-screen 0 1280x1024x24" mono bin/Host.exe "${ARGS[@]}"
+  exec xvfb-run -a -n $((100 + RANDOM % 800)) -s "-screen 0 1280x1024x24" mono bin/Host.exe "${ARGS[@]}"
 fi
 exec mono bin/Host.exe "${ARGS[@]}"
