@@ -3,13 +3,13 @@ namespace PPL_Lib
 {
     public abstract partial class PPLPole { private static object[] cDefaults_018 = { "Aux Data 2", "Unset", "Aux Data 6", "Unset", "Aux Data 7", "Unset" }; }
 
-    public partial class PPLWoodPole { private static object[] cDefaults_018 = { "PoleMfgLength", 480.0, "BuryDepthInInches", 72.0 }; }
+    public partial class PPLWoodPole { private static object[] cDefaults_018 = { "PoleMfgLength", 480.0, "BuryDepthInInches", 0.0 }; }
 
     public partial class PPLNotes { private static object[] cDefaults_018 = { "Author", "", "Date", "", "Contents", "" }; }
 
     public partial class PPLAnchor { private static object[] cDefaults_018 = { "HoldingStrength", 0.0, "CoordinateA", 0.0 }; }
 
-    public partial class PPLEnvironment { private static object[] cDefaults_018 = { "Wind Speed", 0.0, "Construction Grade", "" }; }
+    public partial class PPLEnvironment { private static object[] cDefaults_018 = { "Wind Speed", 0.0, "Construction Grade", "", "PercentAtMCU", 0.0 }; }
 
     public partial class PPLSpan { private static object[] cDefaults_018 = { "SpanType", "", "CoordinateZ", 0.0 }; }
 

@@ -1,5 +1,6 @@
 // Stand-in for the host library's capacity summary. The host's structural analysis is not rebuilt: the
-// summary reports the values stored on the open pole (attribute PercentAtMCU), NaN when no pole is open.
+// summary reports the values stored on the open pole (attribute PercentAtMCU, of the current load case
+// when the pole has load cases), NaN when no pole is open.
 namespace PPL_Lib
 {
     public partial class PoleCapacitySummary
@@ -25,7 +26,8 @@ namespace PPL_Lib
             {
                 PoleCapacitySummary.CapacitySummaryData lData = new PoleCapacitySummary.CapacitySummaryData();
                 PPLPole lPole = GetPole();
-                if (lPole != null) lData.PercentAtMCU = lPole.GetValueDouble("PercentAtMCU");
+                PPLEnvironment lCase = CurrentLoadCase; // with load cases, the current case's value
+                if (lPole != null) lData.PercentAtMCU = (lCase ?? (PPLElement)lPole).GetValueDouble("PercentAtMCU");
                 return lData;
             }
         }
