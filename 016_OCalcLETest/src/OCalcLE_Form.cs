@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using OCalc;
 using OCalcLE_Engine;
 using LoadCalc;
 
@@ -10,7 +9,7 @@ namespace OCalcLE_Test
     public partial class OCalcLE_Form : Form
     {
         public Schema InitialSchema;
-        public Analysis InitialAnalysis;
+        public LoadCalc.Analysis InitialAnalysis;
 
         public string InitialSchemaPath = string.Empty;
         public string InitialAnalysisPath = string.Empty;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using LoadCalc;
-using OCalc;
 
 namespace OCalcLE_Test
 {

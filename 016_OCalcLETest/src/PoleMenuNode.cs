@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using OCalc;
+using PPL_Lib;
 using OCalcLE_Engine;
 
 using LoadCalcEngine;

@@ -27,7 +27,7 @@ namespace OCalcLE_Test
         public override void RenderLine(PointPair pLine)
         {
             // Only R, G and B are copied, so lines are drawn fully opaque.
-            using (SolidBrush lBrush = new SolidBrush(Color.FromArgb(pLine.cColor.R, pLine.cColor.G, pLine.cColor.B)))
+            using (SolidBrush lBrush = new SolidBrush(System.Drawing.Color.FromArgb(pLine.cColor.R, pLine.cColor.G, pLine.cColor.B)))
             {
                 using (Pen lPen = new Pen(lBrush, (float)pLine.cWidth))
                 {
