@@ -28,12 +28,13 @@ namespace PPL_Lib
             cRoot = pRoot;
         }
 
-        private readonly PPLPopupMenu cRoot;
-        private PPLPopupMenu Root { get { return cRoot ?? this; } }
+        private PPLPopupMenu cRoot;
+        private PPLPopupMenu Root { get { return cRoot == null ? this : cRoot.Root; } }
 
         public void AppendString(int pId, string pText)
         {
             cItems.Add(new KeyValuePair<int, string>(pId, pText));
+            if (Root.cItems != cItems) Root.cItems.Add(new KeyValuePair<int, string>(pId, pText));
             ToolStripMenuItem lItem = new ToolStripMenuItem(pText);
             lItem.Click += (s, e) => Root.cChosen = pId;
             cItemsHost.Items.Add(lItem);
@@ -53,6 +54,8 @@ namespace PPL_Lib
         {
             ToolStripMenuItem lItem = new ToolStripMenuItem(pText);
             lItem.DropDown = pSubmenu.cItemsHost;
+            // A menu made on its own and appended here reports its choice (and its items) to this menu's root.
+            if (pSubmenu.cRoot == null) { pSubmenu.cRoot = Root; Root.cItems.AddRange(pSubmenu.cItems); }
             cItemsHost.Items.Add(lItem);
         }
 
