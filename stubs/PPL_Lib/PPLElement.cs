@@ -10,7 +10,7 @@ namespace PPL_Lib
 {
     public partial class PPLElement
     {
-        public enum DISPLAY_NAME_MODE { NORMAL, WO_SIGN_VALUES }
+        public enum DISPLAY_NAME_MODE { NORMAL, WO_SIGN_VALUES, WITH_SIGN_VALUES }
 
         public Guid Guid = Guid.NewGuid();
         public PPLElement Parent;
@@ -187,6 +187,7 @@ namespace PPL_Lib
 
         public virtual string DisplayedName(DISPLAY_NAME_MODE pMode)
         {
+            if (!string.IsNullOrEmpty(cDescriptionOverride)) return cDescriptionOverride;
             string lDescription = IsValueDefined("Description") ? GetValueString("Description") : "";
             return lDescription.Length > 0 ? GetSchemaKey() + ": " + lDescription : GetSchemaKey();
         }

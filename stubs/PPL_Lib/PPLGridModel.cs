@@ -12,6 +12,8 @@ namespace PPL_Lib.PPLGridModel
     public class Object
     {
         public string cKey;
+        public string cObjectName;
+        public System.Drawing.Color cLabelColor;
         public List<Attribute> cAttributes = new List<Attribute>();
 
         public Attribute AddAttrDef(string pName, string pDisplayedName, Attribute.ATTR_TYPE pType, int pWidth)

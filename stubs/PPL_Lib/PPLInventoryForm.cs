@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace PPL_Lib
 {
-    public class PPLTreeBase : TreeView
+    public partial class PPLTreeBase : TreeView
     {
     }
 

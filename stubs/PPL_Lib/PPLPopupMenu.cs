@@ -59,6 +59,11 @@ namespace PPL_Lib
             cItemsHost.Items.Add(lItem);
         }
 
+        public void DestroyMenu()
+        {
+            cStrip.Dispose();
+        }
+
         public int TrackPopupMenu(Point pScreenPoint, Control pOwner)
         {
             if (Chooser != null) return Chooser(this);

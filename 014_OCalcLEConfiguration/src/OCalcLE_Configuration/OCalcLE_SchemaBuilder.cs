@@ -259,7 +259,7 @@ namespace OCalcLE_Configuration
 
                 pEngineLC.StandardsBody = ParseStandards(strStandards);
                 pEngineLC.WindDistrict = ParseDistrict(strDistrict);
-                pEngineLC.WindCalculation = OCalcLE_Engine.LoadCase.WIND_CALCULATION.Respective;
+                pEngineLC.WindCalculation = OCalcLE_Engine.LoadCase.WIND_CALCULATION.NA;
                 pEngineLC.PoleStrengthFactor = pConstants.StructureSF;
                 pEngineLC.PoleWindLoadFactor = pConstants.cTransverseWindOLF;
                 pEngineLC.VerticalLoadFactor = pConstants.cVerticalOLF;
@@ -453,12 +453,12 @@ namespace OCalcLE_Configuration
                 // Height is converted with the current culture; text that is not a number throws
                 // here rather than being reported.
                 double height = Convert.ToDouble(ReadFromWS(pChild, "Height", "12"));
-                HeightSpecification.MeasurementType measureFrom = HeightSpecification.MeasurementType.FromPoleBase;
+                HeightSpecification.MeasurementType measureFrom = HeightSpecification.MeasurementType.GROUNDLINE_UP;
                 // Any stored text containing "Tip", and a missing value (defaulted to "Tip"), both
-                // select FromEquipment; every other value measures from the pole base.
+                // select TIP_DOWN; every other value measures up from groundline.
                 if (ReadFromWS(pChild, "Measure From", "Tip").Contains("Tip"))
                 {
-                    measureFrom = HeightSpecification.MeasurementType.FromEquipment;
+                    measureFrom = HeightSpecification.MeasurementType.TIP_DOWN;
                 }
 
                 LoadCase.SpanTemplateCollection dummy;
@@ -697,10 +697,10 @@ namespace OCalcLE_Configuration
                 template.Symbol = new LoadCase.SymbolDef(symbol);
 
                 double height = Convert.ToDouble(ReadFromWS(pChild, "Height", "12"));
-                HeightSpecification.MeasurementType measureFrom = HeightSpecification.MeasurementType.FromPoleBase;
+                HeightSpecification.MeasurementType measureFrom = HeightSpecification.MeasurementType.GROUNDLINE_UP;
                 if (ReadFromWS(pChild, "Measure From", "Tip").Contains("Tip"))
                 {
-                    measureFrom = HeightSpecification.MeasurementType.FromEquipment;
+                    measureFrom = HeightSpecification.MeasurementType.TIP_DOWN;
                 }
                 template.Name = pChild.DisplayedName();
                 LoadCase.EquipmentTemplateCollection dummy;
@@ -883,15 +883,15 @@ namespace OCalcLE_Configuration
             if (test.Contains("NESC"))
                 return OCalcLE_Engine.LoadCase.STANDARDS_BODY.NESC;
             else if (test.Contains("95"))
-                return OCalcLE_Engine.LoadCase.STANDARDS_BODY.GO95;
+                return OCalcLE_Engine.LoadCase.STANDARDS_BODY.GO_95;
             else if (test.Contains("7000"))
-                return OCalcLE_Engine.LoadCase.STANDARDS_BODY.AS7000;
+                return OCalcLE_Engine.LoadCase.STANDARDS_BODY.ASNZS_7000;
             else if (test.Contains("CSA"))
-                return OCalcLE_Engine.LoadCase.STANDARDS_BODY.CSA022;
+                return OCalcLE_Engine.LoadCase.STANDARDS_BODY.CSA;
             else if (test.Contains("ASCE"))
-                return OCalcLE_Engine.LoadCase.STANDARDS_BODY.ASCE74;
+                return OCalcLE_Engine.LoadCase.STANDARDS_BODY.ASCE;
             else
-                return OCalcLE_Engine.LoadCase.STANDARDS_BODY.ANSIC2_2007;
+                return OCalcLE_Engine.LoadCase.STANDARDS_BODY.Other;
         }
 
         private OCalcLE_Engine.LoadCase.DISTRICT ParseDistrict(string pValue)
@@ -904,9 +904,9 @@ namespace OCalcLE_Configuration
             else if (test.Contains("LIG"))
                 return OCalcLE_Engine.LoadCase.DISTRICT.Light;
             else if (test.Contains("WARM"))
-                return OCalcLE_Engine.LoadCase.DISTRICT.Warm;
+                return OCalcLE_Engine.LoadCase.DISTRICT.Warm_Island;
             else
-                return OCalcLE_Engine.LoadCase.DISTRICT.Unassigned;
+                return OCalcLE_Engine.LoadCase.DISTRICT.Unset;
         }
 
         private OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE ParseGrade(string pValue)
@@ -917,22 +917,22 @@ namespace OCalcLE_Configuration
             if (test.Contains("CSA"))
             {
                 if (test.Contains("3"))
-                    return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.CG_CSA_3;
+                    return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.CSA_3;
                 else if (test.Contains("2"))
-                    return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.CG_CSA_2;
+                    return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.CSA_2;
                 else
-                    return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.CG_CSA_1;
+                    return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.CSA_1;
             }
             else if (test.Contains("A"))
-                return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.GradeA;
+                return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.A;
             else if (test.Contains("B"))
-                return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.GradeB;
+                return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.B;
             else if (test.Contains("C"))
-                return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.GradeC;
+                return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.C;
             else if (test.Contains("F"))
-                return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.GradeF;
+                return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.F;
             else
-                return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.Unassigned;
+                return OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE.NA;
         }
 
         private OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY ParseRule(string pValue)
@@ -943,15 +943,15 @@ namespace OCalcLE_Configuration
             if (test.Contains("250"))
             {
                 if (test.Contains("ALT"))
-                    return OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY.Per_250_5_B_Alt;
+                    return OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY.Rule_250B_Alternate;
                 else if (test.Contains("B"))
-                    return OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY.Per_250_5_B;
+                    return OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY.Rule_250B;
                 else if (test.Contains("C"))
-                    return OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY.Per_250_5_C;
+                    return OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY.Rule_250C;
                 else if (test.Contains("D"))
-                    return OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY.Per_250_5_D;
+                    return OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY.Rule_250D;
             }
-            return OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY.None;
+            return OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY.NA;
         }
 
     }
