@@ -181,7 +181,7 @@ namespace OCalcLE_Configuration
             string path = string.Empty;
             while (pElem != null)
             {
-                if(pElem.Parent != null)
+                if(path != string.Empty)
                 {
                     path = "." + path;
                 }

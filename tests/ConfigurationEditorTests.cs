@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LoadCalc;
+using OCalcLE_Configuration;
+using OCalcLE_Test;
+using PPL_Lib;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Collection configuration editor (014): the docked form its plug-in adds to the host.</summary>
+    public class ConfigurationEditorTests
+    {
+        private static OCalcLE_ConfigurationForm Editor(HostRun pHost)
+        {
+            return (OCalcLE_ConfigurationForm)pHost.Main.cDockedPanels["c60f9e7b-d794-462d-b119-000ac07badea"];
+        }
+
+        private static void Click(Form pForm, params string[] pPath)
+        {
+            ToolStripItem lItem = pForm.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == pPath[0]);
+            foreach (string lText in pPath.Skip(1))
+                lItem = ((ToolStripDropDownItem)lItem).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == lText);
+            lItem.PerformClick();
+        }
+
+        private static string[] Errors(Form pForm)
+        {
+            return ((ListBox)pForm.Controls.Find("errorList", true).Single()).Items.Cast<object>().Select(o => o.ToString()).ToArray();
+        }
+
+        private static IEnumerable<Control> All(Control pParent)
+        {
+            foreach (Control lChild in pParent.Controls)
+            {
+                yield return lChild;
+                foreach (Control lSub in All(lChild)) yield return lSub;
+            }
+        }
+
+        /// <summary>Answers the next file dialog with that path (typed as the file name, then Save/Open clicked).</summary>
+        private static void AnswerFileDialog(string pPath)
+        {
+            Timer lTimer = new Timer { Interval = 100 };
+            lTimer.Tick += (s, e) =>
+            {
+                Form lDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains("DialogForm"));
+                if (lDialog == null) return;
+                lTimer.Stop();
+                lTimer.Dispose();
+                All(lDialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pPath;
+                All(lDialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+            lTimer.Start();
+        }
+
+        /// <summary>The tree's node texts, indented by depth.</summary>
+        private static List<string> Tree(TreeNodeCollection pNodes, string pIndent = "")
+        {
+            List<string> rLines = new List<string>();
+            foreach (TreeNode lNode in pNodes)
+            {
+                rLines.Add(pIndent + lNode.Text);
+                rLines.AddRange(Tree(lNode.Nodes, pIndent + "  "));
+            }
+            return rLines;
+        }
+
+        private static TreeNode Node(OCalcLE_ConfigurationForm pForm, params string[] pPath)
+        {
+            TreeNodeCollection lNodes = pForm.pplTreeBase1.Nodes;
+            TreeNode rNode = null;
+            foreach (string lText in pPath)
+            {
+                rNode = lNodes.Cast<TreeNode>().Single(n => n.Text == lText);
+                lNodes = rNode.Nodes;
+            }
+            return rNode;
+        }
+
+        [Fact]
+        public void NewConfigurationIsEditedSavedLoadedBackCompiledAndAnalysed()
+        {
+            HostRun lHost = new HostRun();
+            OCalcLE_ConfigurationForm lForm = Editor(lHost);
+            Click(lForm, "Con&figuration", "&New Configuration", "O-Calc LE Configuration", "With Placeholders");
+            Assert.Contains(Tree(lForm.pplTreeBase1.Nodes), l => l.Trim() == "XS - Placeholder");
+
+            // Selecting a span type folder shows its settings; an edited symbol text is kept on the folder.
+            lForm.pplTreeBase1.SelectedNode = Node(lForm, "OCALC_LE", "LoadCase", "Spans", "Primary");
+            DataGridView lGrid = All(lForm).OfType<PPLGridPanel>().Single().Grids.Single();
+            DataGridViewRow lRow = lGrid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Symbol Text");
+            lRow.Cells[1].Value = "Q";
+
+            string lPath = HostRun.TempFile("config.lccfg");
+            File.Delete(lPath);
+            AnswerFileDialog(lPath);
+            Click(lForm, "Con&figuration", "Save Configuration &As");
+            Assert.Contains("Saved to " + lPath, PPLMessageBox.Shown);
+            Schema lSaved = new Schema();
+            using (System.Xml.XmlReader lReader = System.Xml.XmlReader.Create(lPath))
+                lSaved.Restore(new SerializationReaderXml(lReader));
+            Assert.NotEqual(Guid.Empty, lSaved.SchemaID);
+            Assert.EndsWith(",Q", lSaved.LoadCases.Single().AvaliableSpans.Get("Primary").Symbol.ToString());
+
+            HostRun lHost2 = new HostRun();
+            OCalcLE_ConfigurationForm lForm2 = Editor(lHost2);
+            AnswerFileDialog(lPath);
+            Click(lForm2, "Con&figuration", "&Load Configuration");
+            Assert.Equal(Tree(lForm.pplTreeBase1.Nodes), Tree(lForm2.pplTreeBase1.Nodes));
+
+            Click(lForm2, "Test", "Compile Configuration");
+            Assert.StartsWith("Schema built with no errors", Errors(lForm2).Single());
+
+            // Perform Analysis opens the analysis editor (016) on the compiled configuration.
+            Schema lAnalysed = null;
+            Timer lTimer = new Timer { Interval = 100 };
+            lTimer.Tick += (s, e) =>
+            {
+                OCalcLE_Form lAnalysisForm = Application.OpenForms.OfType<OCalcLE_Form>().FirstOrDefault();
+                if (lAnalysisForm == null) return;
+                lTimer.Stop();
+                lAnalysed = lAnalysisForm.Controls.OfType<OCalcLE_Control>().Single().cSchema;
+                lAnalysisForm.Close();
+            };
+            lTimer.Start();
+            Click(lForm2, "Test", "Perform Analysis");
+            Assert.Equal(lSaved.SchemaID, lAnalysed.SchemaID);
+        }
+
+        [Fact]
+        public void CompileReportsAConfigurationMissingItsLoadCase()
+        {
+            HostRun lHost = new HostRun();
+            OCalcLE_ConfigurationForm lForm = Editor(lHost);
+            Click(lForm, "Con&figuration", "&New Configuration", "O-Calc LE Configuration", "Folders Only");
+            TreeNode lEnvironment = Node(lForm, "OCALC_LE", "LoadCase").Nodes.Cast<TreeNode>().Single(n => n.Tag is PPLEnvironment);
+            string[] lOffered = null;
+            PPLPopupMenu.Chooser = m => { lOffered = m.cItems.Select(i => i.Value).ToArray(); return 900; };
+            lForm.pplTreeBase1.SelectedNode = lEnvironment;
+            lForm.pplTreeBase1.OnShowContextMenu(new MouseEventArgs(MouseButtons.Right, 1, lEnvironment.Bounds.X + 2, lEnvironment.Bounds.Y + 2, 0));
+            Assert.Contains("&Remove " + lEnvironment.Text, lOffered);
+
+            Click(lForm, "Test", "Compile Configuration");
+            Assert.Equal(new[] { "No Environemnt found in LoadCase OCALC_LE.LoadCase" }, Errors(lForm));
+        }
+    }
+}
