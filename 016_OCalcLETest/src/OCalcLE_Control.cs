@@ -732,8 +732,15 @@ namespace OCalcLE_Test
                 default:
                     return;
             }
-            ShowItems();
-            Recalculate();
+            // The rows are rebuilt after the click that opened this menu has returned, since the
+            // clicked row is one of them.
+            if (IsHandleCreated)
+                BeginInvoke((Action)(() => { ShowItems(); Recalculate(); }));
+            else
+            {
+                ShowItems();
+                Recalculate();
+            }
         }
     }
 }
