@@ -15,6 +15,7 @@ namespace PPL_Lib
     public partial class Object
     {
         public string cKey;
+        public System.Drawing.Color cLabelColor;
         public List<Attribute> cAttributes = new List<Attribute>();
 
         public Attribute AddAttrDef(string pName, string pDisplayedName, Attribute.ATTR_TYPE pType, int pWidth)
