@@ -9,7 +9,7 @@ namespace PPL_Lib
 
     public partial class PPLAnchor { private static object[] cDefaults_018 = { "HoldingStrength", 0.0, "CoordinateA", 0.0 }; }
 
-    public partial class PPLEnvironment { private static object[] cDefaults_018 = { "Wind Speed", 0.0, "Construction Grade", "", "PercentAtMCU", 0.0 }; }
+    public partial class PPLEnvironment { private static object[] cDefaults_018 = { "Wind Speed", 0.0, "PercentAtMCU", 0.0 }; }
 
     public partial class PPLSpan { private static object[] cDefaults_018 = { "SpanType", "", "CoordinateZ", 0.0 }; }
 
