@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace PPL_Lib
 {
-    public class PPLPopupMenu
+    public partial class PPLPopupMenu
     {
         public static Func<PPLPopupMenu, int> Chooser;
 
