@@ -59,7 +59,7 @@ namespace Tests
         {
             string lXml = HostRun.TempFile("base64-source.xml");
             AnalysisEditorTests.WriteXml(pAnalysis, lXml);
-            File.WriteAllText(pPath, Convert.ToBase64String(File.ReadAllBytes(lXml)));
+            File.WriteAllText(pPath, Convert.ToBase64String(Encoding.UTF8.GetBytes(File.ReadAllText(lXml))));
             return pPath;
         }
 
@@ -261,6 +261,24 @@ namespace Tests
             Assert.Equal(HostRun.TempFile("Edit.lccfg"), lEditor.cSchemaPath);
             Assert.Equal(lAnalysisPath, lEditor.cAnalysisPath);
             Assert.Equal("P-17", lEditor.cAnalysis.PoleID);
+        }
+
+        [Fact]
+        public void EditOtherExistingAnalysisOpensTheEditorWithTheConfigurationOfItsSchemaID()
+        {
+            HostRun lHost = new HostRun();
+            ClearConfigurations(lHost);
+            WriteConfiguration("Unrelated");
+            Schema lSchema = WriteConfiguration("Other");
+            ClickAndDrive(Item(lHost, "Select Configurations"), FileAnswer(HostRun.TempFile("Unrelated.lccfg"), HostRun.TempFile("Other.lccfg")));
+            string lPath = WriteBase64(MakeAnalysis(lSchema.SchemaID, "SP 40", 45), HostRun.TempFile("other.lcanb"));
+            OCalcLE_Control lEditor = null;
+
+            List<string> lSeen = ClickAndDrive(Item(lHost, "Other Existing Analysis"), FileAnswer(lPath), f => { lEditor = f.Controls.OfType<OCalcLE_Control>().Single(); f.Close(); });
+
+            Assert.Equal("OCalcLE_Form", lSeen.Last());
+            Assert.Equal(HostRun.TempFile("Other.lccfg"), lEditor.cSchemaPath);
+            Assert.Equal(lSchema.SchemaID, lEditor.cAnalysis.SchemaID);
         }
 
         [Fact]
