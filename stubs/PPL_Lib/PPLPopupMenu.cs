@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace PPL_Lib
 {
-    public partial class PPLPopupMenu
+    public class PPLPopupMenu
     {
         public static Func<PPLPopupMenu, int> Chooser;
 
@@ -57,6 +57,11 @@ namespace PPL_Lib
             // A menu made on its own and appended here reports its choice (and its items) to this menu's root.
             if (pSubmenu.cRoot == null) { pSubmenu.cRoot = Root; Root.cItems.AddRange(pSubmenu.cItems); }
             cItemsHost.Items.Add(lItem);
+        }
+
+        public void DestroyMenu()
+        {
+            cStrip.Dispose();
         }
 
         public int TrackPopupMenu(Point pScreenPoint, Control pOwner)
