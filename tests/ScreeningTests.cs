@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using PPL_Lib;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The pole screening tools (003 Canvas, 008 Ike, 013 Belvavio) run from the Tools menu of the host as
+    /// the start makes it, on inputs made here, the sample mapping and the sample catalog in bin/.
+    /// </summary>
+    public class ScreeningTests
+    {
+        private static readonly string Dir = Path.Combine(Path.GetTempPath(), "ocalc-tests", "screening");
+        private static readonly string SampleMapping = Path.Combine(HostRun.BinFolder, "ScreeningMapping.txt");
+
+        private static string Fresh(string pName)
+        {
+            string lDir = Path.Combine(Dir, pName);
+            if (Directory.Exists(lDir)) Directory.Delete(lDir, true);
+            Directory.CreateDirectory(lDir);
+            return lDir;
+        }
+
+        private static void Settings(string pRegBase, string pInput, string pPhotos, string pMapping)
+        {
+            using (Microsoft.Win32.RegistryKey lKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(pRegBase))
+            {
+                lKey.SetValue("InputPath", pInput);
+                lKey.SetValue("PhotoPath", pPhotos);
+                lKey.SetValue("ConfigPath", pMapping);
+                lKey.SetValue("EmbedImages", "False");
+            }
+        }
+
+        /// <summary>The sample mapping without the lines of those keys.</summary>
+        private static string MappingWithout(string pDir, params string[] pKeys)
+        {
+            string lPath = Path.Combine(pDir, "mapping.txt");
+            File.WriteAllLines(lPath, File.ReadAllLines(SampleMapping).Where(l => !pKeys.Any(k => l.StartsWith(k + " ="))));
+            return lPath;
+        }
+
+        /// <summary>Clicks the menu item; when the tool's form shows, runs the action on it, presses Process, closes it.</summary>
+        private static void RunTool(HostRun pHost, string pMenu, string pFormType, Action<Form> pBeforeProcess = null)
+        {
+            bool lShown = false;
+            Timer lTimer = new Timer { Interval = 50 };
+            lTimer.Tick += (s, e) =>
+            {
+                Form lForm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == pFormType && f.Visible);
+                if (lForm == null) return;
+                lTimer.Stop();
+                lShown = true;
+                if (pBeforeProcess != null) pBeforeProcess(lForm);
+                ((Button)lForm.Controls.Find("processButton", true)[0]).PerformClick();
+                if (!lForm.IsDisposed && lForm.Visible) lForm.Close();
+            };
+            lTimer.Start();
+            pHost.MenuItem(pMenu).PerformClick();
+            lTimer.Dispose();
+            Assert.True(lShown);
+        }
+
+        private static List<T> All<T>(PPLElement pRoot) where T : PPLElement
+        {
+            return pRoot.Descendants().OfType<T>().ToList();
+        }
+
+        #region Canvas (003)
+
+        private static string Response(string pLabel, string pValue, string pType = "Text")
+        {
+            return "<Response><Label>" + pLabel + "</Label><Value>" + pValue + "</Value><Type>" + pType + "</Type></Response>";
+        }
+
+        private static string Section(string pName, params string[][] pGroups)
+        {
+            return "<Section><Name>" + pName + "</Name><ResponseGroups>"
+                + string.Concat(pGroups.Select(g => "<ResponseGroup>" + string.Concat(g) + "</ResponseGroup>")) + "</ResponseGroups></Section>";
+        }
+
+        /// <summary>A pole (45 ft class 3), two spans (primary both ways, neutral ahead), a transformer and a down guy.</summary>
+        private static string CanvasSubmission(string pDir)
+        {
+            string lXml = "<Submission Id=\"123\"><UserName>jdoe</UserName><FirstName>J</FirstName><LastName>Doe</LastName>"
+                + "<ResponseID>R-1</ResponseID><Date>2024-05-01</Date><Sections>"
+                + Section("Pole", new[] { Response("Pole ID", "P-77"), Response("Length", "45"), Response("Class", "3"),
+                    Response("Species", "Southern Pine"), Response("Circumference", "38"), Response("Framing", "Tangent"),
+                    Response("Location", "Lat:45.5,Lon:-122.6", "GPS"), Response("Pole Photo", "7", "Image Capture") })
+                + Section("Span",
+                    new[] { Response("Level", "1"), Response("Type", "Primary"), Response("Size", "1/0 ACSR"), Response("Quantity", "1"),
+                        Response("Construction", "Span"), Response("Insulator Type", "Pin"), Response("Fore Length", "40"),
+                        Response("Fore Angle", "10"), Response("Fore Tension", "Normal"), Response("Back Length", "30"),
+                        Response("Back Angle", "190"), Response("Back Tension", "Slack") },
+                    new[] { Response("Level", "2"), Response("Type", "Neutral"), Response("Size", "1/0 ACSR"), Response("Quantity", "1"),
+                        Response("Insulator Type", "Neutral"), Response("Fore Length", "20"), Response("Fore Angle", "10") })
+                + Section("Equipment", new[] { Response("Level", "2"), Response("Type", "Transformer"), Response("Size", "25 kVA"),
+                    Response("Quantity", "1"), Response("Angle", "100") })
+                + Section("Guys", new[] { Response("Level", "1"), Response("Type", "Primary"), Response("Lead Length", "25"),
+                    Response("Quantity", "1"), Response("Angle", "190") })
+                + "</Sections></Submission>";
+            string lPath = Path.Combine(pDir, "submission.xml");
+            File.WriteAllText(lPath, lXml);
+            return lPath;
+        }
+
+        [Fact]
+        public void CanvasSubmissionReplacesTheOpenPoleWithTheBuiltModel()
+        {
+            string lDir = Fresh("canvas");
+            Settings(@"Software\CANVAS2OCP", CanvasSubmission(lDir), lDir, SampleMapping);
+            HostRun lHost = new HostRun();
+            lHost.Main.CreateNewPole(PPLMain.POLE_TYPE.POLE_TYPE_wood);
+
+            RunTool(lHost, "Canvas Pole Screening", "CanvasPoleScreeningForm");
+
+            PPLPole lPole = lHost.Main.GetPole();
+            Assert.Equal(45 * 12, lPole.GetValueDouble("LengthInInches"));
+            Assert.Equal("3", lPole.GetValueString("Class"));
+            Assert.Equal("P-77", lPole.GetValueString("Pole Number"));
+            Assert.Equal(45.5, lHost.Main.cCurrentGroundlineElement.GetValueDouble("Latitude"));
+            // yards to feet to inches; each span under its insulator with its angle
+            Assert.Equal(new[] { "Primary 1/0 ACSR 1440 10 NORMAL", "Primary 1/0 ACSR 1080 190 SLACK", "Neutral 1/0 ACSR 720 10 NORMAL" },
+                All<PPLSpan>(lPole).Select(s => s.GetValueString("Description") + " " + s.GetValueDouble("SpanDistanceInInches") + " "
+                    + s.GetValueDouble("CoordinateA") + " " + s.GetValueString("Tension Type")));
+            Assert.Equal(new[] { "Pin Insulator", "Neutral Spool" }, All<PPLInsulator>(lPole).Select(i => i.GetValueString("Description")));
+            PPLTransformer lTransformer = All<PPLTransformer>(lPole).Single();
+            Assert.Equal(100, lTransformer.GetValueDouble("CoordinateA"));
+            Assert.Equal(All<PPLInsulator>(lPole)[1].GetValueDouble("CoordinateZ"), lTransformer.GetValueDouble("CoordinateZ"));
+            PPLGuyBrace lGuy = All<PPLGuyBrace>(lPole).Single();
+            Assert.IsType<PPLAnchor>(lGuy.Parent);
+            Assert.Equal(300, lGuy.GetValueDouble("LeadLengthInInches"));
+            Assert.Equal("Submission_123_Image_7.jpg", All<PPLLinkedURI>(lPole).Single().GetValueString("Description"));
+        }
+
+        [Fact]
+        public void CanvasUnmappedInterstitialKeyLeavesTheOpenPole()
+        {
+            string lDir = Fresh("canvas-unmapped");
+            Settings(@"Software\CANVAS2OCP", CanvasSubmission(lDir), lDir, MappingWithout(lDir, "Anchor"));
+            HostRun lHost = new HostRun();
+            lHost.Main.CreateNewPole(PPLMain.POLE_TYPE.POLE_TYPE_wood);
+            PPLGroundLine lBefore = lHost.Main.cCurrentGroundlineElement;
+
+            RunTool(lHost, "Canvas Pole Screening", "CanvasPoleScreeningForm");
+
+            Assert.Same(lBefore, lHost.Main.cCurrentGroundlineElement);
+            Assert.Single(lBefore.Descendants().OfType<PPLPole>());
+            Assert.Empty(lBefore.Descendants().OfType<PPLSpan>());
+        }
+
+        #endregion
+    }
+}
