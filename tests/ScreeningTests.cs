@@ -154,5 +154,96 @@ namespace Tests
         }
 
         #endregion
+
+        #region Ike (008)
+
+        private static string Field(string pName, string pValue)
+        {
+            return "<Field name=\"" + pName + "\">" + pValue + "</Field>";
+        }
+
+        private static string Tool(string pName, string pUnit, string pLength, string pAzimuth)
+        {
+            return "<Tool name=\"" + pName + "\" unit=\"" + pUnit + "\"><Measurements><HorizontalLength>" + pLength
+                + "</HorizontalLength><Azimuth>" + pAzimuth + "</Azimuth></Measurements></Tool>";
+        }
+
+        private static string Span(int pBay, int pRow, string pType, string pSize, string pConfig)
+        {
+            string lPrefix = "B" + pBay + " Span" + pRow + " ";
+            return Field(lPrefix + "Type", pType) + Field(lPrefix + "Size", pSize) + Field(lPrefix + "Quantity", "1")
+                + Field(lPrefix + "Constr", "") + Field(lPrefix + "Config", pConfig);
+        }
+
+        /// <summary>A 40 ft pole, bay 1 both ways (primary), bay 2 ahead in metres (triplex), a transformer, a down guy, a photo.</summary>
+        private static string IkeFile(string pDir)
+        {
+            string lXml = "<Feature job=\"J-9\" formName=\"Pole\" formHash=\"h\" serialNumber=\"S1\" date=\"2024-05-01\" time=\"10:00\">"
+                + Field("Framing Type", "3") + Field("Pole ID", "IKE-1") + Field("Pole Length", "40") + Field("Pole Class", "4") + Field("Species", "Douglas Fir")
+                + "<Tool type=\"TargetPosition\" unit=\"ft\"><Measurements><Point><Location><Latitude>40.1</Latitude><Longitude>-105.2</Longitude>"
+                + "<Altitude>5280</Altitude></Location></Point></Measurements><ImageFilename>pole.jpg</ImageFilename><ImageFilename>missing.jpg</ImageFilename></Tool>"
+                + Tool("B1 Fore Span", "ft", "150", "45") + Tool("B1 Back Span", "ft", "120", "225") + Tool("B2 Fore Span", "m", "30.48", "90")
+                + Span(1, 1, "Primary", "1/0 ACSR", "Both") + Span(2, 2, "Triplex", "1/0 AL", "Fore")
+                + Field("Equip1 Type", "Transformer") + Field("Equip1 Size", "25 KVA") + Field("Equip1 Quantity", "1") + Field("Equip1 Orient", "90")
+                + Field("Equip1 Notes", "pad") + Field("Guy1 Location", "Primary") + Field("Guy1 Size", "1/4") + Field("Guy1 Type", "Down")
+                + Field("Guy1 Anchor", "") + Tool("Guy1 Lead Length", "ft", "25", "180")
+                + "</Feature>";
+            string lPath = Path.Combine(pDir, "pole.ike");
+            File.WriteAllText(lPath, lXml);
+            File.WriteAllText(Path.Combine(pDir, "pole.jpg"), "jpg");
+            return lPath;
+        }
+
+        private static void Normalize(bool pOn)
+        {
+            using (Microsoft.Win32.RegistryKey lKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\IKE2OCP\Control"))
+                lKey.SetValue("NormalizeSizeCodes", pOn.ToString());
+        }
+
+        [Fact]
+        public void IkeFileBuildsThePoleWithSpansEquipmentGuyAndLocation()
+        {
+            string lDir = Fresh("ike");
+            Settings(@"Software\IKE2OCP", IkeFile(lDir), lDir, SampleMapping);
+            Normalize(false);
+            HostRun lHost = new HostRun();
+
+            RunTool(lHost, "Ike Pole Screening", "IkePoleScreeningForm");
+
+            PPLPole lPole = lHost.Main.GetPole();
+            Assert.Equal(40 * 12, lPole.GetValueDouble("LengthInInches"));
+            Assert.Equal("Douglas Fir", lPole.GetValueString("Species"));
+            Assert.Equal(new[] { "Primary 1/0 ACSR 1800 45", "Primary 1/0 ACSR 1440 225", "Triplex 1/0 AL 1200 90" },
+                All<PPLSpan>(lPole).Select(s => s.GetValueString("Description") + " " + s.GetValueDouble("SpanDistanceInInches") + " " + s.GetValueDouble("CoordinateA")));
+            Assert.Equal(new[] { "Neutral Spool", "Standoff Bracket" }, All<PPLInsulator>(lPole).Select(i => i.GetValueString("Description")));
+            Assert.Equal(135, All<PPLTransformer>(lPole).Single().GetValueDouble("CoordinateA"));
+            PPLGuyBrace lGuy = All<PPLGuyBrace>(lPole).Single();
+            Assert.Equal(new[] { 300, 180, 0.25 }, new[] { lGuy.GetValueDouble("LeadLengthInInches"), lGuy.GetValueDouble("CoordinateA"), lGuy.GetValueDouble("Diameter") });
+            LandbaseCoordinate lLocation = lHost.Main.cCurrentGroundlineElement.cPoleLocation;
+            Assert.Equal(new[] { 40.1, -105.2, 1609.344 }, new[] { lLocation.Latitude, lLocation.Longitude, Math.Round(lLocation.Elevation, 3) });
+            Assert.Equal("pole.jpg", All<PPLLinkedURI>(lPole).Single().GetValueString("Description"));
+            Assert.Contains(lHost.Main.cInventory.pplTreeBase1.Nodes.Cast<TreeNode>(), n => n.Tag == lHost.Main.cCurrentGroundlineElement);
+        }
+
+        [Fact]
+        public void IkeNormalizeSizeCodesKeepsTheSizeAsTypedAndIsRemembered()
+        {
+            string lDir = Fresh("ike-normalize");
+            // off: Primary_ACSR and Triplex_AL are looked up, on: Primary_1/0 ACSR and Triplex_1/0 AL
+            Settings(@"Software\IKE2OCP", IkeFile(lDir), lDir, MappingWithout(lDir, "Primary_ACSR", "Triplex_1/0 AL"));
+            Normalize(false);
+            HostRun lHost = new HostRun();
+
+            RunTool(lHost, "Ike Pole Screening", "IkePoleScreeningForm");
+            Assert.Equal(new[] { "Triplex 1/0 AL" }, All<PPLSpan>(lHost.Main.GetPole()).Select(s => s.GetValueString("Description")));
+
+            RunTool(lHost, "Ike Pole Screening", "IkePoleScreeningForm",
+                f => f.Controls.OfType<CheckBox>().Single(c => c.Text == "Normalize Size Codes").Checked = true);
+            Assert.Equal(new[] { "Primary 1/0 ACSR", "Primary 1/0 ACSR" }, All<PPLSpan>(lHost.Main.GetPole()).Select(s => s.GetValueString("Description")));
+            using (Microsoft.Win32.RegistryKey lKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\IKE2OCP\Control"))
+                Assert.Equal("True", Convert.ToString(lKey.GetValue("NormalizeSizeCodes")));
+        }
+
+        #endregion
     }
 }
