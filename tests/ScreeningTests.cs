@@ -245,5 +245,75 @@ namespace Tests
         }
 
         #endregion
+
+        #region Belvavio (013)
+
+        private static string Props(params string[] pPairs)
+        {
+            List<string> lItems = new List<string>();
+            for (int i = 0; i < pPairs.Length; i += 2) lItems.Add("{\"key\":\"" + pPairs[i] + "\",\"value\":\"" + pPairs[i + 1] + "\"}");
+            return "[" + string.Join(",", lItems) + "]";
+        }
+
+        /// <summary>
+        /// Pole 101 (12 m radiata pine, two bays of three HV conductors and a data cable in bay 2, a photo at a file:// URL)
+        /// and Pole 102 (10 m larch, one bay of one LV conductor).
+        /// </summary>
+        private static string BelvavioFile(string pDir)
+        {
+            string lPhoto = Path.Combine(pDir, "front.jpg");
+            File.WriteAllText(lPhoto, "jpeg bytes");
+            string lJson = "{\"assets\":["
+                + "{\"id\":1,\"name\":\"Pole 101\",\"latitude\":51.5,\"longitude\":-0.12,\"assetProperties\":" + Props("C - Pole Length (m)", "12",
+                    "B - Wood Species", "Radiata Pine", "Bay 1 Length (M)", "40", "Bay 1 HV Conductor No.", "3", "Bay 1 HV Conductor Type", "1/0 ACSR",
+                    "Bay 2 Length (M)", "35", "Bay 2 Angle", "170", "Bay 2 HV Conductor No.", "3", "Bay 2 HV Conductor Type", "1/0 ACSR",
+                    "Bay 2 Data Cable Type", "CATV") + "},"
+                + "{\"id\":2,\"name\":\"Pole 102\",\"latitude\":51.6,\"longitude\":-0.13,\"assetProperties\":" + Props("C - Pole Length (m)", "10",
+                    "B - Wood Species", "Larch", "Bay 1 Length (M)", "30", "Bay 1 LV Conductor No.", "1", "Bay 1 LV Conductor Type", "1/0 AL Triplex") + "}],"
+                + "\"jobs\":[{\"id\":11,\"assetId\":1,\"inspectorName\":\"A. Inspector\"},{\"id\":12,\"assetId\":2}],"
+                + "\"responses\":[[{\"sectionName\":\"Photos\",\"answers\":[{\"qType\":\"photo\",\"label\":\"Front\",\"values\":[{\"skipped\":\"false\",\"value\":\""
+                + new Uri(lPhoto).AbsoluteUri + "\"}]}]}],[]]}";
+            string lPath = Path.Combine(pDir, "export.json");
+            File.WriteAllText(lPath, lJson);
+            return lPath;
+        }
+
+        [Fact]
+        public void BelvavioJsonSavesOnePoleFilePerAssetAndSkipsThemOnTheNextRun()
+        {
+            string lDir = Fresh("belvavio");
+            string lOut = Path.Combine(lDir, "out");
+            Directory.CreateDirectory(lOut);
+            Settings(@"Software\BELVAVIO2OCP", BelvavioFile(lDir), lOut, SampleMapping);
+            HostRun lHost = new HostRun();
+
+            RunTool(lHost, "Belvavio Pole Screening", "BelvavioPoleScreeningForm",
+                f => Assert.Equal("Output:", f.Controls.OfType<Label>().Single(l => l.Text.EndsWith(":") && l.Top == f.Controls["photoPath"].Top).Text));
+
+            Assert.Contains("JSON file completed", PPLMessageBox.Shown);
+            Assert.Equal("jpeg bytes", File.ReadAllText(Path.Combine(lOut, "101_01.jpg")));
+            PPLElement lPole1 = PoleFile.Read(Path.Combine(lOut, "101.pplx"), PPLSchema.Default).Descendants().OfType<PPLPole>().Single();
+            PPLElement lPole2 = PoleFile.Read(Path.Combine(lOut, "102.pplx"), PPLSchema.Default).Descendants().OfType<PPLPole>().Single();
+            Assert.Equal(new[] { "101 Radiata Pine 472.4", "102 Larch 393.7" }, new[] { lPole1, lPole2 }.Select(p => p.GetValueString("Pole Number") + " "
+                + p.GetValueString("Species") + " " + Math.Round(p.GetValueDouble("LengthInInches"), 1)));
+            // bays 1 and 2 make one full HV span on an arm (three conductors), the data cable of bay 2 a half span
+            Assert.Single(All<PPLCrossArm>(lPole1));
+            Assert.Equal(new[] { "1/0 ACSR 1575 0", "1/0 ACSR 1378 170", "1/0 ACSR 1575 0", "1/0 ACSR 1378 170", "1/0 ACSR 1575 0", "1/0 ACSR 1378 170", "CATV 1378 170" },
+                All<PPLSpan>(lPole1).Select(s => s.GetValueString("Type") + " " + Math.Round(s.GetValueDouble("SpanDistanceInInches")) + " " + s.GetValueDouble("CoordinateA")));
+            Assert.Equal(new[] { "1/0 AL Triplex 1181" }, All<PPLSpan>(lPole2).Select(s => s.GetValueString("Type") + " " + Math.Round(s.GetValueDouble("SpanDistanceInInches"))));
+            Assert.Equal(new[] { "Job Data", "Asset Data", "Bay Data", "Response Data" }, All<PPLNotes>(lPole1).Select(n => n.GetValueString("Description")));
+            Assert.Contains("A. Inspector", All<PPLNotes>(lPole1)[0].GetValueString("Contents"));
+            Assert.Equal("101_01.jpg", All<PPLLinkedURI>(lPole1).Single().GetValueString("Description"));
+
+            DateTime lSaved = File.GetLastWriteTimeUtc(Path.Combine(lOut, "101.pplx"));
+            PPLGroundLine lOpen = lHost.Main.cCurrentGroundlineElement;
+            PPLMessageBox.Shown.Clear();
+            RunTool(lHost, "Belvavio Pole Screening", "BelvavioPoleScreeningForm");
+            Assert.Equal(new[] { "JSON file completed" }, PPLMessageBox.Shown);
+            Assert.Same(lOpen, lHost.Main.cCurrentGroundlineElement);
+            Assert.Equal(lSaved, File.GetLastWriteTimeUtc(Path.Combine(lOut, "101.pplx")));
+        }
+
+        #endregion
     }
 }

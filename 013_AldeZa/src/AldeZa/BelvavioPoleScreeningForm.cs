@@ -334,7 +334,7 @@ namespace AldeZa
 
             Dictionary<string, PPLSpan> spans = new Dictionary<string, PPLSpan>();
 
-            foreach (PPLCatalogManager.CatalogDefinition cdef in this.cPPLMain.cCatalogManager.cCatalogs)
+            foreach (PPL_Lib.PPLCatalogManager.CatalogDefinition cdef in this.cPPLMain.cCatalogManager.cCatalogs)
             {
                 if (cdef.cCatalog.cCatalogType == PPLCatalogForm.CATALOG_TYPE.Master)
                 {
