@@ -25,14 +25,14 @@ namespace Tests
             return lDir;
         }
 
-        private static void Settings(string pRegBase, string pInput, string pPhotos, string pMapping)
+        private static void Settings(string pRegBase, string pInput, string pPhotos, string pMapping, bool pEmbed = false)
         {
             using (Microsoft.Win32.RegistryKey lKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(pRegBase))
             {
                 lKey.SetValue("InputPath", pInput);
                 lKey.SetValue("PhotoPath", pPhotos);
                 lKey.SetValue("ConfigPath", pMapping);
-                lKey.SetValue("EmbedImages", "False");
+                lKey.SetValue("EmbedImages", pEmbed.ToString());
             }
         }
 
@@ -284,7 +284,7 @@ namespace Tests
             string lDir = Fresh("belvavio");
             string lOut = Path.Combine(lDir, "out");
             Directory.CreateDirectory(lOut);
-            Settings(@"Software\BELVAVIO2OCP", BelvavioFile(lDir), lOut, SampleMapping);
+            Settings(@"Software\BELVAVIO2OCP", BelvavioFile(lDir), lOut, SampleMapping, true);
             HostRun lHost = new HostRun();
 
             RunTool(lHost, "Belvavio Pole Screening", "BelvavioPoleScreeningForm",
@@ -303,7 +303,9 @@ namespace Tests
             Assert.Equal(new[] { "1/0 AL Triplex 1181" }, All<PPLSpan>(lPole2).Select(s => s.GetValueString("Type") + " " + Math.Round(s.GetValueDouble("SpanDistanceInInches"))));
             Assert.Equal(new[] { "Job Data", "Asset Data", "Bay Data", "Response Data" }, All<PPLNotes>(lPole1).Select(n => n.GetValueString("Description")));
             Assert.Contains("A. Inspector", All<PPLNotes>(lPole1)[0].GetValueString("Contents"));
-            Assert.Equal("101_01.jpg", All<PPLLinkedURI>(lPole1).Single().GetValueString("Description"));
+            PPLLinkedURI lPhoto = All<PPLLinkedURI>(lPole1).Single();
+            Assert.Equal("101_01.jpg", lPhoto.GetValueString("Description"));
+            Assert.Equal("jpeg bytes", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(lPhoto.ReadWorkingDataStore("EmbeddedImage"))));
 
             DateTime lSaved = File.GetLastWriteTimeUtc(Path.Combine(lOut, "101.pplx"));
             PPLGroundLine lOpen = lHost.Main.cCurrentGroundlineElement;

@@ -40,6 +40,16 @@ namespace PPL_Lib
             cModified = true;
         }
 
+        /// <summary>Embeds the photos the open structure links to (those that exist) in their links, for saving.</summary>
+        public void EmbedImages()
+        {
+            foreach (PPLLinkedURI lLink in cCurrentGroundlineElement.Descendants().OfType<PPLLinkedURI>())
+            {
+                string lPath = lLink.GetValueString("URI");
+                if (File.Exists(lPath)) lLink.WriteWorkingDataStore("EmbeddedImage", Convert.ToBase64String(File.ReadAllBytes(lPath)));
+            }
+        }
+
         /// <summary>Lists the environments of the open structure (the host's environment choice).</summary>
         public void FillEnvironmentCombo()
         {

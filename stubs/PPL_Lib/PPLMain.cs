@@ -178,6 +178,7 @@ namespace PPL_Lib
         {
             if (cCurrentGroundlineElement == null) return false;
             if (!pOverwrite && File.Exists(pPath)) return false;
+            if (pEmbedImages) EmbedImages();
             PoleFile.Write(cCurrentGroundlineElement, pPath);
             if (PoleSaved != null) PoleSaved(this, new SavePoleEventArgs { cFileName = pPath });
             return true;
