@@ -12,7 +12,7 @@ using System.IO;
 using System.Net;
 
 using PPL_Lib;
-using PPL_Lib.PPLGridModel;
+using static PPL_Lib.PPLGridModel;
 using PPLforPortal;
 using static PPLforPortal.PoleModelBuilder;
 using Newtonsoft.Json;
@@ -334,7 +334,7 @@ namespace AldeZa
 
             Dictionary<string, PPLSpan> spans = new Dictionary<string, PPLSpan>();
 
-            foreach (PPLCatalogManager.CatalogDefinition cdef in this.cPPLMain.cCatalogManager.cCatalogs)
+            foreach (PPL_Lib.PPLCatalogManager.CatalogDefinition cdef in this.cPPLMain.cCatalogManager.cCatalogs)
             {
                 if (cdef.cCatalog.cCatalogType == PPLCatalogForm.CATALOG_TYPE.Master)
                 {
