@@ -22,6 +22,7 @@ namespace Tests
             PPLMessageBox.Shown.Clear();
             PPLPopupMenu.Chooser = null;
             Plugins = Host.PluginLoader.LoadAll(Main, BinFolder);
+            Host.ReportsMenu.Add(Main);
         }
 
         public PPLPluginInterface Plugin(string pName)

@@ -1,5 +1,5 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using PPL_Lib;
 using System;
 using System.Collections.Generic;
@@ -441,7 +441,7 @@ namespace OCalcProReporting {
                 cCurrentTable.Rows[0].Cells[x].VerticalAlignment = VerticalAlignment.Top;
             }
             // The image is added by path whether or not the render succeeded.
-            MigraDoc.DocumentObjectModel.Shapes.Image lImage = cCurrentTable.Rows[0].Cells[5].AddImage(pTempPath);
+            MigraDocCore.DocumentObjectModel.Shapes.Image lImage = cCurrentTable.Rows[0].Cells[5].AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(pTempPath));
             lImage.Width = new Unit(imageWidth, UnitType.Inch);
             lImage.Height = new Unit(2.75, UnitType.Inch);
             // A negative top distance pulls the image up into the cell's top padding.
@@ -740,8 +740,8 @@ namespace OCalcProReporting {
         /// </summary>
         private string AddEllipses(string sInputString, Font textFont, double cellWidth) {
             string strPrintString = string.Empty;
-            TextMeasurement measurement = new TextMeasurement(textFont);
-            System.Drawing.SizeF strSizePrintString = measurement.MeasureString(sInputString, UnitType.Inch);
+            TextMeasurement measurement = new TextMeasurement(PdfSharpCore.Drawing.XGraphics.CreateMeasureContext(new PdfSharpCore.Drawing.XSize(1, 1), PdfSharpCore.Drawing.XGraphicsUnit.Point, PdfSharpCore.Drawing.XPageDirection.Downwards), textFont);
+            PdfSharpCore.Drawing.XSize strSizePrintString = measurement.MeasureString(sInputString, UnitType.Inch);
 
             if (cellWidth <= strSizePrintString.Width) {
 
@@ -930,7 +930,7 @@ namespace OCalcProReporting {
                         // The row height keeps the drawing's 1.5 aspect across the full page
                         // width. The image is 0.05 inch smaller so it fits inside the borders.
                         cCurrentTable.AddRow().Height = new Unit(ReportFont.cPageWidth / lAspect, UnitType.Inch);
-                        MigraDoc.DocumentObjectModel.Shapes.Image lImage = cCurrentTable.Rows[0].Cells[0].AddImage(finalImage);
+                        MigraDocCore.DocumentObjectModel.Shapes.Image lImage = cCurrentTable.Rows[0].Cells[0].AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(finalImage));
                         lImage.Width = new Unit(ReportFont.cPageWidth - 0.05, UnitType.Inch);
                         lImage.Height = new Unit((ReportFont.cPageWidth / lAspect) - 0.05, UnitType.Inch);
 
@@ -1163,7 +1163,7 @@ namespace OCalcProReporting {
             cCurrentTable.Rows[0].Cells[lLoadSumCol].MergeDown = cCurrentTable.Rows.Count - 1;
             cCurrentTable.Rows[0].Cells[lLoadSumCol].VerticalAlignment = VerticalAlignment.Top;
 
-            MigraDoc.DocumentObjectModel.Shapes.Image lImage = cCurrentTable.Rows[0].Cells[lLoadSumCol].AddImage(pTempPath);
+            MigraDocCore.DocumentObjectModel.Shapes.Image lImage = cCurrentTable.Rows[0].Cells[lLoadSumCol].AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(pTempPath));
             lImage.Width = new Unit(2.675, UnitType.Inch);
             lImage.Height = new Unit(2.75, UnitType.Inch);
             lImage.WrapFormat.DistanceTop = Unit.FromInch(-0.1);
@@ -1234,7 +1234,7 @@ namespace OCalcProReporting {
 
             section.PageSetup.PageWidth = Unit.FromInch(8.5);
             section.PageSetup.PageHeight = Unit.FromInch(11);
-            section.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Landscape;
+            section.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Landscape;
             section.PageSetup.TopMargin = new Unit(0.6, UnitType.Inch);
             section.PageSetup.LeftMargin = new Unit(0.25, UnitType.Inch);
             section.PageSetup.RightMargin = new Unit(0.25, UnitType.Inch);
@@ -1400,7 +1400,7 @@ namespace OCalcProReporting {
         PPLMain cPPLMain;
         Table cCurrentTable;
         Row cCurrentRow;
-        MigraDoc.DocumentObjectModel.Section section;
+        MigraDocCore.DocumentObjectModel.Section section;
         #endregion
     }
 }

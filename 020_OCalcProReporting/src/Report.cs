@@ -10,15 +10,15 @@ using PPL_Lib.DatabaseManagers;
 using PPL_Lib.EventManagers;
 using PPL_Lib.PPLFramework;
 
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Shapes.Charts;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Shapes.Charts;
 
 using PPL_CorvusImageViewer;
 
-using Color = MigraDoc.DocumentObjectModel.Color;
-using Font = MigraDoc.DocumentObjectModel.Font;
+using Color = MigraDocCore.DocumentObjectModel.Color;
+using Font = MigraDocCore.DocumentObjectModel.Font;
 using Image = System.Drawing.Image;
 
 namespace OCalcProReporting
@@ -457,7 +457,7 @@ namespace OCalcProReporting
         /// Each cell's span advances the column index, so the spans in one row must add up to no
         /// more than the table's column count. Otherwise the indexer runs past the last cell.
         /// </summary>
-        private MigraDoc.DocumentObjectModel.Tables.Table AddRow(params CellDefinition[] pItems)
+        private MigraDocCore.DocumentObjectModel.Tables.Table AddRow(params CellDefinition[] pItems)
         {
             int lTotalWidth = 0;
             foreach (CellDefinition lDef in pItems)
@@ -586,10 +586,10 @@ namespace OCalcProReporting
         /// </summary>
         private string AddEllipses(string sInputString, Font textFont, double cellWidth)
         {
-            SizeF size;
+            PdfSharpCore.Drawing.XSize size;
             string newString = string.Empty;
 
-            TextMeasurement measurer = new TextMeasurement(textFont);
+            TextMeasurement measurer = new TextMeasurement(PdfSharpCore.Drawing.XGraphics.CreateMeasureContext(new PdfSharpCore.Drawing.XSize(1, 1), PdfSharpCore.Drawing.XGraphicsUnit.Point, PdfSharpCore.Drawing.XPageDirection.Downwards), textFont);
 
             size = measurer.MeasureString(sInputString, UnitType.Inch);
             //size.Height  = cell height 
@@ -633,7 +633,7 @@ namespace OCalcProReporting
             Style style = cDocument.Styles["Normal"];
 
             style.Font.Name = ReportFont.cFontName;
-            style.Font.Size = new MigraDoc.DocumentObjectModel.Unit(10, UnitType.Point);
+            style.Font.Size = new MigraDocCore.DocumentObjectModel.Unit(10, UnitType.Point);
 
         }
 

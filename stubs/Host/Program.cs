@@ -1,6 +1,6 @@
 // The start (stand-in for the host executable): creates the main window, loads every plug-in
-// assembly found in bin/, calls each plug-in as the host does by its type, opens the pole file
-// named on the command line and runs the window.
+// assembly found in bin/, calls each plug-in as the host does by its type, lists the reports found there in
+// a Reports menu, opens the pole file named on the command line and runs the window.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -83,6 +83,7 @@ namespace Host
             string lFolder = Path.GetDirectoryName(typeof(Program).Assembly.Location);
             foreach (PPLPluginInterface lPlugin in PluginLoader.LoadAll(lMain, lFolder))
                 Console.WriteLine("Loaded plug-in: " + lPlugin.Name);
+            ReportsMenu.Add(lMain);
             if (args.Length > 0) lMain.LoadPoleFromFile(Path.GetFullPath(args[0]), false, true);
             Application.Run(lMain);
         }

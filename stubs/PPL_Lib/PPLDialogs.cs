@@ -36,12 +36,20 @@ namespace PPL_Lib
         }
     }
 
-    public class PPLFolderSelectDialog
+    public class PPLFolderSelectDialog : System.IDisposable
     {
         public static string Answer;
 
         public string Title = "Select Folder";
         public string SelectedPath = string.Empty;
+
+        public string Description
+        {
+            get { return Title; }
+            set { Title = value; }
+        }
+
+        public void Dispose() { }
 
         public DialogResult ShowDialog()
         {

@@ -10,7 +10,7 @@ namespace PPL_Lib
 {
     public partial class PPLElement
     {
-        public enum DISPLAY_NAME_MODE { NORMAL, WO_SIGN_VALUES, SHORT }
+        public enum DISPLAY_NAME_MODE { NORMAL, WO_SIGN_VALUES, SHORT, RAW }
 
         public Guid Guid = Guid.NewGuid();
         public PPLElement Parent;
@@ -188,7 +188,7 @@ namespace PPL_Lib
         public virtual string DisplayedName(DISPLAY_NAME_MODE pMode)
         {
             string lDescription = IsValueDefined("Description") ? GetValueString("Description") : "";
-            if (pMode == DISPLAY_NAME_MODE.SHORT && lDescription.Length > 0) return lDescription;
+            if ((pMode == DISPLAY_NAME_MODE.SHORT || pMode == DISPLAY_NAME_MODE.RAW) && lDescription.Length > 0) return lDescription;
             return lDescription.Length > 0 ? GetSchemaKey() + ": " + lDescription : GetSchemaKey();
         }
 

@@ -7,7 +7,7 @@ namespace PPL_Lib
         /// <summary>The open pole's load information; null when no pole is open.</summary>
         public PoleLoadInfo CurrentPoleLoadInfo
         {
-            get { return GetPole() == null ? null : new PoleLoadInfo(GetPole()); }
+            get { return GetPole() == null ? null : new PoleLoadInfo(GetPole()) { cLAC = new LoadAnalysisCase(GetPole(), CurrentLoadCase) }; }
         }
 
         /// <summary>The path of the pole being reported: the loaded pole file.</summary>
