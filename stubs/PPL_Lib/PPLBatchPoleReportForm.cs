@@ -1,11 +1,14 @@
 // Stand-in for the host library's batch pole report form: restores a named report layout (the list of
-// reports to run) and renders those reports for a pole to one PDF. A subclass may name the output path
-// and report on the pole already open instead of opening and closing the file itself.
+// reports to run) and renders those reports for a pole into one PDF (MigraDocCore). A subclass may name
+// the output path and report on the pole already open instead of opening and closing the file itself.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using MigraDocCore.Rendering;
+using PdfSharpCore.Pdf;
 
 namespace PPL_Lib
 {
@@ -22,7 +25,7 @@ namespace PPL_Lib
             ShowInTaskbar = false;
         }
 
-        /// <summary>The PDF path to write; empty: beside the pole, named by the caller.</summary>
+        /// <summary>The PDF path to write; empty: the name given to ProcessPole beside the pole file.</summary>
         public virtual string DefinedOutputPath()
         {
             return string.Empty;
@@ -42,6 +45,40 @@ namespace PPL_Lib
             cLayoutReports.Clear();
             foreach (XmlElement lReport in lDoc.DocumentElement.GetElementsByTagName("Report"))
                 cLayoutReports.Add(lReport.GetAttribute("Name"));
+        }
+
+        /// <summary>Renders the layout's reports that apply to the pole, in order, into one PDF.</summary>
+        public void ProcessPole(string pPolePath, string pPdfName)
+        {
+            string lPath = DefinedOutputPath();
+            if (string.IsNullOrEmpty(lPath)) lPath = Path.Combine(Path.GetDirectoryName(pPolePath), pPdfName);
+            if (!SkipPoleOpenClose() && !cPPLMain.LoadPoleFromFile(pPolePath, true, false))
+                throw new FileNotFoundException("Could not open " + pPolePath, pPolePath);
+            try
+            {
+                PPLPole lPole = cPPLMain.GetPole();
+                if (cPPLMain.cReports.cAvailableReports.Count == 0) cPPLMain.cReports.BuildReportsList();
+                PdfDocument lPdf = null;
+                foreach (string lName in cLayoutReports)
+                {
+                    ReportTemplate lReport = cPPLMain.cReports.cAvailableReports.FirstOrDefault(r => r.Name == lName);
+                    if (lReport == null || lPole == null || !lReport.IsApplicable(cPPLMain, lPole)) continue;
+                    lReport.Reset();
+                    lReport.CreateReport(cPPLMain, new List<FileInfo> { new FileInfo(pPolePath) });
+                    lReport.AddPole(lPole, Path.GetFileNameWithoutExtension(pPolePath));
+                    PdfDocumentRenderer lRenderer = new PdfDocumentRenderer(true);
+                    lRenderer.Document = lReport.GetReport();
+                    if (lPdf != null) lRenderer.PdfDocument = lPdf; // the next report's pages follow
+                    lRenderer.RenderDocument();
+                    lPdf = lRenderer.PdfDocument;
+                }
+                if (lPdf == null) throw new InvalidOperationException("None of the layout's reports applies to the pole");
+                lPdf.Save(lPath);
+            }
+            finally
+            {
+                if (!SkipPoleOpenClose()) cPPLMain.DoClosePole();
+            }
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the host library's report items: the reporting tokens of a pole (name -> text), filled
 // into %NAME% places of report templates: the report's file name, the date, the pole's attributes and
-// its ground line's location; and the line of one element in the loading report.
+// its ground line's location (the line of one element in the loading report: ReportItems.Reports.cs).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -9,13 +9,6 @@ namespace PPL_Lib
 {
     public partial class ReportItems
     {
-        /// <summary>The line of one element in the loading report.</summary>
-        public class ElementInfo
-        {
-            public string Description = string.Empty;
-            public string Type = string.Empty;
-        }
-
         private readonly PoleLoadInfo cPoleLoadInfo;
         private readonly PPLMain cPPLMain;
         private readonly string cFileName;
