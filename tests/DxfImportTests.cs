@@ -66,7 +66,8 @@ namespace Tests
             Assert.Equal(new[] { "DxfImporter" }, lSeen);
             Assert.Empty(PPLMessageBox.Shown);
             PPLLatticeStructure lPole = Assert.IsType<PPLLatticeStructure>(lHost.Main.GetPole());
-            PPLElement lSection = Assert.Single(lPole.Children);
+            // the PIDS delivery plug-in (018) adds its summary note to every pole the host creates
+            PPLElement lSection = Assert.Single(lPole.Children.Where(c => !(c is PPLNotes)));
             Assert.Equal("Main", lSection.GetValueString("Name"));
             Assert.Equal(new[] { "Nodes", "Beams", "Materials" }, lSection.Children.Select(c => c.GetValueString("Name")));
             List<PPLNode> lNodes = lSection.Children[0].Children.Cast<PPLNode>().ToList();

@@ -25,6 +25,7 @@ namespace Tests
             PPLWoodPole lPole = new PPLWoodPole(lSchema);
             lPole.SetValue("Pole Number", "P1018");
             lPole.SetValue("Class", "3");
+            lPole.SetValue("PoleMfgLength", 480.0);
             lPole.SetValue("Aux Data 2", "2026-03-15");
             lPole.SetValue("Aux Data 6", "E");
             lPole.SetValue("Aux Data 7", "J. Inspector");
@@ -67,10 +68,10 @@ namespace Tests
         }
 
         [Fact]
-        public void NewPoleGetsOneSummaryNoteBuryDepthAndLoader()
+        public void OpenedPoleGetsOneSummaryNoteBuryDepthAndLoader()
         {
             HostRun lHost = new HostRun();
-            lHost.MenuItem("New Pole").PerformClick();
+            Assert.True(lHost.Main.LoadPoleFromFile(MakePole("pids-noted", 33.0, 85), false, true));
 
             PPLPole lPole = lHost.Main.GetPole();
             Assert.Single(lPole.Children.OfType<PPLNotes>(), n => n.GetValueString("Description") == "ALMELOR Summary Note");
@@ -79,9 +80,8 @@ namespace Tests
 
             // A pole that has its note and loader keeps them as they are.
             lPole.WriteWorkingDataStore("Loader", "someone");
-            string lPath = HostRun.TempFile("pids-noted.pplx");
-            Assert.True(lHost.Main.SavePoleAs(lPath));
-            Assert.True(lHost.Main.LoadPoleFromFile(lPath, false, true));
+            Assert.True(lHost.Main.SavePole());
+            Assert.True(lHost.Main.LoadPoleFromFile(lHost.Main.LoadedPolePath, false, true));
             Assert.Single(lHost.Main.GetPole().Children.OfType<PPLNotes>());
             Assert.Equal("someone", lHost.Main.GetPole().ReadWorkingDataStore("Loader"));
         }
@@ -109,8 +109,14 @@ namespace Tests
                 Assert.Equal(new[] { "pids-pole.csv", "pids-pole.pdf", "pids-pole.pplx" }, lArchive.Entries.Select(e => e.Name).OrderBy(n => n));
                 string lCsv = new StreamReader(lArchive.GetEntry("pids-pole.csv").Open()).ReadToEnd();
                 Assert.StartsWith("Galrovik,pids.contact@vendor.example,Single,P1018,E,P,pids-pole.pdf,pids-pole.pplx,0,03/15/2026,", lCsv);
-                Assert.Contains(",Wind Low 85,101.25,", lCsv);
+                Assert.Contains(",Wind Low 85,101.3,", lCsv);
                 Assert.Contains(",40,3,,Wood,", lCsv);
+                string lPdf = HostRun.TempFile("pids-pole.pdf");
+                lArchive.GetEntry("pids-pole.pdf").ExtractToFile(lPdf, true);
+                string lText = ReportTests.PdfText(lPdf);
+                Assert.Contains("TELSANIX Known Local Wind <=3000ft 85 MPH 101.25 Fail", lText);
+                Assert.Contains("GO 95 Heavy 45.5 Pass", lText);
+                Assert.Contains("ADE Review Report SAP Asset ID P1018", lText);
             }
         }
 

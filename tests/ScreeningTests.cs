@@ -301,8 +301,10 @@ namespace Tests
             Assert.Equal(new[] { "1/0 ACSR 1575 0", "1/0 ACSR 1378 170", "1/0 ACSR 1575 0", "1/0 ACSR 1378 170", "1/0 ACSR 1575 0", "1/0 ACSR 1378 170", "CATV 1378 170" },
                 All<PPLSpan>(lPole1).Select(s => s.GetValueString("Type") + " " + Math.Round(s.GetValueDouble("SpanDistanceInInches")) + " " + s.GetValueDouble("CoordinateA")));
             Assert.Equal(new[] { "1/0 AL Triplex 1181" }, All<PPLSpan>(lPole2).Select(s => s.GetValueString("Type") + " " + Math.Round(s.GetValueDouble("SpanDistanceInInches"))));
-            Assert.Equal(new[] { "Job Data", "Asset Data", "Bay Data", "Response Data" }, All<PPLNotes>(lPole1).Select(n => n.GetValueString("Description")));
-            Assert.Contains("A. Inspector", All<PPLNotes>(lPole1)[0].GetValueString("Contents"));
+            // the PIDS delivery plug-in (018) adds its summary note to every pole the host creates
+            List<PPLNotes> lNotes = All<PPLNotes>(lPole1).Where(n => n.GetValueString("Description") != "ALMELOR Summary Note").ToList();
+            Assert.Equal(new[] { "Job Data", "Asset Data", "Bay Data", "Response Data" }, lNotes.Select(n => n.GetValueString("Description")));
+            Assert.Contains("A. Inspector", lNotes[0].GetValueString("Contents"));
             PPLLinkedURI lPhoto = All<PPLLinkedURI>(lPole1).Single();
             Assert.Equal("101_01.jpg", lPhoto.GetValueString("Description"));
             Assert.Equal("jpeg bytes", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(lPhoto.ReadWorkingDataStore("EmbeddedImage"))));

@@ -14,7 +14,7 @@ namespace PPL_Lib
     public partial class PPLEnvironment
     {
         private static object[] cDefaults_017 = {
-            "District", "", "Wind Speed", 0.0, "NomWindAngle", 0.0, "Construction Grade", "",
+            "Wind Speed", 0.0, "NomWindAngle", 0.0, // District and Construction Grade: 014's defaults
             "Installation or Replacement", "", "Pole Strength Factor", 1.0, "Vertical LF", 1.0,
             "Guy Inadequate Thresh", 0.0, "Guy At Cap Thresh", 0.0, "Guy Near Cap Thresh", 0.0,
             "Apply GO95 Arm Deduction", false, "GO95 Arm Vertical Deduction", 0.0 };
