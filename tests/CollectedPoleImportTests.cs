@@ -162,6 +162,9 @@ namespace Tests
             AnalysisEditorTests.WriteXml(MakeAnalysis(lSchema.SchemaID, "SP 40", 10, 190), lAnalysisPath);
             bool lCreated = false;
             lHost.Main.PoleCreated += () => lCreated = true;
+            // the PIDS delivery plug-in (018) would set the new pole's bury depth by its own rule: not here
+            lHost.Main.PoleCreated -= (PPLMain.Pole_Created)Delegate.CreateDelegate(typeof(PPLMain.Pole_Created),
+                lHost.Plugin("TELSANIX PIDS Delivery"), "plugin_PoleCreatedEvent");
 
             ClickAndDrive(Item(lHost, "Import Analysis"), FileAnswer(lAnalysisPath));
 
