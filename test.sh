@@ -9,7 +9,7 @@ dotnet build OCalcTools.slnx -nologo -v:q 2>&1 | grep -E "error|Build succeeded"
 RUNNER=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 RUN=(mono "$RUNNER" bin/Tests.dll -noshadow -nocolor -xml bin/test-results.xml "$@")
 if [ -z "${DISPLAY:-}" ]; then RUN=(xvfb-run -a -n $((100 + RANDOM % 800)) -s "-screen 0 1280x1024x24" "${RUN[@]}"); fi
-"${RUN[@]}" 2>&1 | tee bin/test-output.txt | grep -vE "^\s*$"
+timeout 1500 "${RUN[@]}" 2>&1 | tee bin/test-output.txt | grep -vE "^\s*$"
 python3 - <<'PY'
 import xml.etree.ElementTree as ET, sys
 try:

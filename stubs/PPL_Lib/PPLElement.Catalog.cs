@@ -31,15 +31,6 @@ namespace PPL_Lib
         {
         }
 
-        /// <summary>Fills the report line of the element; true when it carries loads.</summary>
-        public virtual bool FillElementInfo(ReportItems.ElementInfo pElementInfo, PoleLoadInfo pPoleLoadInfo)
-        {
-            if (pElementInfo == null) return false;
-            pElementInfo.Description = DescriptionString;
-            pElementInfo.Type = GetSchemaKey();
-            return false;
-        }
-
         /// <summary>The drag coefficient of the wind on the element (its WindDragCoef value).</summary>
         public virtual double WindDragCoefficient
         {

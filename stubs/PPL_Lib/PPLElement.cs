@@ -10,7 +10,7 @@ namespace PPL_Lib
 {
     public partial class PPLElement
     {
-        public enum DISPLAY_NAME_MODE { NORMAL, WO_SIGN_VALUES, WITH_SIGN_VALUES, SHORT, STANDARD }
+        public enum DISPLAY_NAME_MODE { NORMAL, WO_SIGN_VALUES, WITH_SIGN_VALUES, SHORT, STANDARD, RAW }
 
         public Guid Guid = Guid.NewGuid();
         public PPLElement Parent;
@@ -189,7 +189,7 @@ namespace PPL_Lib
         {
             if (!string.IsNullOrEmpty(cDescriptionOverride)) return cDescriptionOverride;
             string lDescription = IsValueDefined("Description") ? GetValueString("Description") : "";
-            if (pMode == DISPLAY_NAME_MODE.SHORT && lDescription.Length > 0) return lDescription;
+            if ((pMode == DISPLAY_NAME_MODE.SHORT || pMode == DISPLAY_NAME_MODE.RAW) && lDescription.Length > 0) return lDescription;
             return lDescription.Length > 0 ? GetSchemaKey() + ": " + lDescription : GetSchemaKey();
         }
 
