@@ -1,6 +1,6 @@
 // Stand-in for the host library's report items: the reporting tokens of a pole (name -> text), filled
 // into %NAME% places of report templates: the report's file name, the date, the pole's attributes and
-// its ground line's location (the line of one element in the loading report: ReportItems.Reports.cs).
+// its ground line's location.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
