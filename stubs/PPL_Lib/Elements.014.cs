@@ -1,4 +1,4 @@
-// Element attributes the configuration editor (014) reads or writes, and its element members.
+// Stand-in for the host library's element attributes the configuration editor (014) reads or writes, and its element members.
 namespace PPL_Lib
 {
     public partial class PPLEnvironment
