@@ -8,6 +8,4 @@ namespace PPL_Lib
     public partial class PPLMaterial { private static object[] cDefaults_004 = { "Name", "" }; }
 
     public partial class PPLNode { private static object[] cDefaults_004 = { "Name", "", "CoordinateX", 0.0, "CoordinateY", 0.0, "CoordinateZ", 0.0 }; }
-
-    public partial class PPLBeam { private static object[] cDefaults_004 = { "Node1", "", "Node2", "", "Material", "" }; }
 }

@@ -28,24 +28,9 @@ namespace PPL_Lib
         }
     }
 
-    public partial class PPLStreetlight
-    {
-        private static object[] cDefaults_014 = { "Weight", 0.0, "LengthInInches", 0.0, "CanDiameterInInches", 0.0, "WindDragCoef", 0.0 };
-    }
-
-    public partial class PPLGenericEquipment
-    {
-        private static object[] cDefaults_014 = { "Weight", 0.0, "DiameterOrWidthInInches", 0.0, "HeightInInches", 0.0, "WindDragCoef", 0.0 };
-    }
-
     public partial class PPLRiser
     {
         private static object[] cDefaults_014 = { "Weight", 0.0, "WindDragCoef", 0.0 };
-    }
-
-    public partial class PPLSteelPole
-    {
-        private static object[] cDefaults_014 = { "MomentCapacityTable", "" };
     }
 
     public partial class PPLSegmentedPole
@@ -69,10 +54,5 @@ namespace PPL_Lib
         {
             get { return GetValueDouble("DepthInInches"); }
         }
-    }
-
-    public partial class PPLGenericEquipment
-    {
-        private static object[] cDefaults_014b = { "DepthInInches", 0.0 };
     }
 }

@@ -24,9 +24,4 @@ namespace PPL_Lib
     {
         private static object[] cDefaults_017 = { "Owner", "", "Type", "", "CoordinateZ", 0.0, "CoordinateA", 0.0, "Weight", 0.0 };
     }
-
-    public partial class PPLAnchor
-    {
-        private static object[] cDefaults_017 = { "Owner", "" };
-    }
 }

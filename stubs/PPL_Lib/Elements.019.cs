@@ -232,23 +232,6 @@ namespace PPL_Lib
         };
     }
 
-    public partial class PPLSpanBundle
-    {
-        private static object[] cDefaults_019 =
-        {
-            "CoordinateX", 0.0, "CoordinateZ", 0.0, "Owner", "", "Type", "", "Construction", "",
-            "BundleIceMode", "", "BundleWindMode", "", "CoordinateA", 0.0, "SpanDistanceInInches", 0.0,
-            "SpanEndHeightDelta", 0.0, "MidspanDeflection", 0.0, "Tension Type", "", "Tension", 0.0,
-            "TensionTable", "", "SlackTension", 0.0, "RatedStrength", 0.0, "ConductorDiameter", 0.0,
-            "OverrideTemp", false, "Temperature", 0.0, "TempMin", 0.0, "TempMax", 0.0, "PoundsPerInch", 0.0,
-            "ModulusOfElasticity", 0.0, "PercentSolid", 0.0, "ThermalCoefficient", 0.0, "CreepCoefficient", 0.0,
-            "IceAccumulationFactor", 0.0, "WindTensionFactor", 0.0, "WindDragCoef", 0.0, "VerticalOffset", 0.0,
-            "HorizontalOffset", 0.0, "StopAtTap", false, "HasInlineBox", false, "BoxOffset", 0.0, "BoxLength", 0.0,
-            "BoxDiameter", 0.0, "BoxWeight", 0.0, "HasDripLoop", false, "DripLoopOffset", 0.0,
-            "DripLoopLength", 0.0, "DripLoopHeight", 0.0, "Modifier", ""
-        };
-    }
-
     public partial class PPLSteelPole
     {
         private static object[] cDefaults_019 =

@@ -17,14 +17,7 @@ namespace PPL_Lib
             cRoot = pRoot;
             pplTreeBase1.Dock = DockStyle.Fill;
             Controls.Add(pplTreeBase1);
-            AddNode(pplTreeBase1.Nodes, pRoot);
-        }
-
-        private static void AddNode(TreeNodeCollection pNodes, PPLElement pElem)
-        {
-            TreeNode lNode = pNodes.Add(pElem.DisplayedName());
-            lNode.Tag = pElem;
-            foreach (PPLElement lChild in pElem.Children) AddNode(lNode.Nodes, lChild);
+            pRoot.BuildTreeView(pplTreeBase1.Nodes, PPLElement.DISPLAY_NAME_MODE.NORMAL, null);
         }
     }
 }

@@ -36,16 +36,9 @@ namespace PPL_Lib
         {
             pplTreeBase1.BeginUpdate();
             pplTreeBase1.Nodes.Clear();
-            if (pRoot != null) AddNode(pplTreeBase1.Nodes, pRoot);
+            if (pRoot != null) pRoot.BuildTreeView(pplTreeBase1.Nodes, PPLElement.DISPLAY_NAME_MODE.NORMAL, null);
             pplTreeBase1.ExpandAll();
             pplTreeBase1.EndUpdate();
-        }
-
-        private static void AddNode(TreeNodeCollection pNodes, PPLElement pElem)
-        {
-            TreeNode lNode = pNodes.Add(pElem.DisplayedName());
-            lNode.Tag = pElem;
-            foreach (PPLElement lChild in pElem.Children) AddNode(lNode.Nodes, lChild);
         }
 
         /// <summary>The right-click menu over an element; returns the id the plug-ins left (0: handled or none).</summary>
