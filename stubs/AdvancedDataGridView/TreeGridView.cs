@@ -205,13 +205,6 @@ namespace AdvancedDataGridView
             return pNode;
         }
 
-        public void Remove(TreeGridNode pNode)
-        {
-            if (cOwner.Grid != null) cOwner.Grid.HideNode(pNode);
-            cList.Remove(pNode);
-            pNode.Parent = null;
-        }
-
         public IEnumerator<TreeGridNode> GetEnumerator()
         {
             return cList.GetEnumerator();

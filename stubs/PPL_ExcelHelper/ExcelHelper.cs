@@ -13,12 +13,10 @@ namespace PPL_ExcelHelper
     {
         private static readonly Regex cToken = new Regex("%([^%]+)%");
 
-        private PPLMain cPPLMain;
         public string cErrorMessage = string.Empty;
 
         public ExcelHelper(PPLMain pPPLMain)
         {
-            cPPLMain = pPPLMain;
         }
 
         /// <summary>Replaces each known %TOKEN% in the selected worksheet's used cells.</summary>

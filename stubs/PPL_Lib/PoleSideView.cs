@@ -14,16 +14,15 @@ namespace PPL_Lib
         public bool cDrawSpanButtons;
         public PPLElement SceneToRender;
         private readonly PPLPole cPole;
-        private RectangleF cRect;
 
         public PoleSideView(PPLPole pPole, PPLMain pMain)
         {
             cPole = pPole;
         }
 
+        /// <summary>DrawAll fits the pole to the rectangle it is given.</summary>
         public void ZoomToFitRect(RectangleF pRect)
         {
-            cRect = pRect;
         }
 
         public void DrawAll(RectangleF pRect, Graphics pGraphics, bool pSelection, bool pPrinting)
