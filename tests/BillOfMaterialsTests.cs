@@ -85,7 +85,7 @@ namespace Tests
                 lForm.Close();
             };
             lTimer.Start();
-            lHost.MenuItem("Configure BOM...").PerformClick();
+            using (new HostRun.ModalLimit()) lHost.MenuItem("Configure BOM...").PerformClick();
             lTimer.Dispose();
 
             Assert.Null(lFailure);

@@ -118,7 +118,7 @@ namespace Tests
                     lTimer.Start();
                 };
                 lTimer.Start();
-                pItem.PerformClick();
+                using (new HostRun.ModalLimit()) pItem.PerformClick();
             }
             return lSeen;
         }

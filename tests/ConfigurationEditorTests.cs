@@ -41,20 +41,22 @@ namespace Tests
             }
         }
 
-        /// <summary>Answers the next file dialog with that path (typed as the file name, then Save/Open clicked).</summary>
-        private static void AnswerFileDialog(string pPath)
+        /// <summary>Clicks the menu item and answers the file dialog it opens with that path (typed as the file name, then Save/Open clicked).</summary>
+        private static void ClickAnsweringFileDialog(Form pForm, string pPath, params string[] pMenu)
         {
-            Timer lTimer = new Timer { Interval = 100 };
-            lTimer.Tick += (s, e) =>
+            using (Timer lTimer = new Timer { Interval = 100 })
             {
-                Form lDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains("DialogForm"));
-                if (lDialog == null) return;
-                lTimer.Stop();
-                lTimer.Dispose();
-                All(lDialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pPath;
-                All(lDialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            };
-            lTimer.Start();
+                lTimer.Tick += (s, e) =>
+                {
+                    Form lDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains("DialogForm"));
+                    if (lDialog == null) return;
+                    lTimer.Stop();
+                    All(lDialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pPath;
+                    All(lDialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                };
+                lTimer.Start();
+                using (new HostRun.ModalLimit()) Click(pForm, pMenu);
+            }
         }
 
         /// <summary>The tree's node texts, indented by depth.</summary>
@@ -97,8 +99,7 @@ namespace Tests
 
             string lPath = HostRun.TempFile("config.lccfg");
             File.Delete(lPath);
-            AnswerFileDialog(lPath);
-            Click(lForm, "Con&figuration", "Save Configuration &As");
+            ClickAnsweringFileDialog(lForm, lPath, "Con&figuration", "Save Configuration &As");
             Assert.Contains("Saved to " + lPath, PPLMessageBox.Shown);
             Schema lSaved = new Schema();
             using (System.Xml.XmlReader lReader = System.Xml.XmlReader.Create(lPath))
@@ -108,8 +109,7 @@ namespace Tests
 
             HostRun lHost2 = new HostRun();
             OCalcLE_ConfigurationForm lForm2 = Editor(lHost2);
-            AnswerFileDialog(lPath);
-            Click(lForm2, "Con&figuration", "&Load Configuration");
+            ClickAnsweringFileDialog(lForm2, lPath, "Con&figuration", "&Load Configuration");
             Assert.Equal(Tree(lForm.pplTreeBase1.Nodes), Tree(lForm2.pplTreeBase1.Nodes));
 
             Click(lForm2, "Test", "Compile Configuration");
@@ -123,11 +123,12 @@ namespace Tests
                 OCalcLE_Form lAnalysisForm = Application.OpenForms.OfType<OCalcLE_Form>().FirstOrDefault();
                 if (lAnalysisForm == null) return;
                 lTimer.Stop();
-                lAnalysed = lAnalysisForm.Controls.OfType<OCalcLE_Control>().Single().cSchema;
-                lAnalysisForm.Close();
+                try { lAnalysed = lAnalysisForm.Controls.OfType<OCalcLE_Control>().Single().cSchema; }
+                finally { lAnalysisForm.Close(); }
             };
             lTimer.Start();
-            Click(lForm2, "Test", "Perform Analysis");
+            using (new HostRun.ModalLimit()) Click(lForm2, "Test", "Perform Analysis");
+            lTimer.Dispose();
             Assert.Equal(lSaved.SchemaID, lAnalysed.SchemaID);
         }
 

@@ -40,7 +40,7 @@ namespace Tests
                     lTimer.Start();
                 };
                 lTimer.Start();
-                pHost.MenuItem(pItem).PerformClick();
+                using (new HostRun.ModalLimit()) pHost.MenuItem(pItem).PerformClick();
             }
             return lSeen;
         }

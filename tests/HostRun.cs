@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -16,8 +17,13 @@ namespace Tests
         public readonly PPLMain Main = new PPLMain();
         public readonly List<PPLPluginInterface> Plugins;
 
+        private static ModalLimit sNet;
+
         public HostRun()
         {
+            // A safety net for the clicks a test does not bound itself: no modal window outlives a test by long.
+            if (sNet != null) sNet.Stop();
+            sNet = new ModalLimit(120);
             PPLMessageBox.Answer = DialogResult.OK;
             PPLMessageBox.Shown.Clear();
             PPLPopupMenu.Chooser = null;
@@ -44,6 +50,39 @@ namespace Tests
                 ToolStripDropDownItem lDrop = lItem as ToolStripDropDownItem;
                 if (lDrop != null)
                     foreach (ToolStripItem lSub in All(lDrop.DropDownItems)) yield return lSub;
+            }
+        }
+
+        /// <summary>
+        /// Bounds the modal windows a test drives: pSeconds after it starts, every modal window still open is
+        /// closed (so that a test whose driver failed ends instead of hanging the run), and Dispose fails the test.
+        /// </summary>
+        public sealed class ModalLimit : IDisposable
+        {
+            private readonly Timer cTimer;
+            private bool cExpired;
+
+            public ModalLimit(int pSeconds = 30)
+            {
+                cTimer = new Timer { Interval = pSeconds * 1000 };
+                cTimer.Tick += (s, e) =>
+                {
+                    cExpired = true;
+                    cTimer.Interval = 200;
+                    foreach (Form lForm in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) lForm.Close();
+                };
+                cTimer.Start();
+            }
+
+            public void Stop()
+            {
+                cTimer.Dispose();
+            }
+
+            public void Dispose()
+            {
+                Stop();
+                Assert.False(cExpired, "a modal window was still open after the time limit (closed)");
             }
         }
 

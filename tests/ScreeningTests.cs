@@ -55,12 +55,18 @@ namespace Tests
                 if (lForm == null) return;
                 lTimer.Stop();
                 lShown = true;
-                if (pBeforeProcess != null) pBeforeProcess(lForm);
-                ((Button)lForm.Controls.Find("processButton", true)[0]).PerformClick();
-                if (!lForm.IsDisposed && lForm.Visible) lForm.Close();
+                try
+                {
+                    if (pBeforeProcess != null) pBeforeProcess(lForm);
+                    ((Button)lForm.Controls.Find("processButton", true)[0]).PerformClick();
+                }
+                finally
+                {
+                    if (!lForm.IsDisposed && lForm.Visible) lForm.Close();
+                }
             };
             lTimer.Start();
-            pHost.MenuItem(pMenu).PerformClick();
+            using (new HostRun.ModalLimit()) pHost.MenuItem(pMenu).PerformClick();
             lTimer.Dispose();
             Assert.True(lShown);
         }

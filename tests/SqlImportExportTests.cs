@@ -63,7 +63,7 @@ namespace Tests
             lTimer.Start();
             try
             {
-                pHost.MenuItem(pItem).PerformClick();
+                using (new HostRun.ModalLimit()) pHost.MenuItem(pItem).PerformClick();
             }
             finally
             {
