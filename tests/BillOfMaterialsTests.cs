@@ -122,13 +122,20 @@ namespace Tests
         public void CreateBomFillsTheTemplatesTokensAndOneRowPerMappedElementUnderTheBomMarker()
         {
             PPLMain.PPLRegistry.SetValue(Section, "XLSXfile", CuList());
-            PPLMain.PPLRegistry.SetValue(Section, "BOM_TemplatePath", Workbook("bom-template.xlsx",
-                new object[] { 1, 1, "Pole: %Pole Number%", 3, 2, "%BOM%", 3, 4, "%Unknown%" },
-                new object[] { 1, 1, "%Owner%" }));
+            PPLMain.PPLRegistry.SetValue(Section, "BOM_TemplatePath", HostRun.TempFile("no-such-template.xlsx"));
             HostRun lHost = HostWithMappedPole("bom-pole.pplx");
             string lOutput = HostRun.TempFile("bom-pole_Bill_of_Materials.XLSX");
             File.Delete(lOutput);
 
+            // without a template it says so and writes nothing
+            lHost.MenuItem("Create Bill of Materials Sheet").PerformClick();
+            Assert.Equal(new[] { "BOM Template Path not set or file not found." }, PPLMessageBox.Shown);
+            Assert.False(File.Exists(lOutput));
+
+            PPLMessageBox.Shown.Clear();
+            PPLMain.PPLRegistry.SetValue(Section, "BOM_TemplatePath", Workbook("bom-template.xlsx",
+                new object[] { 1, 1, "Pole: %Pole Number%", 3, 2, "%BOM%", 3, 4, "%Unknown%" },
+                new object[] { 1, 1, "%Owner%" }));
             lHost.MenuItem("Create Bill of Materials Sheet").PerformClick();
 
             // Mono cannot open a document with its associated application (Process.Start on a file that
@@ -143,21 +150,6 @@ namespace Tests
                 Assert.Equal(new[] { "CU-INS", "3", "CU-ARM", "1", "" }, new[] { lCell(4, 2), lCell(4, 3), lCell(5, 2), lCell(5, 3), lCell(6, 2) });
                 Assert.Equal("ACME", lBook.Worksheet(2).Cell(1, 1).GetString());
             }
-        }
-
-        [Fact]
-        public void CreateBomWithoutATemplateSaysSoAndWritesNothing()
-        {
-            PPLMain.PPLRegistry.SetValue(Section, "XLSXfile", CuList());
-            PPLMain.PPLRegistry.SetValue(Section, "BOM_TemplatePath", HostRun.TempFile("no-such-template.xlsx"));
-            HostRun lHost = HostWithMappedPole("bom-pole-2.pplx");
-            string lOutput = HostRun.TempFile("bom-pole-2_Bill_of_Materials.XLSX");
-            File.Delete(lOutput);
-
-            lHost.MenuItem("Create Bill of Materials Sheet").PerformClick();
-
-            Assert.Equal(new[] { "BOM Template Path not set or file not found." }, PPLMessageBox.Shown);
-            Assert.False(File.Exists(lOutput));
         }
     }
 }

@@ -85,7 +85,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ImportIsRefusedWhenLatticeStructuresAreNotAllowed()
+        public void ImportIsRefusedWhenLatticeStructuresAreNotAllowedAndAnUnreadableDxfLeavesTheOpenPole()
         {
             HostRun lHost = new HostRun();
             lHost.Main.CreateNewPole(PPLMain.POLE_TYPE.POLE_TYPE_wood);
@@ -102,17 +102,10 @@ namespace Tests
 
             Assert.DoesNotContain("DxfImporter", lSeen);
             Assert.Single(lSeen); // the message box telling why
-            Assert.IsType<PPLWoodPole>(lHost.Main.GetPole());
-        }
+            PPLPole lPole = Assert.IsType<PPLWoodPole>(lHost.Main.GetPole());
 
-        [Fact]
-        public void AnUnreadableDxfLeavesTheOpenPoleUntouched()
-        {
             string lPath = HostRun.TempFile("broken.dxf");
             File.WriteAllText(lPath, "0\nSECTION\n2\nENTITIES\n0\nLINE\n10\nabc\n0\nENDSEC\n0\nEOF\n");
-            HostRun lHost = new HostRun();
-            lHost.Main.CreateNewPole(PPLMain.POLE_TYPE.POLE_TYPE_wood);
-            PPLPole lPole = lHost.Main.GetPole();
 
             ClickAndDrive(lHost, "DXF Import", f => Import(f, lPath));
 

@@ -75,41 +75,37 @@ namespace Tests
             return rAnalysis;
         }
 
-        private static double Utilization(double pTensionLbs, double pGuyCapacityLbs)
+        private static double Utilization(double pTensionLbs, double pGuyCapacityLbs, List<string> pDetails = null)
         {
             Schema lSchema = MakeSchema(pTensionLbs, pGuyCapacityLbs);
             Analysis lAnalysis = MakeAnalysis();
-            new Calculator(lAnalysis, lSchema.LoadCases.Get("Heavy")).Calculate(lSchema);
+            Calculator lCalculator = new Calculator(lAnalysis, lSchema.LoadCases.Get("Heavy"));
+            lCalculator.Calculate(lSchema, pDetails != null);
             Assert.Equal("Guys present", lAnalysis.GuyStatus);
+            if (pDetails != null)
+            {
+                pDetails.AddRange(lCalculator.cDetails);
+                // Both spans pull north and east, so the worst wind blows from the south-west quarter toward the north-east.
+                Assert.InRange(lAnalysis.WorstWindAngleDegrees, 0, 90);
+            }
             return lAnalysis.GroundlineCapacityUtilization;
         }
 
         [Fact]
         public void CollectedPoleIsAnalysedAndUtilizationFollowsTensionAndGuy()
         {
+            List<string> lDetails = new List<string>();
             double lWeakGuyLowTension = Utilization(1000, 10);
-            double lWeakGuyHighTension = Utilization(3000, 10);
+            double lWeakGuyHighTension = Utilization(3000, 10, lDetails);
             double lStrongGuyHighTension = Utilization(3000, 40000);
 
             Assert.True(lWeakGuyLowTension > 0);
             Assert.True(lWeakGuyHighTension > lWeakGuyLowTension);
             Assert.True(lStrongGuyHighTension < lWeakGuyHighTension / 2);
-        }
-
-        [Fact]
-        public void VerboseCalculationReportsTheCaseThePoleAndTheWorstWind()
-        {
-            Schema lSchema = MakeSchema(3000, 10);
-            Analysis lAnalysis = MakeAnalysis();
-            Calculator lCalculator = new Calculator(lAnalysis, lSchema.LoadCases.Get("Heavy"));
-
-            lCalculator.Calculate(lSchema, true);
-
-            Assert.Contains(lCalculator.cDetails, l => l.Contains("WindSpeedMPH"));
-            Assert.Contains(lCalculator.cDetails, l => l.StartsWith("PoleClass :  4"));
-            Assert.Contains(lCalculator.cDetails, l => l.StartsWith("Moment Applied :  "));
-            // Both spans pull north and east, so the worst wind blows from the south-west quarter toward the north-east.
-            Assert.InRange(lAnalysis.WorstWindAngleDegrees, 0, 90);
+            // verbose: the case, the pole and the moment
+            Assert.Contains(lDetails, l => l.Contains("WindSpeedMPH"));
+            Assert.Contains(lDetails, l => l.StartsWith("PoleClass :  4"));
+            Assert.Contains(lDetails, l => l.StartsWith("Moment Applied :  "));
         }
 
         [Fact]

@@ -121,7 +121,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PoleOutsideTheLocationBoxIsRefused()
+        public void PoleOutsideTheLocationBoxOrWithAnOddWindSpeedIsRefused()
         {
             HostRun lHost = new HostRun();
             string lFolder = NewFolder("pids-refused");
@@ -132,17 +132,10 @@ namespace Tests
 
             Assert.Equal("Latitude out of allowable range between 32.5 and 34 degrees.", PPLMessageBox.Shown.Single().Trim());
             Assert.Null(lHost.Main.GetPole().ReadWorkingDataStore("deliverDate"));
-            Assert.Empty(Directory.GetFiles(lFolder));
-        }
 
-        [Fact]
-        public void WindSpeedOutsideTheThreeAllowedIsRefusedBeforeZipping()
-        {
-            HostRun lHost = new HostRun();
-            string lFolder = NewFolder("pids-wind");
-            ChooseFolder(lHost.MenuItem("TELSANIX PIDS Delivery"), lFolder);
+            // the wind speed is checked later, when the record is written: still nothing is zipped
+            PPLMessageBox.Shown.Clear();
             Assert.True(lHost.Main.LoadPoleFromFile(MakePole("pids-wind", 33.0, 65.5), false, true));
-
             lHost.MenuItem("TELSANIX PIDS Delivery").PerformClick();
 
             Assert.Contains(PPLMessageBox.Shown, m => m.StartsWith("An invalid wind speed of 65.5 was entered"));
