@@ -115,6 +115,14 @@ namespace Tests
             Click(lForm2, "Test", "Compile Configuration");
             Assert.StartsWith("Schema built with no errors", Errors(lForm2).Single());
 
+            // Dump writes the schema as text to a temp file (opening it with its program fails under Mono and is listed).
+            DateTime lBefore = DateTime.Now.AddSeconds(-2);
+            Click(lForm2, "Test", "Dump Configuration");
+            Assert.StartsWith("Schema built with no errors", Errors(lForm2)[0]);
+            string lDump = Directory.GetFiles(Path.GetTempPath(), "*.tmp.txt").Where(f => File.GetLastWriteTime(f) >= lBefore)
+                .OrderBy(File.GetLastWriteTime).Last();
+            Assert.Contains("Symbol : 0,128,0,Q", File.ReadAllText(lDump));
+
             // Perform Analysis opens the analysis editor (016) on the compiled configuration.
             Schema lAnalysed = null;
             Timer lTimer = new Timer { Interval = 100 };
@@ -130,6 +138,47 @@ namespace Tests
             using (new HostRun.ModalLimit()) Click(lForm2, "Test", "Perform Analysis");
             lTimer.Dispose();
             Assert.Equal(lSaved.SchemaID, lAnalysed.SchemaID);
+        }
+
+        /// <summary>Right-clicks the node and chooses that menu id; a folder name dialog it opens gets pName and OK.</summary>
+        private static void Choose(OCalcLE_ConfigurationForm pForm, TreeNode pNode, int pId, string pName = null)
+        {
+            PPLPopupMenu.Chooser = m => pId;
+            using (Timer lTimer = new Timer { Interval = 100 })
+            {
+                lTimer.Tick += (s, e) =>
+                {
+                    PPLNewCatalogFolderForm lDialog = Application.OpenForms.OfType<PPLNewCatalogFolderForm>().FirstOrDefault(f => f.Visible);
+                    if (lDialog == null) return;
+                    lDialog.folderNameTextBox.Text = pName;
+                    lDialog.okButton.PerformClick();
+                };
+                lTimer.Start();
+                pNode.EnsureVisible();
+                using (new HostRun.ModalLimit())
+                    pForm.pplTreeBase1.OnShowContextMenu(new MouseEventArgs(MouseButtons.Right, 1, pNode.Bounds.X + 2, pNode.Bounds.Y + 2, 0));
+            }
+            PPLPopupMenu.Chooser = null;
+        }
+
+        [Fact]
+        public void TreeEditingAddsASubfolderRenamesItAndMovesItFirst()
+        {
+            HostRun lHost = new HostRun();
+            OCalcLE_ConfigurationForm lForm = Editor(lHost);
+            Click(lForm, "Con&figuration", "&New Configuration", "O-Calc LE Configuration", "Folders Only");
+            TreeNode lLoadCase = Node(lForm, "OCALC_LE", "LoadCase");
+            PPLElement lFolder = (PPLElement)lLoadCase.Tag;
+
+            Choose(lForm, lLoadCase, 901, "Extra");
+            TreeNode lExtra = lLoadCase.Nodes.Cast<TreeNode>().Last();
+            Assert.Equal("Extra", lExtra.Text);
+            Assert.Same(lFolder.Children.Last(), lExtra.Tag);
+            Choose(lForm, lExtra, 911, "Renamed");
+            Choose(lForm, lExtra, 9993);
+
+            Assert.Equal("Renamed", lLoadCase.Nodes[0].Text);
+            Assert.Equal("Renamed", ((PPLCatalogFolder)lFolder.Children[0]).Name);
         }
 
         [Fact]
