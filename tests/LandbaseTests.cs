@@ -14,7 +14,7 @@ namespace Tests
     /// The landbase map (009) started as the host does, on the shipped map data and two poles made here:
     /// P1 (MCU 50) and P2 (MCU 99, one span due south of 2000 inches).
     /// </summary>
-    public class LandbaseTests
+    public class LandbaseTests : IDisposable
     {
         private static readonly string Root = Path.Combine(Path.GetTempPath(), "ocalc-tests", "landbase");
         private static readonly string PolesFolder = Path.Combine(Root, "PPLX") + Path.DirectorySeparatorChar;
@@ -49,6 +49,18 @@ namespace Tests
             cMap = ((dynamic)cForm).ppl_LandbaseControl1;
             cControl = (Control)cMap;
             Button("Zoom To Fit").PerformClick();
+        }
+
+        /// <summary>The map window closed and the settings removed: later hosts get the default folders, not these.</summary>
+        public void Dispose()
+        {
+            if (cHost != null) cHost.Main.Dispose();
+            using (Microsoft.Win32.RegistryKey lKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(PPLMain.cRegistryBase + "Plugins\\Oikonomos", true))
+            {
+                if (lKey == null) return;
+                lKey.DeleteValue("MapTileBase", false);
+                lKey.DeleteValue("PPLX_Base", false);
+            }
         }
 
         private static void WritePole(string pId, string pNumber, double pLat, double pLon, double pMCU, double? pSpan)
