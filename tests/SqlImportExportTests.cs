@@ -117,6 +117,12 @@ namespace Tests
             Assert.NotSame(lGround, lMain.cCurrentGroundlineElement);
             Assert.Equal(lBefore, Tree(lMain.cCurrentGroundlineElement));
             Assert.Equal(-105.0625, lMain.cCurrentGroundlineElement.cPoleLocation.Longitude);
+
+            // Configure with "drop" rebuilds the tables empty
+            Click(lHost, "SQL Configure", true);
+            DataTable lAnalyses = new DataTable();
+            new SqlDataAdapter("SELECT * FROM OCalcProAnalysis", "Data Source=127.0.0.1," + cServer.Port + ";User ID=sa;Password=secret").Fill(lAnalyses);
+            Assert.Empty(lAnalyses.Rows);
         }
 
         [Fact]
