@@ -41,20 +41,22 @@ namespace Tests
             }
         }
 
-        /// <summary>Answers the next file dialog with that path (typed as the file name, then Save/Open clicked).</summary>
-        private static void AnswerFileDialog(string pPath)
+        /// <summary>Clicks the menu item and answers the file dialog it opens with that path (typed as the file name, then Save/Open clicked).</summary>
+        private static void ClickAnsweringFileDialog(Form pForm, string pPath, params string[] pMenu)
         {
-            Timer lTimer = new Timer { Interval = 100 };
-            lTimer.Tick += (s, e) =>
+            using (Timer lTimer = new Timer { Interval = 100 })
             {
-                Form lDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains("DialogForm"));
-                if (lDialog == null) return;
-                lTimer.Stop();
-                lTimer.Dispose();
-                All(lDialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pPath;
-                All(lDialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            };
-            lTimer.Start();
+                lTimer.Tick += (s, e) =>
+                {
+                    Form lDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains("DialogForm"));
+                    if (lDialog == null) return;
+                    lTimer.Stop();
+                    All(lDialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pPath;
+                    All(lDialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                };
+                lTimer.Start();
+                using (new HostRun.ModalLimit()) Click(pForm, pMenu);
+            }
         }
 
         /// <summary>The tree's node texts, indented by depth.</summary>
@@ -97,8 +99,7 @@ namespace Tests
 
             string lPath = HostRun.TempFile("config.lccfg");
             File.Delete(lPath);
-            AnswerFileDialog(lPath);
-            Click(lForm, "Con&figuration", "Save Configuration &As");
+            ClickAnsweringFileDialog(lForm, lPath, "Con&figuration", "Save Configuration &As");
             Assert.Contains("Saved to " + lPath, PPLMessageBox.Shown);
             Schema lSaved = new Schema();
             using (System.Xml.XmlReader lReader = System.Xml.XmlReader.Create(lPath))
@@ -108,12 +109,19 @@ namespace Tests
 
             HostRun lHost2 = new HostRun();
             OCalcLE_ConfigurationForm lForm2 = Editor(lHost2);
-            AnswerFileDialog(lPath);
-            Click(lForm2, "Con&figuration", "&Load Configuration");
+            ClickAnsweringFileDialog(lForm2, lPath, "Con&figuration", "&Load Configuration");
             Assert.Equal(Tree(lForm.pplTreeBase1.Nodes), Tree(lForm2.pplTreeBase1.Nodes));
 
             Click(lForm2, "Test", "Compile Configuration");
             Assert.StartsWith("Schema built with no errors", Errors(lForm2).Single());
+
+            // Dump writes the schema as text to a temp file (opening it with its program fails under Mono and is listed).
+            DateTime lBefore = DateTime.Now.AddSeconds(-2);
+            Click(lForm2, "Test", "Dump Configuration");
+            Assert.StartsWith("Schema built with no errors", Errors(lForm2)[0]);
+            string lDump = Directory.GetFiles(Path.GetTempPath(), "*.tmp.txt").Where(f => File.GetLastWriteTime(f) >= lBefore)
+                .OrderBy(File.GetLastWriteTime).Last();
+            Assert.Contains("Symbol : 0,128,0,Q", File.ReadAllText(lDump));
 
             // Perform Analysis opens the analysis editor (016) on the compiled configuration.
             Schema lAnalysed = null;
@@ -123,12 +131,54 @@ namespace Tests
                 OCalcLE_Form lAnalysisForm = Application.OpenForms.OfType<OCalcLE_Form>().FirstOrDefault();
                 if (lAnalysisForm == null) return;
                 lTimer.Stop();
-                lAnalysed = lAnalysisForm.Controls.OfType<OCalcLE_Control>().Single().cSchema;
-                lAnalysisForm.Close();
+                try { lAnalysed = lAnalysisForm.Controls.OfType<OCalcLE_Control>().Single().cSchema; }
+                finally { lAnalysisForm.Close(); }
             };
             lTimer.Start();
-            Click(lForm2, "Test", "Perform Analysis");
+            using (new HostRun.ModalLimit()) Click(lForm2, "Test", "Perform Analysis");
+            lTimer.Dispose();
             Assert.Equal(lSaved.SchemaID, lAnalysed.SchemaID);
+        }
+
+        /// <summary>Right-clicks the node and chooses that menu id; a folder name dialog it opens gets pName and OK.</summary>
+        private static void Choose(OCalcLE_ConfigurationForm pForm, TreeNode pNode, int pId, string pName = null)
+        {
+            PPLPopupMenu.Chooser = m => pId;
+            using (Timer lTimer = new Timer { Interval = 100 })
+            {
+                lTimer.Tick += (s, e) =>
+                {
+                    PPLNewCatalogFolderForm lDialog = Application.OpenForms.OfType<PPLNewCatalogFolderForm>().FirstOrDefault(f => f.Visible);
+                    if (lDialog == null) return;
+                    lDialog.folderNameTextBox.Text = pName;
+                    lDialog.okButton.PerformClick();
+                };
+                lTimer.Start();
+                pNode.EnsureVisible();
+                using (new HostRun.ModalLimit())
+                    pForm.pplTreeBase1.OnShowContextMenu(new MouseEventArgs(MouseButtons.Right, 1, pNode.Bounds.X + 2, pNode.Bounds.Y + 2, 0));
+            }
+            PPLPopupMenu.Chooser = null;
+        }
+
+        [Fact]
+        public void TreeEditingAddsASubfolderRenamesItAndMovesItFirst()
+        {
+            HostRun lHost = new HostRun();
+            OCalcLE_ConfigurationForm lForm = Editor(lHost);
+            Click(lForm, "Con&figuration", "&New Configuration", "O-Calc LE Configuration", "Folders Only");
+            TreeNode lLoadCase = Node(lForm, "OCALC_LE", "LoadCase");
+            PPLElement lFolder = (PPLElement)lLoadCase.Tag;
+
+            Choose(lForm, lLoadCase, 901, "Extra");
+            TreeNode lExtra = lLoadCase.Nodes.Cast<TreeNode>().Last();
+            Assert.Equal("Extra", lExtra.Text);
+            Assert.Same(lFolder.Children.Last(), lExtra.Tag);
+            Choose(lForm, lExtra, 911, "Renamed");
+            Choose(lForm, lExtra, 9993);
+
+            Assert.Equal("Renamed", lLoadCase.Nodes[0].Text);
+            Assert.Equal("Renamed", ((PPLCatalogFolder)lFolder.Children[0]).Name);
         }
 
         [Fact]
