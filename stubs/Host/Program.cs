@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PPL_Lib;
 
@@ -16,30 +15,7 @@ namespace Host
         /// <summary>Every plug-in class in the assemblies of the folder, one instance each.</summary>
         public static List<PPLPluginInterface> FindPlugins(string pFolder)
         {
-            List<PPLPluginInterface> lPlugins = new List<PPLPluginInterface>();
-            foreach (string lPath in Directory.GetFiles(pFolder, "*.dll").OrderBy(p => p, StringComparer.Ordinal))
-            {
-                Type[] lTypes;
-                try
-                {
-                    lTypes = Assembly.LoadFrom(lPath).GetTypes();
-                }
-                catch (ReflectionTypeLoadException lException)
-                {
-                    lTypes = lException.Types.Where(t => t != null).ToArray();
-                }
-                catch (BadImageFormatException)
-                {
-                    continue;
-                }
-                foreach (Type lType in lTypes)
-                {
-                    if (typeof(PPLPluginInterface).IsAssignableFrom(lType) && !lType.IsAbstract && !lType.IsInterface
-                        && lType.GetConstructor(Type.EmptyTypes) != null)
-                        lPlugins.Add((PPLPluginInterface)Activator.CreateInstance(lType));
-                }
-            }
-            return lPlugins;
+            return PluginFolder.CreateInstances<PPLPluginInterface>(pFolder);
         }
 
         /// <summary>Hands the plug-in the main window: a docked plug-in adds its form, any other its menu items.</summary>

@@ -4,8 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
 using PdfSharpCore.Utils;
 using SixLabors.ImageSharp.PixelFormats;
@@ -21,27 +19,7 @@ namespace PPL_Lib
         {
             if (ImageSource.ImageSourceImpl == null) ImageSource.ImageSourceImpl = new ImageSharpImageSource<Rgba32>();
             cAvailableReports.Clear();
-            foreach (string lPath in Directory.GetFiles(cFolder, "*.dll").OrderBy(p => p, StringComparer.Ordinal))
-            {
-                Type[] lTypes;
-                try
-                {
-                    lTypes = Assembly.LoadFrom(lPath).GetTypes();
-                }
-                catch (ReflectionTypeLoadException lException)
-                {
-                    lTypes = lException.Types.Where(t => t != null).ToArray();
-                }
-                catch (BadImageFormatException)
-                {
-                    continue;
-                }
-                foreach (Type lType in lTypes)
-                {
-                    if (typeof(ReportTemplate).IsAssignableFrom(lType) && !lType.IsAbstract && lType.GetConstructor(Type.EmptyTypes) != null)
-                        cAvailableReports.Add((ReportTemplate)Activator.CreateInstance(lType));
-                }
-            }
+            cAvailableReports.AddRange(PluginFolder.CreateInstances<ReportTemplate>(cFolder));
         }
     }
 }
