@@ -1,6 +1,6 @@
 // Stand-in for the host's pole and catalog files: plain XML, one XML element per PPLElement named by
-// its schema key, with its Guid, one <Attr> per value that differs from the default, one <WDS> per
-// working-data-store entry, then its children.
+// its schema key, with its Guid (and its description override and expansion when set), one <Attr> per
+// value that differs from the default, one <WDS> per working-data-store entry, then its children.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,13 +13,11 @@ namespace PPL_Lib
     {
         public static void Write(PPLElement pRoot, Stream pStream)
         {
+            XmlDocument lDoc = new XmlDocument();
+            lDoc.AppendChild(lDoc.CreateXmlDeclaration("1.0", "utf-8", null));
+            lDoc.AppendChild(ToXml(lDoc, pRoot));
             XmlWriterSettings lSettings = new XmlWriterSettings { Indent = true, CloseOutput = false };
-            using (XmlWriter lWriter = XmlWriter.Create(pStream, lSettings))
-            {
-                lWriter.WriteStartDocument();
-                WriteElement(lWriter, pRoot);
-                lWriter.WriteEndDocument();
-            }
+            using (XmlWriter lWriter = XmlWriter.Create(pStream, lSettings)) lDoc.Save(lWriter);
         }
 
         public static void Write(PPLElement pRoot, string pPath)
@@ -28,36 +26,39 @@ namespace PPL_Lib
                 Write(pRoot, lStream);
         }
 
-        private static void WriteElement(XmlWriter pWriter, PPLElement pElem)
+        /// <summary>The element and everything below it as an XML element of the document.</summary>
+        public static XmlElement ToXml(XmlDocument pDoc, PPLElement pElem)
         {
-            pWriter.WriteStartElement(XmlConvert.EncodeName(pElem.GetSchemaKey()));
-            pWriter.WriteAttributeString("Guid", pElem.Guid.ToString());
+            XmlElement lXml = pDoc.CreateElement(XmlConvert.EncodeName(pElem.GetSchemaKey()));
+            lXml.SetAttribute("Guid", pElem.Guid.ToString());
+            if (pElem.cDescriptionOverride.Length > 0) lXml.SetAttribute("Desc", pElem.cDescriptionOverride);
+            if (pElem.TreeNodeExpanded) lXml.SetAttribute("Expanded", "true");
             PPLGridModel.Object lObject = pElem.Object;
             foreach (KeyValuePair<string, object> lPair in pElem.Data)
             {
                 PPLGridModel.Attribute lAttr = lObject == null ? null : lObject.Find(lPair.Key);
                 if (lAttr != null && Equals(lAttr.cDefaultValue, lPair.Value)) continue;
-                pWriter.WriteStartElement("Attr");
-                pWriter.WriteAttributeString("Name", lPair.Key);
-                pWriter.WriteString(Convert.ToString(lPair.Value, CultureInfo.InvariantCulture));
-                pWriter.WriteEndElement();
+                XmlElement lValue = pDoc.CreateElement("Attr");
+                lValue.SetAttribute("Name", lPair.Key);
+                lValue.InnerText = Convert.ToString(lPair.Value, CultureInfo.InvariantCulture);
+                lXml.AppendChild(lValue);
             }
             foreach (KeyValuePair<string, string> lPair in pElem.cWorkingDataStore)
             {
-                pWriter.WriteStartElement("WDS");
-                pWriter.WriteAttributeString("Key", lPair.Key);
-                pWriter.WriteString(lPair.Value ?? "");
-                pWriter.WriteEndElement();
+                XmlElement lValue = pDoc.CreateElement("WDS");
+                lValue.SetAttribute("Key", lPair.Key);
+                lValue.InnerText = lPair.Value ?? "";
+                lXml.AppendChild(lValue);
             }
-            foreach (PPLElement lChild in pElem.Children) WriteElement(pWriter, lChild);
-            pWriter.WriteEndElement();
+            foreach (PPLElement lChild in pElem.Children) lXml.AppendChild(ToXml(pDoc, lChild));
+            return lXml;
         }
 
         public static PPLElement Read(Stream pStream, PPLSchema pSchema)
         {
             XmlDocument lDoc = new XmlDocument();
             lDoc.Load(pStream);
-            return ReadElement(lDoc.DocumentElement, pSchema);
+            return FromXml(lDoc.DocumentElement, pSchema);
         }
 
         public static PPLElement Read(string pPath, PPLSchema pSchema)
@@ -65,23 +66,32 @@ namespace PPL_Lib
             using (FileStream lStream = File.OpenRead(pPath)) return Read(lStream, pSchema);
         }
 
-        private static PPLElement ReadElement(XmlElement pNode, PPLSchema pSchema)
+        public static PPLElement FromXml(XmlElement pXml, PPLSchema pSchema)
         {
-            PPLElement lElem = PPLElement.ClassFactory(XmlConvert.DecodeName(pNode.LocalName), pSchema);
-            string lGuid = pNode.GetAttribute("Guid");
-            if (lGuid.Length > 0) lElem.Guid = new Guid(lGuid);
-            foreach (XmlNode lChild in pNode.ChildNodes)
+            PPLElement lElem = PPLElement.ClassFactory(XmlConvert.DecodeName(pXml.LocalName), pSchema);
+            Restore(lElem, pXml, pSchema);
+            return lElem;
+        }
+
+        /// <summary>Gives the element the Guid, values, working data and children the XML element holds.</summary>
+        public static void Restore(PPLElement pElem, XmlElement pXml, PPLSchema pSchema)
+        {
+            string lGuid = pXml.GetAttribute("Guid");
+            if (lGuid.Length > 0) pElem.Guid = new Guid(lGuid);
+            pElem.cDescriptionOverride = pXml.GetAttribute("Desc");
+            pElem.TreeNodeExpanded = pXml.GetAttribute("Expanded") == "true";
+            pElem.Children.Clear();
+            foreach (XmlNode lNode in pXml.ChildNodes)
             {
-                XmlElement lXml = lChild as XmlElement;
+                XmlElement lXml = lNode as XmlElement;
                 if (lXml == null) continue;
                 if (lXml.LocalName == "Attr")
-                    lElem.SetValue(lXml.GetAttribute("Name"), lXml.InnerText);
+                    pElem.SetValue(lXml.GetAttribute("Name"), lXml.InnerText);
                 else if (lXml.LocalName == "WDS")
-                    lElem.WriteWorkingDataStore(lXml.GetAttribute("Key"), lXml.InnerText);
+                    pElem.WriteWorkingDataStore(lXml.GetAttribute("Key"), lXml.InnerText);
                 else
-                    lElem.AddChild(ReadElement(lXml, pSchema));
+                    pElem.AddChild(FromXml(lXml, pSchema));
             }
-            return lElem;
         }
     }
 }
