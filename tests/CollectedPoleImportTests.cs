@@ -222,9 +222,7 @@ namespace Tests
             ClearConfigurations(lHost);
             Schema lSchema = WriteConfiguration("Batch");
             ClickAndDrive(Item(lHost, "Select Configurations"), FileAnswer(HostRun.TempFile("Batch.lccfg")));
-            string lFolder = HostRun.TempFile("batch");
-            if (Directory.Exists(lFolder)) Directory.Delete(lFolder, true);
-            Directory.CreateDirectory(lFolder);
+            string lFolder = HostRun.NewFolder("batch");
             AnalysisEditorTests.WriteXml(MakeAnalysis(lSchema.SchemaID, "SP 40", 0), Path.Combine(lFolder, "A1.lcanx"));
             AnalysisEditorTests.WriteXml(MakeAnalysis(lSchema.SchemaID, "SP 40", 0, 120, 240), Path.Combine(lFolder, "A2.lcanx"));
             PPLFolderSelectDialog.Answer = lFolder;

@@ -92,5 +92,14 @@ namespace Tests
             Directory.CreateDirectory(lDir);
             return Path.Combine(lDir, pName);
         }
+
+        /// <summary>An empty folder of that name under the tests' temp folder.</summary>
+        public static string NewFolder(string pName)
+        {
+            string lFolder = TempFile(pName);
+            if (Directory.Exists(lFolder)) Directory.Delete(lFolder, true);
+            Directory.CreateDirectory(lFolder);
+            return lFolder;
+        }
     }
 }

@@ -59,14 +59,6 @@ namespace Tests
             finally { PPLFolderSelectDialog.Answer = null; }
         }
 
-        private static string NewFolder(string pName)
-        {
-            string lFolder = HostRun.TempFile(pName);
-            if (Directory.Exists(lFolder)) Directory.Delete(lFolder, true);
-            Directory.CreateDirectory(lFolder);
-            return lFolder;
-        }
-
         [Fact]
         public void OpenedPoleGetsOneSummaryNoteBuryDepthAndLoader()
         {
@@ -90,7 +82,7 @@ namespace Tests
         public void DeliveryZipsPoleRecordAndReportAndKeepsBothCasesResults()
         {
             HostRun lHost = new HostRun();
-            string lFolder = NewFolder("pids-delivery");
+            string lFolder = HostRun.NewFolder("pids-delivery");
             ToolStripItem lItem = lHost.MenuItem("TELSANIX PIDS Delivery");
             ChooseFolder(lItem, lFolder);
             Assert.True(lHost.Main.LoadPoleFromFile(MakePole("pids-pole", 33.0, 85), false, true));
@@ -124,7 +116,7 @@ namespace Tests
         public void PoleOutsideTheLocationBoxOrWithAnOddWindSpeedIsRefused()
         {
             HostRun lHost = new HostRun();
-            string lFolder = NewFolder("pids-refused");
+            string lFolder = HostRun.NewFolder("pids-refused");
             ChooseFolder(lHost.MenuItem("TELSANIX PIDS Delivery"), lFolder);
             Assert.True(lHost.Main.LoadPoleFromFile(MakePole("pids-north", 35.0, 85), false, true));
 

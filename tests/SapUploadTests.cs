@@ -24,20 +24,12 @@ namespace Tests
             return lPath;
         }
 
-        private static string NewFolder(string pName)
-        {
-            string lFolder = HostRun.TempFile(pName);
-            if (Directory.Exists(lFolder)) Directory.Delete(lFolder, true);
-            Directory.CreateDirectory(lFolder);
-            return lFolder;
-        }
-
         [Fact]
         public void RightClickSetsTheFolderAndClickDeliversTheStampedPoleAsZip()
         {
             HostRun lHost = new HostRun();
             string lPolePath = SavedPole(lHost, "123456789012345678");
-            string lFolder = NewFolder("sap-delivery");
+            string lFolder = HostRun.NewFolder("sap-delivery");
             ToolStripItem lItem = lHost.MenuItem("Upload to SAP DMS");
             try
             {
@@ -77,7 +69,7 @@ namespace Tests
             HostRun lHost = new HostRun();
             string lPolePath = SavedPole(lHost, "1234567890123456789");
             string lBefore = File.ReadAllText(lPolePath);
-            string lFolder = NewFolder("sap-refused");
+            string lFolder = HostRun.NewFolder("sap-refused");
             try
             {
                 PPLFolderSelectDialog.Answer = lFolder;
