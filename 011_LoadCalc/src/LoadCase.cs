@@ -123,24 +123,16 @@ namespace LoadCalc
         }
 
         /// <summary>
-        /// One span or drop type (for example a conductor family): its symbol, owners and
-        /// insulators, and its sizes keyed by SizeKey.
+        /// What a span or equipment type holds beside its sizes: its name, symbol and owners.
         /// </summary>
-        public class SpanTemplateCollection : KeyedList<SpanTemplate>
+        public abstract class TypeTemplateCollection<T> : KeyedList<T> where T : Serializer, new()
         {
             public string Name = string.Empty;
             public SymbolDef Symbol = new SymbolDef(string.Empty);
             public List<string> AvailableOwners = new List<string>();
-            public List<string> AvailableInsulators = new List<string>();
 
-            public SpanTemplateCollection() : base("SpanTemplateCollection", t => t.SizeKey)
+            protected TypeTemplateCollection(string pBlockName, Func<T, string> pKeyOf) : base(pBlockName, pKeyOf)
             {
-            }
-
-            public override void Add(SpanTemplate pItem)
-            {
-                pItem.Parent = this;
-                base.Add(pItem);
             }
 
             public override string ToString()
@@ -163,12 +155,41 @@ namespace LoadCalc
             public override void SaveChildren(SerializationWriter pWriter)
             {
                 SaveStrings(pWriter, "AvailableOwners", AvailableOwners);
-                SaveStrings(pWriter, "AvailableInsulators", AvailableInsulators);
             }
 
             public override void RestoreChildren(SerializationReader pReader)
             {
                 RestoreStrings(pReader, "AvailableOwners", AvailableOwners);
+            }
+        }
+
+        /// <summary>
+        /// One span or drop type (for example a conductor family): its symbol, owners and
+        /// insulators, and its sizes keyed by SizeKey.
+        /// </summary>
+        public class SpanTemplateCollection : TypeTemplateCollection<SpanTemplate>
+        {
+            public List<string> AvailableInsulators = new List<string>();
+
+            public SpanTemplateCollection() : base("SpanTemplateCollection", t => t.SizeKey)
+            {
+            }
+
+            public override void Add(SpanTemplate pItem)
+            {
+                pItem.Parent = this;
+                base.Add(pItem);
+            }
+
+            public override void SaveChildren(SerializationWriter pWriter)
+            {
+                base.SaveChildren(pWriter);
+                SaveStrings(pWriter, "AvailableInsulators", AvailableInsulators);
+            }
+
+            public override void RestoreChildren(SerializationReader pReader)
+            {
+                base.RestoreChildren(pReader);
                 RestoreStrings(pReader, "AvailableInsulators", AvailableInsulators);
             }
         }
@@ -266,12 +287,8 @@ namespace LoadCalc
         /// One equipment type (transformers, streetlights, ...): its symbol, owners and sizes keyed
         /// by SizeKey.
         /// </summary>
-        public class EquipmentTemplateCollection : KeyedList<EquipmentTemplate>
+        public class EquipmentTemplateCollection : TypeTemplateCollection<EquipmentTemplate>
         {
-            public string Name = string.Empty;
-            public SymbolDef Symbol = new SymbolDef(string.Empty);
-            public List<string> AvailableOwners = new List<string>();
-
             public EquipmentTemplateCollection() : base("EquipmentTemplateCollection", t => t.SizeKey)
             {
             }
@@ -280,33 +297,6 @@ namespace LoadCalc
             {
                 pItem.Parent = this;
                 base.Add(pItem);
-            }
-
-            public override string ToString()
-            {
-                return Name;
-            }
-
-            protected override void SaveAttrs(SerializationWriter pWriter)
-            {
-                pWriter.SetAttr("Name", Name);
-                pWriter.SetAttr("Symbol", Symbol.ToString());
-            }
-
-            protected override void RestoreAttrs(SerializationReader pReader)
-            {
-                Name = pReader.GetAttr("Name");
-                Symbol = new SymbolDef(pReader.GetAttr("Symbol"));
-            }
-
-            public override void SaveChildren(SerializationWriter pWriter)
-            {
-                SaveStrings(pWriter, "AvailableOwners", AvailableOwners);
-            }
-
-            public override void RestoreChildren(SerializationReader pReader)
-            {
-                RestoreStrings(pReader, "AvailableOwners", AvailableOwners);
             }
         }
 
