@@ -161,34 +161,18 @@ namespace OCalcLE_ModelGen
         }
 
         /// <summary>
-        /// An .lcanb file holds the Base64 text of the analysis XML; any other file is the XML.
+        /// The analysis in the editor's file forms (.lcanx XML, .lcanb Base64 of it), read as the editor reads it.
         /// </summary>
         private Analysis ReadAnalysis(string pPath)
         {
-            Stream lStream;
-            if (Path.GetExtension(pPath).ToLowerInvariant() == ".lcanb")
-                lStream = new MemoryStream(Convert.FromBase64String(File.ReadAllText(pPath).Trim()));
-            else
-                lStream = File.OpenRead(pPath);
-            Analysis lAnalysis = new Analysis();
             try
             {
-                using (XmlReader lXmlReader = XmlReader.Create(lStream))
-                {
-                    SerializationReaderXml lReader = new SerializationReaderXml(lXmlReader);
-                    lReader.Read();
-                    lAnalysis.Restore(lReader);
-                }
+                return OCalcLE_Test.OCalcLE_Control.ReadAnalysis(pPath);
             }
             catch (Exception lException)
             {
                 throw new Exception("Unable to read analysis " + pPath + " : " + lException.Message, lException);
             }
-            finally
-            {
-                lStream.Dispose();
-            }
-            return lAnalysis;
         }
 
         /// <summary>
