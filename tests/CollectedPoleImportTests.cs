@@ -19,6 +19,9 @@ namespace Tests
         {
             Schema rSchema = AnalysisEditorTests.MakeSchema();
             rSchema.Name = pName;
+            LoadCase.EquipmentTemplateCollection lTransformers = new LoadCase.EquipmentTemplateCollection { Name = "Transformer" };
+            lTransformers.Add(new LoadCase.EquipmentTemplate { SizeKey = "25 kVA" });
+            rSchema.LoadCases.Get("Heavy").AvailableEquipment.Add(lTransformers);
             AnalysisEditorTests.WriteXml(rSchema, HostRun.TempFile(pName + ".lccfg"));
             return rSchema;
         }
@@ -53,6 +56,12 @@ namespace Tests
             lGuy.DistanceAndBearing = new DistanceBearingPair(25, 225);
             rAnalysis.Guys.Add(lGuy);
             return rAnalysis;
+        }
+
+        /// <summary>The element's angle around the pole as the host's reader reads it, in degrees.</summary>
+        private static double Degrees(PPLElement pElement)
+        {
+            return Math.Round(pElement.GetRealWorldCoordinateA() * 180 / Math.PI, 6);
         }
 
         private static string WriteBase64(Analysis pAnalysis, string pPath)
@@ -159,7 +168,19 @@ namespace Tests
             Schema lSchema = WriteConfiguration("Import");
             ClickAndDrive(Item(lHost, "Select Configurations"), FileAnswer(HostRun.TempFile("Import.lccfg")));
             string lAnalysisPath = HostRun.TempFile("P-17.lcanx");
-            AnalysisEditorTests.WriteXml(MakeAnalysis(lSchema.SchemaID, "SP 40", 10, 190), lAnalysisPath);
+            Analysis lAnalysis = MakeAnalysis(lSchema.SchemaID, "SP 40", 10, 190);
+            // two wires on an arm at 30 ft, one bay shared by the analysis (30°, not its pair's 0°), one its own (90°);
+            // a transformer at 28 ft toward 100°, a span guy at 32 ft toward 300°
+            lAnalysis.Bays.Add("B1", new DistanceBearingPair("B1", 150, 30));
+            CollectedSpan lArmSpan = new CollectedSpan { SpanTypeKey = "Primary", SpanSizeKey = "477 AAC", Count = 2,
+                Construction = CollectedSpan.ConstructionCode.CROSSARM_X1, HeightSpecification = { DistanceInFeet = 30 } };
+            lArmSpan.DistancesAndBearings.AddRange(new[] { new DistanceBearingPair("B1", 150, 0), new DistanceBearingPair(150, 90) });
+            lAnalysis.Spans.Add(lArmSpan);
+            lAnalysis.Equipment.Add(new CollectedEquipment { EquipmentTypeKey = "Transformer", EquipmentSizeKey = "25 kVA", Count = 1, BearingDeg = 100,
+                HeightSpecification = { DistanceInFeet = 28 } });
+            lAnalysis.Guys.Add(new CollectedGuy { Key = "EHS 3/8", Type = CollectedGuy.GuyType.SPAN_HEAD, HeightSpecification = { DistanceInFeet = 32 },
+                DistanceAndBearing = new DistanceBearingPair(120, 300) });
+            AnalysisEditorTests.WriteXml(lAnalysis, lAnalysisPath);
             bool lCreated = false;
             lHost.Main.PoleCreated += () => lCreated = true;
             // the PIDS delivery plug-in (018) would set the new pole's bury depth by its own rule: not here
@@ -177,14 +198,21 @@ namespace Tests
             Assert.Equal(36 / (2 * Math.PI), lPole.GetValueDouble("MeasuredRadiusGL"), 9);
             Assert.Equal(new[] { 45.5, -122.25, 61 }, new[] { "Latitude", "Longitude", "Elevation" }.Select(n => lHost.Main.cCurrentGroundlineElement.GetValueDouble(n)));
             List<PPLSpan> lSpans = lPole.Descendants().OfType<PPLSpan>().ToList();
-            Assert.Equal(new[] { 10.0, 190.0 }, lSpans.Select(s => Math.Round(s.GetValueDouble("CoordinateA") * 180 / Math.PI, 6)));
+            Assert.Equal(new[] { 10.0, 190.0, 30, 90, 30, 90 }, lSpans.Select(Degrees));
             Assert.All(lSpans, s => Assert.Equal(1800, s.GetValueDouble("SpanDistanceInInches")));
             Assert.All(lSpans, s => Assert.Equal(3000, s.GetValueDouble("Tension")));
-            // Measured 2 ft down from the tip, which stands 35 ft above groundline.
-            Assert.All(lSpans, s => Assert.Equal(396, s.Parent.GetValueDouble("CoordinateZ")));
+            // Measured 2 ft down from the tip, which stands 35 ft above groundline; the arm across the mean of its bays.
+            Assert.Equal(new[] { 396.0, 396, 360, 360 }, lPole.Descendants().OfType<PPLInsulator>().Select(i => i.GetRealWorldHeightFromGL()));
+            PPLCrossArm lArm = lPole.Children.OfType<PPLCrossArm>().Single();
+            Assert.Equal(new[] { 360, 150.0, 60, 60 }, new[] { lArm.GetRealWorldHeightFromGL(), Degrees(lArm) }.Concat(lArm.Children.Select(Degrees)));
+            PPLGenericEquipment lTransformer = lPole.Children.OfType<PPLGenericEquipment>().Single();
+            Assert.Equal(new[] { 336, 100.0 }, new[] { lTransformer.GetRealWorldHeightFromGL(), Degrees(lTransformer) });
             PPLAnchor lAnchor = lPole.Children.OfType<PPLAnchor>().Single();
             Assert.Equal(300, lAnchor.GetValueDouble("CoordinateX"));
-            Assert.Equal(10, lAnchor.Children.OfType<PPLGuyBrace>().Single().GetValueDouble("RTS Strength"));
+            PPLGuyBrace lDownGuy = lAnchor.Children.OfType<PPLGuyBrace>().Single();
+            Assert.Equal(new[] { 10, 384, 225.0 }, new[] { lDownGuy.GetValueDouble("RTS Strength"), lDownGuy.GetRealWorldHeightFromGL(), Degrees(lDownGuy) });
+            PPLGuyBrace lSpanGuy = lPole.Children.OfType<PPLGuyBrace>().Single();
+            Assert.Equal(new[] { 384, 300.0 }, new[] { lSpanGuy.GetRealWorldHeightFromGL(), Degrees(lSpanGuy) });
         }
 
         [Fact]
@@ -203,7 +231,7 @@ namespace Tests
             Assert.Equal("3", lPole.GetValueString("Class"));
             Assert.Equal(1920000, lPole.GetValueDouble("Modulus of Elasticity"));
             Assert.Equal(23 / (2 * Math.PI), lPole.GetValueDouble("RadiusAtTipInInches"), 9);
-            Assert.Equal(270, lPole.Descendants().OfType<PPLSpan>().Single().GetValueDouble("CoordinateA") * 180 / Math.PI, 6);
+            Assert.Equal(270, Degrees(lPole.Descendants().OfType<PPLSpan>().Single()));
         }
 
         [Fact]

@@ -76,6 +76,12 @@ namespace Tests
             return pRoot.Descendants().OfType<T>().ToList();
         }
 
+        /// <summary>The element's angle around the pole as the host's reader reads it, in degrees.</summary>
+        private static double Degrees(PPLElement pElement)
+        {
+            return Math.Round(pElement.GetRealWorldCoordinateA() * 180 / Math.PI, 6);
+        }
+
         #region Canvas (003)
 
         private static string Response(string pLabel, string pValue, string pType = "Text")
@@ -132,15 +138,40 @@ namespace Tests
             // yards to feet to inches; each span under its insulator with its angle
             Assert.Equal(new[] { "Primary 1/0 ACSR 1440 10 NORMAL", "Primary 1/0 ACSR 1080 190 SLACK", "Neutral 1/0 ACSR 720 10 NORMAL" },
                 All<PPLSpan>(lPole).Select(s => s.GetValueString("Description") + " " + s.GetValueDouble("SpanDistanceInInches") + " "
-                    + s.GetValueDouble("CoordinateA") + " " + s.GetValueString("Tension Type")));
+                    + Degrees(s) + " " + s.GetValueString("Tension Type")));
             Assert.Equal(new[] { "Pin Insulator", "Neutral Spool" }, All<PPLInsulator>(lPole).Select(i => i.GetValueString("Description")));
             PPLTransformer lTransformer = All<PPLTransformer>(lPole).Single();
-            Assert.Equal(100, lTransformer.GetValueDouble("CoordinateA"));
+            Assert.Equal(100, Degrees(lTransformer));
             Assert.Equal(All<PPLInsulator>(lPole)[1].GetValueDouble("CoordinateZ"), lTransformer.GetValueDouble("CoordinateZ"));
             PPLGuyBrace lGuy = All<PPLGuyBrace>(lPole).Single();
             Assert.IsType<PPLAnchor>(lGuy.Parent);
             Assert.Equal(300, lGuy.GetValueDouble("LeadLengthInInches"));
             Assert.Equal("Submission_123_Image_7.jpg", All<PPLLinkedURI>(lPole).Single().GetValueString("Description"));
+        }
+
+        [Fact]
+        public void CanvasArmPoleReadsItsAnglesHeightsBuryAndCircumferenceInTheReviewReport()
+        {
+            string lDir = Fresh("canvas-arm");
+            string lXml = "<Submission Id=\"5\"><UserName>u</UserName><FirstName>f</FirstName><LastName>l</LastName><ResponseID>r</ResponseID>"
+                + "<Date>2024-05-01</Date><Sections>" + Section("Pole", new[] { Response("Length", "50"), Response("Circumference", "40"), Response("Framing", "Tangent") })
+                + Section("Span", new[] { Response("Level", "1"), Response("Type", "Primary"), Response("Size", "1/0 ACSR"), Response("Quantity", "1"),
+                    Response("Construction", "Crossarm"), Response("Fore Length", "40"), Response("Fore Angle", "0"), Response("Back Length", "30"),
+                    Response("Back Angle", "180") }) + "</Sections></Submission>";
+            File.WriteAllText(Path.Combine(lDir, "arm.xml"), lXml);
+            Settings(@"Software\CANVAS2OCP", Path.Combine(lDir, "arm.xml"), lDir, SampleMapping);
+            HostRun lHost = new HostRun();
+            RunTool(lHost, "Canvas Pole Screening", "CanvasPoleScreeningForm");
+            PPLMessageBox.Shown.Clear();
+
+            lHost.MenuItem("ADE Review Report").PerformClick();
+
+            // 6 in below the top of the 50 ft pole set 84 in deep (10 % + 2 ft, as 018 sets it too); the arm's insulators on the arm
+            string lText = ReportTests.PdfText(PPLMessageBox.Shown.Single().Substring("Report written to ".Length));
+            Assert.Contains("G/L Circumference 40 ", lText);
+            Assert.Contains("Setting Depth 7.00 ", lText);
+            Assert.Contains("42.5' Crossarm 0 0° 8' N/A N/A 0 42.5' Primary 1/0 ACSR 0 0° 120 0\" 0 0 42.5' Primary 1/0 ACSR 0 180° 90 ", lText);
+            Assert.All(All<PPLInsulator>(lHost.Main.GetPole()), i => Assert.Equal(42.5 * 12, i.GetRealWorldHeightFromGL()));
         }
 
         [Fact]
@@ -220,11 +251,11 @@ namespace Tests
             Assert.Equal(40 * 12, lPole.GetValueDouble("LengthInInches"));
             Assert.Equal("Douglas Fir", lPole.GetValueString("Species"));
             Assert.Equal(new[] { "Primary 1/0 ACSR 1800 45", "Primary 1/0 ACSR 1440 225", "Triplex 1/0 AL 1200 90" },
-                All<PPLSpan>(lPole).Select(s => s.GetValueString("Description") + " " + s.GetValueDouble("SpanDistanceInInches") + " " + s.GetValueDouble("CoordinateA")));
+                All<PPLSpan>(lPole).Select(s => s.GetValueString("Description") + " " + s.GetValueDouble("SpanDistanceInInches") + " " + Degrees(s)));
             Assert.Equal(new[] { "Neutral Spool", "Standoff Bracket" }, All<PPLInsulator>(lPole).Select(i => i.GetValueString("Description")));
-            Assert.Equal(135, All<PPLTransformer>(lPole).Single().GetValueDouble("CoordinateA"));
+            Assert.Equal(135, Degrees(All<PPLTransformer>(lPole).Single()));
             PPLGuyBrace lGuy = All<PPLGuyBrace>(lPole).Single();
-            Assert.Equal(new[] { 300, 180, 0.25 }, new[] { lGuy.GetValueDouble("LeadLengthInInches"), lGuy.GetValueDouble("CoordinateA"), lGuy.GetValueDouble("Diameter") });
+            Assert.Equal(new[] { 300, 180, 0.25 }, new[] { lGuy.GetValueDouble("LeadLengthInInches"), Degrees(lGuy), lGuy.GetValueDouble("Diameter") });
             LandbaseCoordinate lLocation = lHost.Main.cCurrentGroundlineElement.cPoleLocation;
             Assert.Equal(new[] { 40.1, -105.2, 1609.344 }, new[] { lLocation.Latitude, lLocation.Longitude, Math.Round(lLocation.Elevation, 3) });
             Assert.Equal("pole.jpg", All<PPLLinkedURI>(lPole).Single().GetValueString("Description"));
@@ -305,7 +336,7 @@ namespace Tests
             // bays 1 and 2 make one full HV span on an arm (three conductors), the data cable of bay 2 a half span
             Assert.Single(All<PPLCrossArm>(lPole1));
             Assert.Equal(new[] { "1/0 ACSR 1575 0", "1/0 ACSR 1378 170", "1/0 ACSR 1575 0", "1/0 ACSR 1378 170", "1/0 ACSR 1575 0", "1/0 ACSR 1378 170", "CATV 1378 170" },
-                All<PPLSpan>(lPole1).Select(s => s.GetValueString("Type") + " " + Math.Round(s.GetValueDouble("SpanDistanceInInches")) + " " + s.GetValueDouble("CoordinateA")));
+                All<PPLSpan>(lPole1).Select(s => s.GetValueString("Type") + " " + Math.Round(s.GetValueDouble("SpanDistanceInInches")) + " " + Degrees(s)));
             Assert.Equal(new[] { "1/0 AL Triplex 1181" }, All<PPLSpan>(lPole2).Select(s => s.GetValueString("Type") + " " + Math.Round(s.GetValueDouble("SpanDistanceInInches"))));
             // the PIDS delivery plug-in (018) adds its summary note to every pole the host creates
             List<PPLNotes> lNotes = All<PPLNotes>(lPole1).Where(n => n.GetValueString("Description") != "ALMELOR Summary Note").ToList();

@@ -232,6 +232,8 @@ namespace OCalcLE_ModelGen
             }
 
             lPole.SetValue("Pole Number", pAnalysis.PoleID);
+            if (lPole is PPLWoodPole)
+                lPole.SetValue("PoleMfgLength", lPole.GetValueDouble("LengthInInches"));
             if (pAnalysis.LengthAboveGroundlineIn > 0.0)
                 lPole.SetValue("BuryDepthInInches", lPole.GetValueDouble("LengthInInches") - pAnalysis.LengthAboveGroundlineIn);
             if (lPole is PPLWoodPole && pAnalysis.GroundlineCircumferenceIn > 0.0)
@@ -278,13 +280,29 @@ namespace OCalcLE_ModelGen
 
         /// <summary>
         /// One insulator per wire of the collected span at its height, on the pole or on a crossarm
-        /// for arm constructions, and under each insulator one span per bay: its bearing, length
-        /// and the template's wire with the tension of that length.
+        /// for arm constructions, and under each insulator one span per bay (a shared bay of the
+        /// analysis where the pair names one): its bearing, length and the template's wire with the
+        /// tension of that length. Heights (inches) and angles (radians) are relative to the parent,
+        /// on the pole from its butt.
         /// </summary>
         private void AddSpan(PPLPole pPole, LoadCase pLoadCase, Analysis pAnalysis, CollectedSpan pSpan)
         {
             LoadCase.SpanTemplate lTemplate = pLoadCase.GetSpanOrDropTemplate(pSpan);
-            double lHeightIn = pSpan.HeightSpecification.AbsHeightInches(pAnalysis);
+            double lHeightIn = pSpan.HeightSpecification.AbsHeightInches(pAnalysis) + pPole.GetValueDouble("BuryDepthInInches");
+
+            List<DistanceBearingPair> lBays = new List<DistanceBearingPair>();
+            double lSin = 0.0, lCos = 0.0;
+            foreach (DistanceBearingPair lPair in pSpan.DistancesAndBearings)
+            {
+                DistanceBearingPair lBay;
+                if (lPair.BayKey == string.Empty || !pAnalysis.Bays.TryGetValue(lPair.BayKey, out lBay))
+                    lBay = lPair;
+                lBays.Add(lBay);
+                lSin += Math.Sin(lBay.BearingRadians());
+                lCos += Math.Cos(lBay.BearingRadians());
+            }
+            // the circular mean of the bays' bearings, so 350 and 10 give 0
+            double lMeanDeg = Math.Atan2(lSin, lCos) * 180.0 / Math.PI;
 
             PPLElement lHolder = pPole;
             if (pSpan.Construction != CollectedSpan.ConstructionCode.ON_POLE)
@@ -295,10 +313,11 @@ namespace OCalcLE_ModelGen
                 lArm.SetValue("Owner", pSpan.Owner);
                 lArm.SetValue("CoordinateZ", lHeightIn);
                 // The arm stands across the line.
-                if (pSpan.DistancesAndBearings.Count > 0)
-                    lArm.SetValue("CoordinateA", Radians(pSpan.MeanAngleDegrees() + 90.0));
+                if (lBays.Count > 0)
+                    lArm.SetValue("CoordinateA", Radians(lMeanDeg + 90.0));
                 pPole.AddChild(lArm);
                 lHolder = lArm;
+                lHeightIn = 0.0;
             }
 
             for (int i = 0; i < pSpan.Count; i++)
@@ -308,23 +327,18 @@ namespace OCalcLE_ModelGen
                     lInsulator.SetValue("Type", pSpan.Insulator);
                 lInsulator.SetValue("Owner", pSpan.Owner);
                 lInsulator.SetValue("CoordinateZ", lHeightIn);
-                if (pSpan.DistancesAndBearings.Count > 0)
-                    lInsulator.SetValue("CoordinateA", Radians(pSpan.MeanAngleDegrees()));
+                if (lBays.Count > 0)
+                    lInsulator.SetValue("CoordinateA", Radians(lMeanDeg) - lHolder.GetRealWorldCoordinateA());
                 lHolder.AddChild(lInsulator);
 
-                foreach (DistanceBearingPair lPair in pSpan.DistancesAndBearings)
+                foreach (DistanceBearingPair lBay in lBays)
                 {
-                    DistanceBearingPair lBay = lPair;
-                    DistanceBearingPair lShared;
-                    if (lPair.BayKey != string.Empty && pAnalysis.Bays.TryGetValue(lPair.BayKey, out lShared))
-                        lBay = lShared;
-
                     PPLSpan lElement = new PPLSpan(cPPLMain.cSchema);
                     lElement.SetValue("Description", lTemplate.SizeKey + " - " + lTemplate.Description);
                     lElement.SetValue("SpanType", pSpan.SpanTypeKey);
                     lElement.SetValue("Type", lTemplate.SizeKey);
                     lElement.SetValue("Owner", pSpan.Owner);
-                    lElement.SetValue("CoordinateA", Radians(lBay.BearingDeg));
+                    lElement.SetValue("CoordinateA", Radians(lBay.BearingDeg) - lInsulator.GetRealWorldCoordinateA());
                     lElement.SetValue("SpanDistanceInInches", lBay.DistanceInches());
                     lElement.SetValue("Tension", lTemplate.GetTensionValueAtLengthInFeet(lBay.DistanceFt));
                     lElement.SetValue("ConductorDiameter", lTemplate.CrossSectionIn);
@@ -348,7 +362,7 @@ namespace OCalcLE_ModelGen
                 PPLGenericEquipment lElement = new PPLGenericEquipment(cPPLMain.cSchema);
                 lElement.SetValue("Description", pEquipment.EquipmentTypeKey + " - " + lTemplate.SizeKey);
                 lElement.SetValue("Owner", pEquipment.Owner);
-                lElement.SetValue("CoordinateZ", pEquipment.HeightSpecification.AbsHeightInches(pAnalysis));
+                lElement.SetValue("CoordinateZ", pEquipment.HeightSpecification.AbsHeightInches(pAnalysis) + pPole.GetValueDouble("BuryDepthInInches"));
                 lElement.SetValue("CoordinateA", Radians(pEquipment.BearingDeg));
                 lElement.SetValue("Parent Gap", lTemplate.OffestDistanceIn);
                 lElement.SetValue("Weight", lTemplate.WeightPerUnitLbs);
@@ -360,17 +374,12 @@ namespace OCalcLE_ModelGen
         }
 
         /// <summary>
-        /// An anchor at the guy's lead and bearing, holding the guy attached at its height with the
-        /// rated strength of its template.
+        /// An anchor at the guy's lead and bearing on the ground line, holding the guy attached at
+        /// its height with the rated strength of its template. A span/head guy runs to the next pole:
+        /// it is on the pole itself, at its height from the butt and its bearing, with no anchor.
         /// </summary>
         private void AddGuy(PPLPole pPole, LoadCase pLoadCase, Analysis pAnalysis, CollectedGuy pGuy)
         {
-            PPLAnchor lAnchor = new PPLAnchor(cPPLMain.cSchema);
-            lAnchor.SetValue("Owner", pGuy.Owner);
-            lAnchor.SetValue("CoordinateX", pGuy.DistanceAndBearing.DistanceInches());
-            lAnchor.SetValue("CoordinateA", Radians(pGuy.DistanceAndBearing.BearingDeg));
-            pPole.AddChild(lAnchor);
-
             PPLGuyBrace lElement = new PPLGuyBrace(cPPLMain.cSchema);
             lElement.SetValue("Description", pGuy.Key);
             lElement.SetValue("Type", pGuy.Type.ToString());
@@ -381,6 +390,22 @@ namespace OCalcLE_ModelGen
             LoadCase.GuyTemplate lTemplate;
             if (pLoadCase.AvailableGuys.TryGet(pGuy.Key, out lTemplate))
                 lElement.SetValue("RTS Strength", lTemplate.Capacity);
+            if (pGuy.Type == CollectedGuy.GuyType.SPAN_HEAD)
+            {
+                lElement.SetValue("CoordinateZ", lElement.GetValueDouble("CoordinateZ") + pPole.GetValueDouble("BuryDepthInInches"));
+                lElement.SetValue("CoordinateA", Radians(pGuy.DistanceAndBearing.BearingDeg));
+                lElement.SetValue("LeadLengthInInches", pGuy.DistanceAndBearing.DistanceInches());
+                lElement.SetValue("SpanGuy", true);
+                pPole.AddChild(lElement);
+                return;
+            }
+
+            PPLAnchor lAnchor = new PPLAnchor(cPPLMain.cSchema);
+            lAnchor.SetValue("Owner", pGuy.Owner);
+            lAnchor.SetValue("CoordinateX", pGuy.DistanceAndBearing.DistanceInches());
+            lAnchor.SetValue("CoordinateZ", pPole.GetValueDouble("BuryDepthInInches"));
+            lAnchor.SetValue("CoordinateA", Radians(pGuy.DistanceAndBearing.BearingDeg));
+            pPole.AddChild(lAnchor);
             lAnchor.AddChild(lElement);
         }
 

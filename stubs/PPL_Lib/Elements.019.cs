@@ -297,7 +297,7 @@ namespace PPL_Lib
             "StrengthRemainingGL", 0.0, "SoilClass", "", "OverturnMoment", 0.0, "Modulus of Rupture", 0.0,
             "Modulus of Elasticity", 0.0, "PoissonsRatio", 0.0, "WindDragCoef", 0.0, "ThermalCoefficient", 0.0,
             "Density", 0.0, "Characteristic Shear Strength", 0.0, "Characteristic Compression Strength", 0.0,
-            "Effective Length", 0.0, "Material Constant", 0.0, "PoleMfgLength", 0.0, "Table No", "", "Offset", 0.0,
+            "Effective Length", 0.0, "Material Constant", 0.0, "PoleMfgLength", 480.0, "Table No", "", "Offset", 0.0,
             "Aux Data 1", "", "Aux Data 2", "", "Aux Data 3", "", "Aux Data 4", "", "Aux Data 5", "",
             "Aux Data 6", "", "Aux Data 7", "", "Aux Data 8", "", "BucklingConstant", 0.0,
             "UseMomentCapacityTable", false, "MomentCapacityTable", ""

@@ -3,11 +3,6 @@
 // are declared for 017 and 019), the default's type typing the value.
 namespace PPL_Lib
 {
-    public partial class PPLWoodPole
-    {
-        private static object[] cDefaults_screening = { "GLCircumference", 0.0 };
-    }
-
     public partial class PPLGuyBrace
     {
         private static object[] cDefaults_screening =

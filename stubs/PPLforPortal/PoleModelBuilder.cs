@@ -2,7 +2,9 @@
 // with a new one built from a pole definition (species, length, class, ground line circumference, location,
 // owner, code) and one element tree per attachment, copied from the given catalog templates: insulators
 // (or a crossarm with insulators) at their heights carrying the fore and back spans, equipment, guys with
-// their anchors, risers. Heights come from the attachments' levels and the framing spacings.
+// their anchors, risers. Heights come from the attachments' levels and the framing spacings. Each element's
+// CoordinateZ (inches) and CoordinateA (radians) are relative to its parent, the pole's attachments' heights
+// measured from the butt, as the host's real-world readers add them up.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -162,13 +164,18 @@ namespace PPLforPortal
             lPole.SetValue("Pole Number", pDef.cPoleNumber ?? string.Empty);
             lPole.SetValue("Owner", pDef.cOwner ?? string.Empty);
             lPole.SetValue("LengthInInches", pDef.cPoleLength * 12);
+            lPole.SetValue("PoleMfgLength", pDef.cPoleLength * 12);
             lPole.SetValue("BuryDepthInInches", lBuryIn);
             lPole.SetValue("Class", pDef.cPoleClass ?? string.Empty);
             lPole.SetValue("Species", pDef.cSpecies ?? string.Empty);
-            lPole.SetValue("GLCircumference", pDef.cGroundlineCircumference);
+            if (pDef.cGroundlineCircumference > 0)
+            {
+                lPole.SetValue("GLCircumMethod", "Measured");
+                lPole.SetValue("MeasuredRadiusGL", pDef.cGroundlineCircumference / (2 * Math.PI));
+            }
             lPole.SetValue("Pole Code", pDef.cCode.ToString());
 
-            // heights of the levels: power and service from the top down, comms from the bottom comm up
+            // heights of the levels above the ground line: power and service from the top down, comms from the bottom comm up
             double lTopIn = pDef.cPoleLength * 12 - lBuryIn - TOP_CLEARANCE_IN;
             Dictionary<int, double> lPowerHeights = new Dictionary<int, double>();
             Dictionary<int, double> lCommHeights = new Dictionary<int, double>();
@@ -193,23 +200,25 @@ namespace PPLforPortal
                 if (lTemplate is PPLSpan)
                 {
                     PPLElement lHolder = lPole;
+                    double lInsulatorZ = lLevelHeight + lBuryIn;
                     if (lAttc.cConstruction == PoleAttachment.CONSTRUCTION.Arm)
                     {
                         lHolder = Interstitial(pInterstitial, CROSSARM_KEY);
-                        lHolder.SetValue("CoordinateZ", lLevelHeight);
-                        lHolder.SetValue("CoordinateA", lAttc.cForeSpanAngle);
+                        lHolder.SetValue("CoordinateZ", lInsulatorZ);
+                        lHolder.SetValue("CoordinateA", Radians(lAttc.cForeSpanAngle));
                         lPole.AddChild(lHolder);
+                        lInsulatorZ = 0;
                     }
                     for (int i = 0; i < lCount; i++)
                     {
                         PPLElement lInsulator = Interstitial(pInterstitial, cInsulatorKeys[lAttc.cInsulatorType]);
-                        lInsulator.SetValue("CoordinateZ", lLevelHeight);
-                        lInsulator.SetValue("CoordinateA", HasLength(lAttc.cForeSpanLength) ? lAttc.cForeSpanAngle : lAttc.cBackSpanAngle);
+                        lInsulator.SetValue("CoordinateZ", lInsulatorZ);
+                        lInsulator.SetValue("CoordinateA", Radians(HasLength(lAttc.cForeSpanLength) ? lAttc.cForeSpanAngle : lAttc.cBackSpanAngle) - lHolder.GetRealWorldCoordinateA());
                         lHolder.AddChild(lInsulator);
                         if (HasLength(lAttc.cForeSpanLength))
-                            lInsulator.AddChild(MakeSpan(lTemplate, lAttc.cForeSpanLength, lAttc.cForeSpanAngle, lAttc.cForeSpanTension, pRequireAllTension));
+                            lInsulator.AddChild(MakeSpan(lTemplate, lAttc.cForeSpanLength, Radians(lAttc.cForeSpanAngle) - lInsulator.GetRealWorldCoordinateA(), lAttc.cForeSpanTension, pRequireAllTension));
                         if (HasLength(lAttc.cBackSpanLength))
-                            lInsulator.AddChild(MakeSpan(lAttc.cBackSpanElementTemplate ?? lTemplate, lAttc.cBackSpanLength, lAttc.cBackSpanAngle, lAttc.cBackSpanTension, pRequireAllTension));
+                            lInsulator.AddChild(MakeSpan(lAttc.cBackSpanElementTemplate ?? lTemplate, lAttc.cBackSpanLength, Radians(lAttc.cBackSpanAngle) - lInsulator.GetRealWorldCoordinateA(), lAttc.cBackSpanTension, pRequireAllTension));
                         Note(lInsulator, lAttc.cNote);
                     }
                 }
@@ -220,8 +229,8 @@ namespace PPLforPortal
                     for (int i = 0; i < lCount; i++)
                     {
                         PPLElement lGuy = lTemplate.CopyElement();
-                        lGuy.SetValue("CoordinateZ", lGuyHeight);
-                        lGuy.SetValue("CoordinateA", lAttc.cOrientation);
+                        lGuy.SetValue("CoordinateZ", lGuyHeight + lBuryIn);
+                        lGuy.SetValue("CoordinateA", Radians(lAttc.cOrientation));
                         lGuy.SetValue("LeadLengthInInches", lAttc.cLength * 12);
                         lGuy.SetValue("GuyZone", lAttc.cGuyZone.ToString());
                         if (lAttc.cMeasuredGuyDiameter > 0) lGuy.SetValue("Diameter", lAttc.cMeasuredGuyDiameter);
@@ -240,7 +249,11 @@ namespace PPLforPortal
                         }
                         PPLElement lAnchor = Interstitial(pInterstitial, ANCHOR_KEY);
                         lAnchor.SetValue("CoordinateX", lAttc.cLength * 12);
-                        lAnchor.SetValue("CoordinateA", lAttc.cOrientation);
+                        lAnchor.SetValue("CoordinateZ", lBuryIn);
+                        lAnchor.SetValue("CoordinateA", Radians(lAttc.cOrientation));
+                        // on its anchor at the ground line, toward which it leads
+                        lGuy.SetValue("CoordinateZ", lGuyHeight);
+                        lGuy.SetValue("CoordinateA", 0.0);
                         lAnchor.AddChild(lGuy);
                         lPole.AddChild(lAnchor);
                     }
@@ -250,7 +263,7 @@ namespace PPLforPortal
                     for (int i = 0; i < lCount; i++)
                     {
                         PPLElement lRiser = lTemplate.CopyElement();
-                        lRiser.SetValue("CoordinateA", lAttc.cOrientation);
+                        lRiser.SetValue("CoordinateA", Radians(lAttc.cOrientation));
                         lRiser.SetValue("LengthAboveGLInInches", lKnown ? lLevelHeight : lLowestPower);
                         Note(lRiser, lAttc.cNote);
                         lPole.AddChild(lRiser);
@@ -262,8 +275,8 @@ namespace PPLforPortal
                     for (int i = 0; i < lCount; i++)
                     {
                         PPLElement lEquipment = lTemplate.CopyElement();
-                        lEquipment.SetValue("CoordinateZ", lKnown ? lLevelHeight : lLowestPower - pPowerSpacingIn);
-                        lEquipment.SetValue("CoordinateA", lAttc.cOrientation);
+                        lEquipment.SetValue("CoordinateZ", (lKnown ? lLevelHeight : lLowestPower - pPowerSpacingIn) + lBuryIn);
+                        lEquipment.SetValue("CoordinateA", Radians(lAttc.cOrientation));
                         Note(lEquipment, lAttc.cNote);
                         lPole.AddChild(lEquipment);
                     }
@@ -291,6 +304,11 @@ namespace PPLforPortal
             lSpan.SetValue("CoordinateA", pAngle);
             if (pSetTension) lSpan.SetValue("Tension Type", pTension.ToString());
             return lSpan;
+        }
+
+        private static double Radians(double pDegrees)
+        {
+            return PPLGridModel.Attribute.DegreesToRadians(pDegrees);
         }
 
         private static double GuyHeight(PoleAttachment.GUY_ZONE pZone, Dictionary<int, double> pPower, Dictionary<int, double> pComm, double pDefault)
