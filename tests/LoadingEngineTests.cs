@@ -128,6 +128,21 @@ namespace Tests
         }
 
         [Fact]
+        public void ACaseSameAsAnotherUsesItsSpansAndGuysUnderItsOwnWind()
+        {
+            Schema lSchema = MakeSchema(3000, 10);
+            LoadCase lExtreme = new LoadCase() { Name = "Extreme", SameAs = "Heavy" };
+            LoadCaseDataExchange.SaveLoadCase(new OCalcLE_Engine.LoadCase() { WindPressurePSF = 18.0, IceThicknessIn = 0.5 }, lExtreme.AnalysisEnvironment);
+            lSchema.LoadCases.Add(lExtreme);
+            Analysis lAnalysis = MakeAnalysis();
+            lAnalysis.EnvironmentKey = "Extreme";
+
+            new Calculator(lAnalysis, lExtreme).Calculate(lSchema);
+
+            Assert.True(lAnalysis.GroundlineCapacityUtilization > Utilization(3000, 10));
+        }
+
+        [Fact]
         public void ManufacturedPoleUsesItsRatedMomentAndSchemaLengths()
         {
             Schema lSchema = MakeSchema(1000, 10);

@@ -397,6 +397,9 @@ namespace LoadCalcEngine
 						// it already held, and every detail step checks it for null.
 						if (pVerbose)
 							cDetails = new List<string>();
+						// A case with SameAs uses its master's spans, drops, equipment and guys.
+						if (cLoadCase != null && cLoadCase.SameAs != string.Empty)
+							cLoadCase = pSchema.LoadCases.Get(cLoadCase.SameAs);
 						OCalcLE_Engine.UtilizationCalculator calcEngine = new OCalcLE_Engine.UtilizationCalculator();
 	        		    calcEngine.cHasCrossarms = HasCrossarms();
 	        		    calcEngine.cLoadCase = Build_OCalcLE_Environment(pSchema);
@@ -625,7 +628,7 @@ namespace LoadCalcEngine
 		    		        if (cLoadCase != null)
 		    		            span.TestValid(cLoadCase);
 
-    				        var template = pSchema.LoadCases.Get(cAnalysis.EnvironmentKey).GetSpanOrDropTemplate(span);
+    				        var template = cLoadCase.GetSpanOrDropTemplate(span);
  				    	    foreach(var dab in span.DistancesAndBearings)
 			    		    {
 		        			    	var load = new OCalcLE_Engine.SpanLoadSource(pPole);
@@ -700,7 +703,7 @@ namespace LoadCalcEngine
 	    		        if (cLoadCase != null)
 	    		            equipment.TestValid(cLoadCase);
 
-				        var template = pSchema.LoadCases.Get(cAnalysis.EnvironmentKey).AvailableEquipment.Get(equipment.EquipmentTypeKey);
+				        var template = cLoadCase.AvailableEquipment.Get(equipment.EquipmentTypeKey);
 				        var size = template.Get(equipment.EquipmentSizeKey);
 
 						var load = new OCalcLE_Engine.EquipmentLoadSource(pPole);
