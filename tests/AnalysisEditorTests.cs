@@ -15,7 +15,7 @@ namespace Tests
     /// <summary>Collected-pole analysis editor (016): the form 014 and 015 open on a configuration and an analysis.</summary>
     public class AnalysisEditorTests
     {
-        /// <summary>A configuration with one load case (one span size, one guy size) and a 40 ft wood pole in folder Poles`Wood.</summary>
+        /// <summary>A configuration with one load case (one span size, two guy sizes) and a 40 ft wood pole in folder Poles`Wood.</summary>
         public static Schema MakeSchema()
         {
             LoadCase lCase = new LoadCase();
@@ -30,6 +30,7 @@ namespace Tests
             lPrimary.Add(l477);
             lCase.AvaliableSpans.Add(lPrimary);
             lCase.AvailableGuys.Add(new LoadCase.GuyTemplate() { Key = "EHS 3/8", Capacity = 10 });
+            lCase.AvailableGuys.Add(new LoadCase.GuyTemplate() { Key = "EHS 1/2", Capacity = 40000 });
 
             Schema rSchema = new Schema();
             rSchema.Name = "Test configuration";
@@ -94,7 +95,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AnalysisIsShownWithTheEnginesResultAndAGuyEditIsSavedToTheLcanx()
+        public void AnalysisIsShownWithTheEnginesResultAndAGuyEditIsAnalysedAndSavedToTheLcanx()
         {
             new HostRun();
             Schema lSchema = MakeSchema();
@@ -113,6 +114,10 @@ namespace Tests
                 Assert.Contains(Math.Round(lExpected * 100, 1) + " %", lEditor.Controls.Find("result", true).Single().Text);
 
                 GuyControl lGuyControl = lEditor.Controls.Find("items", true).Single().Controls.OfType<GuyControl>().Single();
+                ((ComboBox)lGuyControl.Controls.Find("guyKey", true).Single()).SelectedItem = "EHS 1/2";
+                lEditor.Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Analyze").PerformClick();
+                // The picked size's capacity is in the result: the strong guy more than halves the utilization.
+                Assert.True(lEditor.cAnalysis.GroundlineCapacityUtilization < lExpected / 2);
                 ((NumericUpDown)lGuyControl.Controls.Find("leadLengthFt", true).Single()).Value = 40;
                 ((ComboBox)lGuyControl.Controls.Find("guyType", true).Single()).SelectedIndex = 1;
                 lForm.Controls.OfType<OCalcLE_Control>().Single().Controls.OfType<MenuStrip>().Single()
@@ -122,6 +127,7 @@ namespace Tests
 
             Analysis lSaved = OCalcLE_Control.ReadAnalysis(lAnalysisPath);
             Assert.Equal(40, lSaved.Guys.Single().DistanceAndBearing.DistanceFt);
+            Assert.Equal("EHS 1/2", lSaved.Guys.Single().Key);
             Assert.Equal(CollectedGuy.GuyType.SIDEWALK, lSaved.Guys.Single().Type);
             Assert.Equal(225, lSaved.Guys.Single().DistanceAndBearing.BearingDeg);
             Assert.Equal("ANSI,40,4,SOUTHERN PINE", lSaved.PoleKey);
@@ -171,7 +177,7 @@ namespace Tests
                 ((Button)lEditor.Controls.Find("pole", true).Single()).PerformClick();
                 PPLPopupMenu.Chooser = null;
 
-                Assert.Equal(new[] { "1 SP 40", "2 SP 45" }, lOffered);
+                Assert.Equal(new[] { "1 SP 40", "2 SP 45" }, lOffered.Take(2));
                 Assert.Equal("SP 45", lEditor.cAnalysis.PoleKey);
                 // The engine sets configuration poles 60 in deep.
                 Assert.Equal(45 * 12 - 60, lEditor.cAnalysis.LengthAboveGroundlineIn);

@@ -77,6 +77,11 @@ namespace OCalcLE_Test
             cGuy.Type = (LoadCalc.CollectedGuy.GuyType)guyType.SelectedIndex;
         }
 
+        private void guyKey_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cGuy.Key = (string)guyKey.SelectedItem;
+        }
+
         private void angleDegrees_ValueChanged(object sender, EventArgs e)
         {
             cGuy.DistanceAndBearing.BearingDeg = (double)angleDegrees.Value;
@@ -333,6 +338,7 @@ namespace OCalcLE_Test
             this.guyKey.Name = "guyKey";
             this.guyKey.Size = new System.Drawing.Size(122, 21);
             this.guyKey.TabIndex = 29;
+            this.guyKey.SelectedIndexChanged += new System.EventHandler(this.guyKey_SelectedIndexChanged);
             // 
             // GuyControl
             // 
