@@ -63,7 +63,7 @@ namespace Tests
             return pPath;
         }
 
-        private static ToolStripMenuItem Item(HostRun pHost, string pText)
+        internal static ToolStripMenuItem Item(HostRun pHost, string pText)
         {
             ToolStripMenuItem lImport = (ToolStripMenuItem)pHost.MenuItem("Import Collected Pole");
             return lImport.DropDownItems.OfType<ToolStripMenuItem>()
@@ -89,7 +89,7 @@ namespace Tests
         }
 
         /// <summary>Answers a file dialog: the paths typed in its file name box, then Open.</summary>
-        private static Action<Form> FileAnswer(params string[] pPaths)
+        internal static Action<Form> FileAnswer(params string[] pPaths)
         {
             return f =>
             {
@@ -100,7 +100,7 @@ namespace Tests
         }
 
         /// <summary>Clicks the item; the modal windows it opens are handed, in turn, to pDrivers. Returns their type names.</summary>
-        private static List<string> ClickAndDrive(ToolStripItem pItem, params Action<Form>[] pDrivers)
+        internal static List<string> ClickAndDrive(ToolStripItem pItem, params Action<Form>[] pDrivers)
         {
             List<string> lSeen = new List<string>();
             Queue<Action<Form>> lDrivers = new Queue<Action<Form>>(pDrivers);
@@ -123,7 +123,7 @@ namespace Tests
             return lSeen;
         }
 
-        private static void ClearConfigurations(HostRun pHost)
+        internal static void ClearConfigurations(HostRun pHost)
         {
             Item(pHost, "Clear Configuration").PerformClick();
         }

@@ -162,6 +162,63 @@ namespace Tests
         }
 
         [Fact]
+        public void EachEnvironmentIsAnalysedOnAStandardPoleWhoseAnalysisImports()
+        {
+            HostRun lHost = new HostRun();
+            OCalcLE_ConfigurationForm lForm = Editor(lHost);
+            Click(lForm, "Con&figuration", "&New Configuration", "O-Calc LE Configuration", "With Placeholders");
+            // A second environment (SameAs the first once built), named and in the light district.
+            TreeNode lLoadCase = Node(lForm, "OCALC_LE", "LoadCase");
+            Choose(lForm, lLoadCase, 100);
+            TreeNode lSecond = lLoadCase.Nodes.Cast<TreeNode>().Last(n => n.Tag is PPLEnvironment);
+            Choose(lForm, lSecond, 72, "Extreme Wind");
+            lForm.pplTreeBase1.SelectedNode = lSecond;
+            All(lForm).OfType<PPLGridPanel>().Single().Grids.Single().Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "District").Cells[1].Value = "Light";
+
+            string[] lResults = new string[2];
+            string lPoleKey = null, lSchemaPath = null, lAnalysisPath = HostRun.TempFile("standard.lcanx");
+            Timer lTimer = new Timer { Interval = 100 };
+            lTimer.Tick += (s, e) =>
+            {
+                OCalcLE_Form lAnalysisForm = Application.OpenForms.OfType<OCalcLE_Form>().FirstOrDefault();
+                if (lAnalysisForm == null) return;
+                lTimer.Stop();
+                try
+                {
+                    OCalcLE_Control lEditor = lAnalysisForm.Controls.OfType<OCalcLE_Control>().Single();
+                    ((NumericUpDown)lEditor.Controls.Find("circumferenceIn", true).Single()).Value = 40;
+                    // No poles of its own: the standard ANSI Douglas fir 45-3, listed after the Southern pine sizes of the same table.
+                    List<LengthClass.PoleDef> lTable = LengthClass.cPoleLengthClass["ANSI_8000"];
+                    PPLPopupMenu.Chooser = m => lTable.Count + lTable.FindIndex(d => d.cLengthFt == 45 && d.cClass == "3") + 1;
+                    ((Button)lEditor.Controls.Find("pole", true).Single()).PerformClick();
+                    PPLPopupMenu.Chooser = null;
+                    ((ToolStripMenuItem)lEditor.Controls.OfType<MenuStrip>().Single().Items[1]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Guy").PerformClick();
+                    lResults[0] = lEditor.Controls.Find("result", true).Single().Text;
+                    ((ComboBox)lEditor.Controls.Find("environment", true).Single()).SelectedItem = "Extreme Wind";
+                    lResults[1] = lEditor.Controls.Find("result", true).Single().Text;
+                    lPoleKey = lEditor.cAnalysis.PoleKey;
+                    lSchemaPath = lEditor.cSchemaPath;
+                    lEditor.SaveAnalysis(lAnalysisPath);
+                }
+                finally { lAnalysisForm.Close(); }
+            };
+            lTimer.Start();
+            using (new HostRun.ModalLimit()) Click(lForm, "Test", "Perform Analysis");
+            lTimer.Dispose();
+
+            Assert.Equal("ANSI,45,3,DOUGLAS FIR", lPoleKey);
+            Assert.All(lResults, r => Assert.StartsWith("Utilization: ", r));
+            Assert.NotEqual(lResults[0], lResults[1]);
+
+            CollectedPoleImportTests.ClearConfigurations(lHost);
+            CollectedPoleImportTests.ClickAndDrive(CollectedPoleImportTests.Item(lHost, "Select Configurations"), CollectedPoleImportTests.FileAnswer(lSchemaPath));
+            CollectedPoleImportTests.ClickAndDrive(CollectedPoleImportTests.Item(lHost, "Import Analysis"), CollectedPoleImportTests.FileAnswer(lAnalysisPath));
+            PPLWoodPole lPole = Assert.IsType<PPLWoodPole>(lHost.Main.GetPole());
+            Assert.Equal(540, lPole.GetValueDouble("LengthInInches"));
+            Assert.Equal("3", lPole.GetValueString("Class"));
+        }
+
+        [Fact]
         public void TreeEditingAddsASubfolderRenamesItAndMovesItFirst()
         {
             HostRun lHost = new HostRun();

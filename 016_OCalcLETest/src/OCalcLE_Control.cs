@@ -515,8 +515,9 @@ namespace OCalcLE_Test
 
         /// <summary>
         /// The poles of the configuration in menus following their folder paths (backquotes
-        /// separate the folders); the chosen pole's length above groundline is its total length
-        /// less the 60 in setting depth the engine uses for configuration poles.
+        /// separate the folders), then the standard wood poles (by standard, species, length and
+        /// class) chosen under their key; the chosen pole's length above groundline is its total
+        /// length less the 60 in setting depth the engine uses for configuration poles.
         /// </summary>
         private void SelectPole()
         {
@@ -534,6 +535,18 @@ namespace OCalcLE_Test
             {
                 lPoles.Add(new KeyValuePair<string, double>(lPole.Name, lPole.TotalLenFt));
                 lRoot.Add(MenuPath(lPole.Path, lPole.Name), lPoles.Count);
+            }
+            foreach (Analysis.WoodPoleKeyHelper.STANDARDS_BODY lBody in new[] { Analysis.WoodPoleKeyHelper.STANDARDS_BODY.ANSI, Analysis.WoodPoleKeyHelper.STANDARDS_BODY.CSA })
+            {
+                foreach (PredefinedWoodPoles.WoodPole lSpecies in lBody == Analysis.WoodPoleKeyHelper.STANDARDS_BODY.CSA ? PredefinedWoodPoles.CSA : PredefinedWoodPoles.ANSI)
+                {
+                    foreach (LengthClass.PoleDef lDef in LengthClass.cPoleLengthClass[lSpecies.Table])
+                    {
+                        Analysis.WoodPoleKeyHelper lKey = new Analysis.WoodPoleKeyHelper() { StandardsBody = lBody, Length = lDef.cLengthFt.ToString(), Class = lDef.cClass, Species = lSpecies.Name };
+                        lPoles.Add(new KeyValuePair<string, double>(lKey.GetWoodPoleKey(), lDef.cLengthFt));
+                        lRoot.Add("Standard Wood Poles`" + lBody + "`" + lSpecies.Name + "`" + lDef.cLengthFt + " ft`Class " + lDef.cClass, lPoles.Count);
+                    }
+                }
             }
             int lChoice = lRoot.cPopupMenu.TrackPopupMenu(Cursor.Position, this);
             if (lChoice < 1 || lChoice > lPoles.Count)
