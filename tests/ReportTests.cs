@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using PPL_Lib;
 using UglyToad.PdfPig;
 using Xunit;
@@ -116,7 +117,10 @@ namespace Tests
             string lPdf = ReportPath("header.pplx", "TELSANIX Header Page");
 
             lHost.MenuItem("TELSANIX Header Page").PerformClick();
-            lHost.Main.SelectLoadCase(lPole.Children.OfType<PPLEnvironment>().Last());
+            lHost.Main.cViewMenu.ShowDropDown(); // View ▸ Load Case lists the pole's cases, the current one checked
+            Assert.Equal(new[] { true, false }, ((ToolStripMenuItem)lHost.MenuItem("Load Case")).DropDownItems.OfType<ToolStripMenuItem>().Select(i => i.Checked));
+            lHost.MenuItem("TELSANIX Known Local Wind <=3000 Grade B").PerformClick();
+            lHost.Main.cViewMenu.HideDropDown();
             lPole.SetValue("PercentAtMCU", 104.2);
             File.Delete(lPdf);
             lHost.MenuItem("TELSANIX Header Page").PerformClick();

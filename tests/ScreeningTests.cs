@@ -296,7 +296,7 @@ namespace Tests
             RunTool(lHost, "Belvavio Pole Screening", "BelvavioPoleScreeningForm",
                 f => Assert.Equal("Output:", f.Controls.OfType<Label>().Single(l => l.Text.EndsWith(":") && l.Top == f.Controls["photoPath"].Top).Text));
 
-            Assert.Contains("JSON file completed", PPLMessageBox.Shown);
+            Assert.Equal(new[] { "JSON file completed" }, PPLMessageBox.Shown); // a pole written is not asked to be saved
             Assert.Equal("jpeg bytes", File.ReadAllText(Path.Combine(lOut, "101_01.jpg")));
             PPLElement lPole1 = PoleFile.Read(Path.Combine(lOut, "101.pplx"), PPLSchema.Default).Descendants().OfType<PPLPole>().Single();
             PPLElement lPole2 = PoleFile.Read(Path.Combine(lOut, "102.pplx"), PPLSchema.Default).Descendants().OfType<PPLPole>().Single();

@@ -70,6 +70,21 @@ namespace PPL_Lib
             cFileMenu.DropDownItems.Add("Save As...", null, (s, e) => SaveAsWithDialog());
             cFileMenu.DropDownItems.Add("Close", null, (s, e) => { if (TestAndPromptSave()) DoClosePole(); });
             cViewMenu.DropDownItems.Add("Capacity Summary", null, (s, e) => UpdateCapacitySummary());
+            ToolStripMenuItem lLoadCaseMenu = new ToolStripMenuItem("Load Case");
+            cViewMenu.DropDownOpening += (s, e) =>
+            {
+                lLoadCaseMenu.DropDownItems.Clear();
+                PPLPole lPole = GetPole();
+                if (lPole == null) return;
+                foreach (PPLEnvironment lCase in lPole.Children.OfType<PPLEnvironment>())
+                {
+                    PPLEnvironment lThis = lCase;
+                    ToolStripMenuItem lItem = new ToolStripMenuItem(lCase.GetValueString("Name"), null, (s2, e2) => SelectLoadCase(lThis));
+                    lItem.Checked = IsCurrentLoadCase(lCase);
+                    lLoadCaseMenu.DropDownItems.Add(lItem);
+                }
+            };
+            cViewMenu.DropDownItems.Add(lLoadCaseMenu);
             cToolsMenu.DropDownItems.Add(new ToolStripSeparator()); // the Tools menu's last entry: plug-ins insert before it
             cToolStrip.Items.AddRange(new ToolStripItem[] { cFileMenu, cEditMenu, cViewMenu, cToolsMenu });
 
@@ -173,13 +188,14 @@ namespace PPL_Lib
             RefreshInventory();
         }
 
-        /// <summary>Writes the open structure to the path; the loaded path stays as it is.</summary>
+        /// <summary>Writes the open structure to the path, which then counts as unmodified; the loaded path stays as it is.</summary>
         public bool DoSavePole(string pPath, int pVersion, bool pEmbedImages, bool pOverwrite)
         {
             if (cCurrentGroundlineElement == null) return false;
             if (!pOverwrite && File.Exists(pPath)) return false;
             if (pEmbedImages) EmbedImages();
             PoleFile.Write(cCurrentGroundlineElement, pPath);
+            cModified = false;
             if (PoleSaved != null) PoleSaved(this, new SavePoleEventArgs { cFileName = pPath });
             return true;
         }
@@ -201,7 +217,6 @@ namespace PPL_Lib
         {
             if (!DoSavePole(pPath, SaveAsVersion, true, true)) return false;
             LoadedPolePath = pPath;
-            cModified = false;
             Text = "Pole loading analysis - " + pPath;
             return true;
         }
