@@ -86,6 +86,8 @@ namespace Tests
             ToolStripItem lItem = lHost.MenuItem("TELSANIX PIDS Delivery");
             ChooseFolder(lItem, lFolder);
             Assert.True(lHost.Main.LoadPoleFromFile(MakePole("pids-pole", 33.0, 85), false, true));
+            // the summary note, kept as RTF, is written
+            lHost.Main.GetPole().Children.OfType<PPLNotes>().Single().SetValue("Contents", new RichTextBox { Text = "Braces replaced" }.Rtf);
 
             lItem.PerformClick();
 
@@ -109,6 +111,8 @@ namespace Tests
                 Assert.Contains("TELSANIX Known Local Wind <=3000ft 85 MPH 101.25 Fail", lText);
                 Assert.Contains("GO 95 Heavy 45.5 Pass", lText);
                 Assert.Contains("ADE Review Report SAP Asset ID P1018", lText);
+                Assert.Contains("Summary Note Braces replaced", lText);
+                Assert.DoesNotContain("rtf", lText);
             }
         }
 

@@ -150,12 +150,15 @@ namespace PPL_Lib
 
     public partial class PPLNotes
     {
-        /// <summary>Writes the note's contents into the report paragraph.</summary>
+        /// <summary>Writes the note's contents into the report paragraph, contents in RTF as their text.</summary>
         public void ToMigradoc(Paragraph pParagraph)
         {
             string lTitle = DisplayedName(DISPLAY_NAME_MODE.RAW);
             pParagraph.AddFormattedText(lTitle + "\n").Bold = true;
-            pParagraph.AddText(GetValueString("Contents"));
+            string lContents = GetValueString("Contents");
+            if (lContents.StartsWith(@"{\rtf"))
+                using (System.Windows.Forms.RichTextBox lBox = new System.Windows.Forms.RichTextBox { Rtf = lContents }) lContents = lBox.Text;
+            pParagraph.AddText(lContents);
         }
     }
 
