@@ -89,8 +89,8 @@ namespace PoleScreeningToolBase
             foreach (PoleModelBuilder.PoleDefinition.CODE lCode in Enum.GetValues(typeof(PoleModelBuilder.PoleDefinition.CODE))) codeCombo.Items.Add(lCode);
             codeCombo.SelectedIndex = 0;
 
-            statusLabel = new Label { Name = "statusLabel", Text = " ", Location = new Point(8, 170), Size = new Size(180, 20), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
-            embedImages = new CheckBox { Name = "embedImages", Text = "Embed Images", Location = new Point(290, 168), Size = new Size(100, 24), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            statusLabel = new Label { Name = "statusLabel", Text = " ", Location = new Point(8, 140), Size = new Size(544, 20), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
+            embedImages = new CheckBox { Name = "embedImages", Text = "Embed Images", Location = new Point(280, 168), Size = new Size(110, 24), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             processButton = new Button { Name = "processButton", Text = "Process", Location = new Point(396, 167), Size = new Size(75, 25), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             processButton.Click += (s, e) => Process();
             closeButton = new Button { Name = "closeButton", Text = "Close", Location = new Point(477, 167), Size = new Size(75, 25), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
