@@ -35,6 +35,16 @@ namespace Tests
             return Workbook("cu-items.xlsx", new object[] { 1, 1, "CU", 1, 2, "Quantity", 2, 1, "CU-INS", 2, 2, "3" });
         }
 
+        /// <summary>Mono's SendKeys for those keys, sent to the control (no window manager under xvfb activates a window).</summary>
+        private static void Press(Control pControl, string pKeys)
+        {
+            typeof(SendKeys).GetMethod("Parse", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { pKeys });
+            System.Collections.Queue lKeys = (System.Collections.Queue)typeof(SendKeys).GetField("keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("SendInput", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { pControl.Handle, lKeys });
+            lKeys.Clear();
+            Application.DoEvents();
+        }
+
         [Fact]
         public void ConfigureMapsCatalogElementsToCuValuesAndSaveWritesThemToTheCatalog()
         {
@@ -43,8 +53,11 @@ namespace Tests
             lInsulator.SetValue("Description", "Pin insulator");
             PPLCrossArm lArm = new PPLCrossArm(PPLSchema.Default);
             lArm.SetValue("Description", "8 ft arm");
+            PPLTransformer lTransformer = new PPLTransformer(PPLSchema.Default);
+            lTransformer.SetValue("Description", "25 kVA");
             lFolder.AddChild(lInsulator);
             lFolder.AddChild(lArm);
+            lFolder.AddChild(lTransformer);
             string lCatalogPath = HostRun.TempFile("bom-catalog.pplc");
             PoleFile.Write(lFolder, lCatalogPath);
             PPLMain.PPLRegistry.SetValue(Section, "XLSXfile", CuList());
@@ -68,13 +81,13 @@ namespace Tests
                     lItem("Select Catalog").PerformClick();
                     DataGridView lGrid = lForm.Controls.OfType<DataGridView>().Single();
                     lCatalogColumn = lGrid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray();
-                    MethodInfo lOnKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
-                    foreach (var lPaste in new[] { Tuple.Create(1, "CU-INS\t3"), Tuple.Create(2, "CU-ARM\t1\textra") })
+                    // rows copied from a spreadsheet, each pasted with Ctrl+V in the clicked CU cell of its row
+                    foreach (var lPaste in new[] { Tuple.Create(1, "CU-INS\t3"), Tuple.Create(2, "CU-ARM\t1\textra"), Tuple.Create(3, "CU-XFMR\t1") })
                     {
-                        lGrid.ClearSelection();
-                        lGrid.Rows[lPaste.Item1].Selected = true;
+                        lGrid.CurrentCell = lGrid.Rows[lPaste.Item1].Cells[1];
+                        lGrid.Focus();
                         Clipboard.SetText(lPaste.Item2);
-                        lOnKeyDown.Invoke(lForm, new object[] { new KeyEventArgs(Keys.Control | Keys.V) });
+                        Press(lGrid, "^v");
                     }
                     lItem("Save").PerformClick();
                 }
@@ -89,10 +102,11 @@ namespace Tests
             lTimer.Dispose();
 
             Assert.Null(lFailure);
-            Assert.Equal(new[] { "CatalogFolder", "Pin insulator", "8 ft arm" }, lCatalogColumn);
+            Assert.Equal(new[] { "CatalogFolder", "Pin insulator", "8 ft arm", "25 kVA" }, lCatalogColumn);
             PPLElement lSaved = PoleFile.Read(lCatalogPath, PPLSchema.Default);
             Assert.Equal(new[] { "CU-INS", "3" }, new[] { "CU", "Quantity" }.Select(lSaved.Children[0].ReadWorkingDataStore));
             Assert.Equal(new[] { "CU-ARM", "1" }, new[] { "CU", "Quantity" }.Select(lSaved.Children[1].ReadWorkingDataStore));
+            Assert.Equal(new[] { "CU-XFMR", "1" }, new[] { "CU", "Quantity" }.Select(lSaved.Children[2].ReadWorkingDataStore));
             Assert.Null(lSaved.ReadWorkingDataStore("CU"));
             Assert.Equal("bom-catalog", PPLMain.PPLRegistry.GetValueString(Section, "Catalog", ""));
         }

@@ -262,6 +262,8 @@ namespace Bill_of_Materials
                         }
                     }
                 }
+                e.Handled = true;
+                e.SuppressKeyPress = true;
             }
 
             base.OnKeyDown(e);
