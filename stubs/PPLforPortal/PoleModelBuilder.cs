@@ -229,8 +229,6 @@ namespace PPLforPortal
                     for (int i = 0; i < lCount; i++)
                     {
                         PPLElement lGuy = lTemplate.CopyElement();
-                        lGuy.SetValue("CoordinateZ", lGuyHeight + lBuryIn);
-                        lGuy.SetValue("CoordinateA", Radians(lAttc.cOrientation));
                         lGuy.SetValue("LeadLengthInInches", lAttc.cLength * 12);
                         lGuy.SetValue("GuyZone", lAttc.cGuyZone.ToString());
                         if (lAttc.cMeasuredGuyDiameter > 0) lGuy.SetValue("Diameter", lAttc.cMeasuredGuyDiameter);
@@ -244,6 +242,8 @@ namespace PPLforPortal
                         Note(lGuy, lAttc.cNote);
                         if (lAttc.cSpanHeadGuy)
                         {
+                            lGuy.SetValue("CoordinateZ", lGuyHeight + lBuryIn);
+                            lGuy.SetValue("CoordinateA", Radians(lAttc.cOrientation));
                             lPole.AddChild(lGuy);
                             continue;
                         }
