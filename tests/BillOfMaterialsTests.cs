@@ -79,10 +79,11 @@ namespace Tests
                     ToolStripMenuItem lFile = (ToolStripMenuItem)lForm.MainMenuStrip.Items[0];
                     Func<string, ToolStripItem> lItem = t => lFile.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == t);
                     lItem("Select Catalog").PerformClick();
+                    lItem("Select Catalog").PerformClick(); // chosen again: the grid is rebuilt, not appended to
                     DataGridView lGrid = lForm.Controls.OfType<DataGridView>().Single();
                     lCatalogColumn = lGrid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray();
                     // rows copied from a spreadsheet, each pasted with Ctrl+V in the clicked CU cell of its row
-                    foreach (var lPaste in new[] { Tuple.Create(1, "CU-INS\t3"), Tuple.Create(2, "CU-ARM\t1\textra"), Tuple.Create(3, "CU-XFMR\t1") })
+                    foreach (var lPaste in new[] { Tuple.Create(1, "CU-INS\t3"), Tuple.Create(2, "CU-ARM\t1\textra"), Tuple.Create(3, "CU-XFMR\t1\r\n") })
                     {
                         lGrid.CurrentCell = lGrid.Rows[lPaste.Item1].Cells[1];
                         lGrid.Focus();

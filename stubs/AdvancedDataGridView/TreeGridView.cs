@@ -205,6 +205,18 @@ namespace AdvancedDataGridView
             return pNode;
         }
 
+        /// <summary>Removes every node, and their rows.</summary>
+        public void Clear()
+        {
+            TreeGridView lGrid = cOwner.Grid;
+            foreach (TreeGridNode lNode in cList)
+            {
+                if (lGrid != null) lGrid.HideNode(lNode);
+                lNode.Parent = null;
+            }
+            cList.Clear();
+        }
+
         public IEnumerator<TreeGridNode> GetEnumerator()
         {
             return cList.GetEnumerator();

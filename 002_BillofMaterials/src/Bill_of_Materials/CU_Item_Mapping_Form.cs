@@ -173,8 +173,10 @@ namespace Bill_of_Materials
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                // Both the catalog and the column list are required. Each call appends columns and
-                // root nodes to whatever the grid already holds.
+                // Both the catalog and the column list are required. Each call rebuilds the
+                // columns and root nodes from scratch.
+                dataGridView1.Nodes.Clear();
+                dataGridView1.Columns.Clear();
                 DataGridViewTextBoxColumn c = new TreeGridColumn();
                 c.HeaderText = "Catalog";
                 c.Name = "Catalog";
@@ -246,7 +248,7 @@ namespace Bill_of_Materials
             // cells as they were.
             if (e.KeyCode == Keys.V && e.Modifiers == Keys.Control && Clipboard.ContainsText())
             {
-                string lString = Clipboard.GetText();
+                string lString = Clipboard.GetText().TrimEnd('\r', '\n');
                 string[] lData = lString.Split('\t');
 
                 if (dataGridView1.SelectedRows.Count == 1)
