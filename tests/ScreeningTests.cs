@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PPL_Lib;
 using Xunit;
@@ -182,9 +183,21 @@ namespace Tests
             HostRun lHost = new HostRun();
             lHost.Main.CreateNewPole(PPLMain.POLE_TYPE.POLE_TYPE_wood);
             PPLGroundLine lBefore = lHost.Main.cCurrentGroundlineElement;
+            string lShown = null;
+            Timer lAnswer = new Timer { Interval = 50 };
+            lAnswer.Tick += (s, e) =>
+            {
+                Form lBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                if (lBox == null) return;
+                lShown = (string)lBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lBox);
+                lBox.Close();
+            };
+            lAnswer.Start();
 
             RunTool(lHost, "Canvas Pole Screening", "CanvasPoleScreeningForm");
+            lAnswer.Dispose();
 
+            Assert.StartsWith("Error creating pole:No interstital key for: ", lShown);
             Assert.Same(lBefore, lHost.Main.cCurrentGroundlineElement);
             Assert.Single(lBefore.Descendants().OfType<PPLPole>());
             Assert.Empty(lBefore.Descendants().OfType<PPLSpan>());

@@ -220,7 +220,7 @@ namespace CanvasPoleScreeningTool
                         {
                             cErrors.Add("No interstital key for: " + lIKey);
                             cPPLMain.AutoSummary = saveAutoSummary;
-                            return;
+                            throw new Exception("No interstital key for: " + lIKey);
                         }
                     }
 
