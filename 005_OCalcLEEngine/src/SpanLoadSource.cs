@@ -88,7 +88,7 @@ namespace OCalcLE_Engine
 				var acuteAngle = LoadComponent.GetVectorAngle(Math.Abs(hypotenuse), -(lSpanEndHeightDeltaInInches), 0, 0);;
 				
 				lCos = Math.Cos(acuteAngle);
-				lFaVert = lSpanTenLbf * lCos;
+				lFaVert = lSpanTenLbf * lSpanTenLF * lCos;
 				rForceSummary.cTensionLoadComponent.SetForceVertical(lFaVert, lSpanTenLF);
 			
 				var lElevationAngle = acuteAngle;
