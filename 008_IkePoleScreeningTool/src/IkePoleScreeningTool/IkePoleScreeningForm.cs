@@ -516,7 +516,7 @@ namespace IkePoleScreeningTool
                 // get interstitial element map
                 Dictionary<string, PPLElement> oInterstitialKeyMap = new Dictionary<string, PPLElement>();
                 // Every interstitial key must resolve to a catalogue element. The first missing
-                // one logs an error and returns at once, before any pole is built.
+                // one shows the errors and returns at once, before any pole is built.
                 foreach (string sInterstitialKey in oPoleModelBuilder.InterstitialKeysList)
                 {
                     PPLElement oElement = GetElement(sInterstitialKey);
@@ -528,6 +528,14 @@ namespace IkePoleScreeningTool
                     else
                     {
                         cErrors.Add("No interstital key for: " + sInterstitialKey);
+                        cPPLMain.AutoSummary = bRestoreAutoSummary;
+                        StringBuilder sbKeyErrors = new StringBuilder();
+                        sbKeyErrors.AppendLine("There were errors building the pole");
+                        foreach (string sKeyErr in cErrors)
+                        {
+                            sbKeyErrors.AppendLine(sKeyErr);
+                        }
+                        MessageBox.Show(sbKeyErrors.ToString(), "Errors");
                         return;
                     }
                 }
@@ -744,7 +752,7 @@ namespace IkePoleScreeningTool
                         attachment.cOrientation = ParseDouble("./Field[@name='Equip" + i.ToString() + " Orient']", 90, sOrientation);
 
                         Bay oBay = GetBay(1);
-                        if (oBay != null)
+                        if (oBay != null && !Double.IsNaN(oBay.ForespanAngle))
                         {
                             attachment.cOrientation += oBay.ForespanAngle;
                         }
