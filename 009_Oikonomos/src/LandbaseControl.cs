@@ -749,14 +749,15 @@ namespace Oikonomos
 			// at the same zoom.
 			if (System.Math.Abs(pAnchor.X - pCursor.X) < 17 && System.Math.Abs(pAnchor.Y - pCursor.Y) < 17)
 			{
-				double x1 = ((pAnchor.X + pCursor.X) * 0.5) * z + offsetX;
+				double zx = this.LongitudeAdjustedZoomFactor;
+				double x1 = ((pAnchor.X + pCursor.X) * 0.5) * zx + offsetX;
 				double y1 = ((pAnchor.Y + pCursor.Y) * 0.5) * z + offsetY;
-				double w = (double)lClientRect.Width * z;
 				double h = (double)lClientRect.Height * z;
-				offsetX = x1 - w * 0.5;
 				offsetY = y1 - h * 0.5;
-				this.cLeftOffset = offsetX;
 				this.cTopOffset = offsetY;
+				double w = (double)lClientRect.Width * this.LongitudeAdjustedZoomFactor;
+				offsetX = x1 - w * 0.5;
+				this.cLeftOffset = offsetX;
 				this.cZoom = this.ConstrainZoom(z);
 				this.SavePosition();
 			}
@@ -764,7 +765,8 @@ namespace Oikonomos
 			{
 				// The centre is taken before the corners are swapped; the midpoint does not depend
 				// on their order.
-				double x1 = ((pAnchor.X + pCursor.X) * 0.5) * z + offsetX;
+				double zx = this.LongitudeAdjustedZoomFactor;
+				double x1 = ((pAnchor.X + pCursor.X) * 0.5) * zx + offsetX;
 				double y1 = ((pAnchor.Y + pCursor.Y) * 0.5) * z + offsetY;
 				
 				{
@@ -807,13 +809,13 @@ namespace Oikonomos
 
 					double w;
 					double h;
-					w = lClientRect.Width * lNewZoom;
 					h = lClientRect.Height * lNewZoom;
-					offsetX = x1 - w * 0.5;
 					offsetY = y1 - h * 0.5;
-					this.cLeftOffset = offsetX;
 					this.cTopOffset = offsetY;
 					this.cZoom = this.ConstrainZoom(lNewZoom);
+					w = lClientRect.Width * this.LongitudeAdjustedZoomFactor;
+					offsetX = x1 - w * 0.5;
+					this.cLeftOffset = offsetX;
 					this.SavePosition();
 				}
 			}
