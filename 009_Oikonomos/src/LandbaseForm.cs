@@ -136,7 +136,7 @@ namespace Oikonomos
                writer.WriteLine(ppl_LandbaseControl1.cZoom.ToString());
             }
          }
-         catch { }
+         catch { throw; }
       }
 
       private void locationComboBox_SelectedIndexChanged(object sender, EventArgs e)
