@@ -463,6 +463,7 @@ namespace OCalcProPlugin
                 Log(ex.Message);
                 Log(ex.Source);
                 Log(ex.StackTrace);
+                PPLMessageBox.Show("Upload to SAP DMS did not complete: " + ex.Message);
             }
 
         }
