@@ -85,7 +85,7 @@ namespace LoadCalc
         {
             double r = (double)(BearingDeg * Math.PI) / 180.0;
             while (r < 0.0) r += Math.PI * 2.0;
-            while (r > -Math.PI * 2.0) r -= Math.PI * 2.0;
+            while (r >= Math.PI * 2.0) r -= Math.PI * 2.0;
             return r;
         }
 
