@@ -29,7 +29,7 @@ namespace LoadCalc
             }
             // Success means the value found is not null, so a key that is stored with a null value
             // reports false.
-            return pValue != null;
+            return i > -1 && pValue != null;
         }
         public System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<TKey, TValue>> GetEnumerator()
         {
