@@ -368,6 +368,22 @@ namespace Tests
             Assert.Equal(lSaved, File.GetLastWriteTimeUtc(Path.Combine(lOut, "101.pplx")));
         }
 
+        [Fact]
+        public void BelvavioUnmappedInterstitialKeySavesNoPoleFile()
+        {
+            string lDir = Fresh("belvavio-unmapped");
+            string lOut = Path.Combine(lDir, "out");
+            Directory.CreateDirectory(lOut);
+            Settings(@"Software\BELVAVIO2OCP", BelvavioFile(lDir), lOut, MappingWithout(lDir, "Anchor"), true);
+            HostRun lHost = new HostRun();
+            lHost.Main.CreateNewPole(PPLMain.POLE_TYPE.POLE_TYPE_wood);
+
+            RunTool(lHost, "Belvavio Pole Screening", "BelvavioPoleScreeningForm");
+
+            Assert.Equal(new[] { "JSON file completed with errors.  See Errors?" }, PPLMessageBox.Shown);
+            Assert.Empty(Directory.GetFiles(lOut, "*.pplx"));
+        }
+
         #endregion
     }
 }

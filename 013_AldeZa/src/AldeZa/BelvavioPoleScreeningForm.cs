@@ -28,6 +28,7 @@ namespace AldeZa
     {
         SqlConnection cSqlConnection = null;
         StringCollection cErrors = new StringCollection();
+        bool cLastBuildSucceeded = false;
         string cConnectString = "Server=dbserver.example\\SQLINSTANCE;Database=Belvavio;User Id=<user>;Password=<password>";
 
         public BelvavioPoleScreeningForm(PPLMain pPPLMain)
@@ -417,6 +418,7 @@ namespace AldeZa
 
         public void BuildBelvavioPole(string framingKey, PoleDefinition pPoleDef, List<BelvavioBay> pBays, StringCollection poleImages, StringCollection poleNotes)
         {
+            cLastBuildSucceeded = false;
             try
             {
                 PoleModelBuilder nposeBuilder = new PoleModelBuilder();
@@ -571,8 +573,8 @@ namespace AldeZa
 
                     }
                 }
-                // If the user declines to save the open pole, this pole is skipped without an
-                // error entry. The caller still goes on to save it.
+                // If the user declines to save the open pole, this pole is not built, and the
+                // caller does not save it.
                 if (cPPLMain.TestAndPromptSave() == false) { return; }
                 
                 cPPLMain.DoClosePole();
@@ -633,6 +635,7 @@ namespace AldeZa
                 PPLMain.DoEvents(this);
                 Thread.Sleep(150);
                 PPLMain.DoEvents(this);
+                cLastBuildSucceeded = true;
             }
             catch (Exception ex)
             {
@@ -848,10 +851,9 @@ namespace AldeZa
                         string cLength;
                         if (pAssetData.TryGetValue("Bay " + i.ToString() + " Length (M)", out cLength) == false) { break; }
                         BelvavioBay bay = new BelvavioBay();
-                        // A length that is present but not numeric throws here and aborts the
-                        // whole file, not just this pole, because the per-pole try only begins at
-                        // the build step.
-                        bay.cLengthMeters = Convert.ToDouble(cLength);
+                        // A length that is present but not numeric becomes 0 m, as with the pole
+                        // length.
+                        bay.cLengthMeters = GetDouble(pAssetData, "Bay " + i.ToString() + " Length (M)");
                         bay.cAngleDegrees = 0;
                         // Only bays after the first carry an angle; bay 1 stays at 0 degrees and
                         // the later bay angles are read against it.
@@ -861,7 +863,7 @@ namespace AldeZa
                             bay.cAngleDegrees = 0;
                             if (pAssetData.TryGetValue("Bay " + i.ToString() + " Angle", out sAngle) == true)
                             {
-                                bay.cAngleDegrees = Convert.ToDouble(sAngle);
+                                bay.cAngleDegrees = GetDouble(pAssetData, "Bay " + i.ToString() + " Angle");
                             }
                         }
 
@@ -985,6 +987,7 @@ namespace AldeZa
                     try
                     {
                         BuildBelvavioPole(framingKey, pPoleDef, aBays, cImages, cNotes);
+                        if (!cLastBuildSucceeded) { cErrors.Add("Pole not built, not saved: " + pPoleDef.cPoleNumber); continue; }
                         int iSaveVersion = cPPLMain.SaveAsVersion;
                         bool bEmbedImages = this.EmbedImagesChecked;
                         bool bOverwrite = false;
