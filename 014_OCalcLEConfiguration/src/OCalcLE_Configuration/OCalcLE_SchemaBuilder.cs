@@ -348,7 +348,14 @@ namespace OCalcLE_Configuration
                 else
                 {
                     pLC.SameAs = sameAs;
-                    cSchema.LoadCases.Add(pLC);
+                    if (cSchema.LoadCases.ContainsKey(pLC.Name))
+                    {
+                        cErrors.Add("Duplicate LoadCase : \"" + pLC.Name + "\".  LoadCase names must be unique.");
+                    }
+                    else
+                    {
+                        cSchema.LoadCases.Add(pLC);
+                    }
                 }
             }
         }
@@ -664,6 +671,7 @@ namespace OCalcLE_Configuration
                     // whole parent folder illegal.
                     if (IsLegalInsulatorFolder(pChild as PPLCatalogFolder, ref pInsulators))
                     {
+                        nInsulators++;
                         continue;
                     }
                     else
