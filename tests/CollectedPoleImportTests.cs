@@ -256,6 +256,14 @@ namespace Tests
             PPLFolderSelectDialog.Answer = lFolder;
             try
             {
+                // an edited pole is open: cancelling the save prompt stops the batch and keeps the pole
+                lHost.Main.CreateNewPole(PPLMain.POLE_TYPE.POLE_TYPE_wood);
+                lHost.Main.EditAttribute(lHost.Main.GetPole(), "Pole Number", "P-9");
+                PPLMessageBox.Answer = DialogResult.Cancel;
+                Item(lHost, "Batch Import Analysis").PerformClick();
+                Assert.Equal("P-9", lHost.Main.GetPole().GetValueString("Pole Number"));
+                Assert.Empty(Directory.GetFiles(lFolder, "*.pplx"));
+                PPLMessageBox.Answer = DialogResult.No;
                 Item(lHost, "Batch Import Analysis").PerformClick();
             }
             finally

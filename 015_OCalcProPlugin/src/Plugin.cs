@@ -356,6 +356,8 @@ namespace OCalcProPlugin
         /// </summary>
         private void cImportBatch_Click(object sender, EventArgs e)
         {
+            if (!cPPLMain.TestAndPromptSave())
+                return;
             cPPLMain.DoClosePole();
 
             try
