@@ -186,6 +186,7 @@ namespace OCalcProPlugin
                 //-------END ADD NOTE-------------
             }//-------------END POLE HAS SUMMARY NOTE-----------
             //-------ADDS DEFAULT LOADER TO DATASTORE IN A SINGLE POLE OR THE MAIN MULTIPOLE STRUCTURE----
+            MultiPole = cPPLMain.GetMainStructure() is PPLMultiPoleStructure;
             if (!MultiPole)
             {
                 if (pole.ReadWorkingDataStore("Loader") == null)
@@ -665,7 +666,7 @@ namespace OCalcProPlugin
                 if (GO95 > 1) { PPLMessageBox.Show("Only one elevation based GO95 load case may be used. Please correct the load cases and retry delivery"); return; }
                 //if there were two load cases being analyzed, selects the one with the highest MCU, else, selects the load case being analyzed.
 
-                if (Wind_Res && (GO95_Res != false) && dWind_MCU > dGO95_MCU)
+                if (selectedWind != null && (selectedGO95 == null || (Wind_Res && (GO95_Res != false) && dWind_MCU > dGO95_MCU)))
                 {
                     cPPLMain.SelectLoadCase(selectedWind);
                     cPPLMain.KickIdleTimer(true);
@@ -676,6 +677,16 @@ namespace OCalcProPlugin
                     cPPLMain.SelectLoadCase(selectedGO95);
                     cPPLMain.KickIdleTimer(true);
                     cPPLMain.UpdateCapacitySummary();
+                }
+                while (cPPLMain.CurrentPoleLoadInfo == null)
+                {
+                    PPLMain.DoEvents(cPPLMain);
+                    System.Threading.Thread.Sleep(2500);
+                }//endwhile
+                while (cPPLMain.CapacitySummaryData.PercentAtMCU.ToString() == "NaN")
+                {
+                    System.Threading.Thread.Sleep(500);
+                    PPLMain.DoEvents(cPPLMain);
                 }
                 // Saving must come after the case is chosen, because the save writes out the
                 // datastore entries set above.
@@ -980,7 +991,7 @@ namespace OCalcProPlugin
                     }
 
                     //if the life extension state is D, the plugin creates a job report.
-                    if (pole.GetValueString("Aux Data 6") == "D")
+                    if (pole.GetValueString("Aux Data 6").Trim().ToUpper() == "D")
                     {
                         // Job Report
                         Log("Creating job report : " + strTempPath + strJobReportPDFName);
@@ -1086,7 +1097,7 @@ namespace OCalcProPlugin
                 }//endfinally
 
                 //Opens the job report for a pole that is at risk for a failure and should be replaced.
-                if (pole.GetValueString("Aux Data 6") == "D")
+                if (pole.GetValueString("Aux Data 6").Trim().ToUpper() == "D")
                 {
                     try
                     {
@@ -1110,6 +1121,7 @@ namespace OCalcProPlugin
                 Log(ex.Message);
                 Log(ex.Source);
                 Log(ex.StackTrace);
+                PPLMessageBox.Show("PIDS delivery did not complete: " + ex.Message);
             }//endcatch
         }//PIDS_Delivery()
 
