@@ -115,6 +115,7 @@ namespace Tests
             HostRun lHost = new HostRun();
             PPLWoodPole lPole = MakePole(lHost, "header.pplx");
             string lPdf = ReportPath("header.pplx", "TELSANIX Header Page");
+            lPole.SetValue("Pole Number", "1234567890");
 
             lHost.MenuItem("TELSANIX Header Page").PerformClick();
             lHost.Main.cViewMenu.ShowDropDown(); // View ▸ Load Case lists the pole's cases, the current one checked
@@ -130,6 +131,7 @@ namespace Tests
             Assert.Contains("GO 95 Heavy 45.5 Pass", lText);
             Assert.Contains("Replace crossarm braces", lText);
             Assert.Contains("123456", lText);
+            Assert.Contains("Structure ID: 1234567890", lText);
         }
     }
 }

@@ -367,14 +367,14 @@ namespace OCalcProReporting
                     double lValue = 0;
                     string lStr = (string)lParam;
 
-                    // Only strings longer than 8 characters are reformatted. A numeric one becomes
+                    // Only strings longer than 8 characters, or starting with a double quote, are
+                    // reformatted. A long numeric one becomes
                     // scientific notation, e.g. "123456.789" becomes "1.23e+5". Wrapping text in
                     // double quotes keeps it as is and strips the quotes, which is why the
                     // free-text field values passed below are quoted.
-                    if (lStr.Length > 8)
+                    if ((lStr.Length > 8) || lStr.StartsWith("\""))
                     {
-                        // The quotes are removed only on this long-string path. A quoted string of
-                        // 8 characters or fewer is shown with its quotes.
+                        // The surrounding quotes are removed whatever the length.
                         if ((lStr.Length > 1) && lStr.StartsWith("\"") && lStr.EndsWith("\""))
                         {
                             // display as is
@@ -894,7 +894,7 @@ namespace OCalcProReporting
                 
                 AddRow(
                 Cell("Structure ID: ", Col1, JustifyRight),
-                Cell(cReportParameters.Pole_ID, Col2, Yellow, ParagraphAlignment.Center),
+                Cell("\"" + cReportParameters.Pole_ID + "\"", Col2, Yellow, ParagraphAlignment.Center),
                 Cell(Col3, JustifyLeft),
                 Cell("Analysis Performed", Col4+Col5, JustifyCenter)
                 );
@@ -917,7 +917,7 @@ namespace OCalcProReporting
                 Cell(
                     cReportParameters.Pole_Aux_Data_2_Label + ": ", Col1, JustifyRight),
                 Cell(
-                    cReportParameters.Pole_Aux_Data_2, Col2, Yellow, ParagraphAlignment.Center),
+                    "\"" + cReportParameters.Pole_Aux_Data_2 + "\"", Col2, Yellow, ParagraphAlignment.Center),
                 Cell(Col3, JustifyLeft),
                 Cell("Governing Loading District: ", Col4, JustifyRight),
                 Cell(
@@ -928,7 +928,7 @@ namespace OCalcProReporting
                      Cell(
                          cReportParameters.Pole_Aux_Data_3_Label + ": ", Col1, JustifyRight),
                      Cell(
-                         cReportParameters.Pole_Aux_Data_3, Col2, Yellow, ParagraphAlignment.Center),
+                         "\"" + cReportParameters.Pole_Aux_Data_3 + "\"", Col2, Yellow, ParagraphAlignment.Center),
                      Cell(Col3, JustifyLeft),
                      Cell("Construction Grade: ", Col4, JustifyRight),
                      Cell(
@@ -939,7 +939,7 @@ namespace OCalcProReporting
                      Cell(
                          cReportParameters.Pole_Aux_Data_4_Label + ": ", Col1, JustifyRight),
                      Cell(
-                         cReportParameters.Pole_Aux_Data_4, Col2, Yellow, ParagraphAlignment.Center),
+                         "\"" + cReportParameters.Pole_Aux_Data_4 + "\"", Col2, Yellow, ParagraphAlignment.Center),
                      Cell(Col3, JustifyLeft),
                      Cell("Load Analysis: ", Col4, JustifyRight),
                      Cell("Detailed", Col5, Yellow, ParagraphAlignment.Center
@@ -949,7 +949,7 @@ namespace OCalcProReporting
                      Cell(
                          cReportParameters.Pole_Aux_Data_7_Label + ": ", Col1, JustifyRight),
                      Cell(
-                         cReportParameters.Pole_Aux_Data_7, Col2, Yellow, ParagraphAlignment.Center),
+                         "\"" + cReportParameters.Pole_Aux_Data_7 + "\"", Col2, Yellow, ParagraphAlignment.Center),
                      Cell(Col3, JustifyLeft),
                      Cell(
                          "Clearance Analysis: ", Col4, JustifyRight),
