@@ -31,7 +31,7 @@ namespace Tests
         }
 
         /// <summary>Clicks the menu item while a timer answers the plug-in's modal windows as a user would.</summary>
-        private void Click(HostRun pHost, string pItem, bool pDropTables = false)
+        private void Click(HostRun pHost, string pItem, bool pDropTables = false, bool pCancel = false)
         {
             Timer lTimer = new Timer { Interval = 50 };
             lTimer.Tick += (s, e) =>
@@ -44,7 +44,7 @@ namespace Tests
                         lCreds.userName.Text = "sa";
                         lCreds.password.Text = "secret";
                         lCreds.dropDB.Checked = pDropTables;
-                        lCreds.cOKButton.PerformClick();
+                        (pCancel ? lCreds.cCancelButton : lCreds.cOKButton).PerformClick();
                     }
                     else if (lForm is SqlImportExport.SelectAnalysis lSelect)
                     {
@@ -118,11 +118,18 @@ namespace Tests
             Assert.Equal(lBefore, Tree(lMain.cCurrentGroundlineElement));
             Assert.Equal(-105.0625, lMain.cCurrentGroundlineElement.cPoleLocation.Longitude);
 
+            Func<DataRowCollection> lAnalyses = () =>
+            {
+                DataTable lTable = new DataTable();
+                new SqlDataAdapter("SELECT * FROM OCalcProAnalysis", "Data Source=127.0.0.1," + cServer.Port + ";User ID=sa;Password=secret").Fill(lTable);
+                return lTable.Rows;
+            };
+            // Configure with "drop" cancelled in the credentials dialog drops nothing
+            Click(lHost, "SQL Configure", true, true);
+            Assert.Single(lAnalyses());
             // Configure with "drop" rebuilds the tables empty
             Click(lHost, "SQL Configure", true);
-            DataTable lAnalyses = new DataTable();
-            new SqlDataAdapter("SELECT * FROM OCalcProAnalysis", "Data Source=127.0.0.1," + cServer.Port + ";User ID=sa;Password=secret").Fill(lAnalyses);
-            Assert.Empty(lAnalyses.Rows);
+            Assert.Empty(lAnalyses());
         }
 
         [Fact]

@@ -365,9 +365,9 @@ namespace OCalcProPlugin
                 bool lDropDB = false;
                 using (Credentials lCreds = new Credentials())
                 {
-                    lCreds.ShowDialog();
-                    // The credentials dialog's result is not checked, so closing it still builds a
-                    // connection from whatever text it holds.
+                    // Cancelling the credentials dialog stops here, before any connection is made.
+                    if (lCreds.ShowDialog() == DialogResult.Cancel)
+                        throw new OperationCanceledException("Cancelled.");
                     SqlConnectionStringBuilder lBuilder = new SqlConnectionStringBuilder(lCreds.connectString.Text);
                     lBuilder.UserID = lCreds.userName.Text;
                     lBuilder.Password = lCreds.password.Text;
@@ -376,7 +376,16 @@ namespace OCalcProPlugin
                 }
 
                 cSqlConnection = new SqlConnection(lConnectString);
-                cSqlConnection.Open();
+                try
+                {
+                    cSqlConnection.Open();
+                }
+                catch
+                {
+                    cSqlConnection.Dispose();
+                    cSqlConnection = null;
+                    throw;
+                }
 
                 // Tables are dropped before the column map is read, so the create pass below
                 // rebuilds them all.
@@ -770,6 +779,7 @@ namespace OCalcProPlugin
             catch
             {
                 AbortTransaction();
+                throw;
             }
             // Children are written after the root row, and SaveElement recurses depth-first so
             // each row's AttachedTo parent is written before it.
