@@ -1097,13 +1097,16 @@ namespace OCalcLE_Configuration
                 if (lElem is ConfigKey)
                 {
                     ConfigKey lKey = lElem as ConfigKey;
-                    lKey.cFolder.Name = lElem.GetValueAndConvertToString("Name");
-                    lKey.cFolder.cDescriptionOverride = string.Empty;
-                    lKey.cFolder.HasChanged = true;
-                    TreeNode lFolderNode = FindTreeNode(lKey.cFolder, this.pplTreeBase1.Nodes);
-                    if (lFolderNode != null)
+                    if (lElem.GetValueAndConvertToString("Name") != lKey.cFolder.Name)
                     {
-                        lFolderNode.Text = lKey.cFolder.DisplayedName(PPLElement.DISPLAY_NAME_MODE.WO_SIGN_VALUES);
+                        lKey.cFolder.Name = lElem.GetValueAndConvertToString("Name");
+                        lKey.cFolder.cDescriptionOverride = string.Empty;
+                        lKey.cFolder.HasChanged = true;
+                        TreeNode lFolderNode = FindTreeNode(lKey.cFolder, this.pplTreeBase1.Nodes);
+                        if (lFolderNode != null)
+                        {
+                            lFolderNode.Text = lKey.cFolder.DisplayedName(PPLElement.DISPLAY_NAME_MODE.WO_SIGN_VALUES);
+                        }
                     }
                     WriteToWS(lKey.cFolder, "Height", lElem.GetValueAndConvertToString("Height"));
                     WriteToWS(lKey.cFolder, "Measure From", lElem.GetValueAndConvertToString("Measure From"));
