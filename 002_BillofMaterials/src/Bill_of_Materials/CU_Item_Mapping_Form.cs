@@ -372,14 +372,14 @@ namespace Bill_of_Materials
                 string lPluginSheetname = "Bill_of_Materials";
 
                 // If FileInfo cannot parse the path, the raw path is kept as the report name.
-                string pName = cPPLMain.ReportingLoadedPolePath;
+                string lPoleFileName = cPPLMain.ReportingLoadedPolePath;
                 try
                 {
-                    pName = new FileInfo(pName).Name;
+                    lPoleFileName = new FileInfo(lPoleFileName).Name;
                 }
                 catch { }
 
-                ReportItems lReportItem = new ReportItems(cPPLMain.CurrentPoleLoadInfo, cPPLMain, pName);
+                ReportItems lReportItem = new ReportItems(cPPLMain.CurrentPoleLoadInfo, cPPLMain, lPoleFileName);
                 ExcelHelper lExcelHelper = new ExcelHelper(cPPLMain);
 
                 SLDocument lDocument = null;
