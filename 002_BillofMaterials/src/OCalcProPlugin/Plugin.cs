@@ -96,7 +96,7 @@ namespace OCalcProPlugin
         {
             using (CU_Item_Mapping_Form configure = new CU_Item_Mapping_Form(cPPLMain, true))
             {
-                cPPLMain.SetToolFormPosition(configure as Form);
+                cPPLMain.SetToolFormPosition(configure);
 
                 configure.ShowDialog();
             }
