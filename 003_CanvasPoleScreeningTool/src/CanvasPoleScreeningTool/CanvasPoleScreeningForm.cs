@@ -410,7 +410,7 @@ namespace CanvasPoleScreeningTool
                                     {
                                         string lLabel = lParam.SelectSingleNode("./Label").InnerText.Trim();
                                         string lVal = lParam.SelectSingleNode("./Value").InnerText.Trim();
-                                        string lType2 = lParam.SelectSingleNode("./Type").InnerText.Trim();
+                                        string lFieldType = lParam.SelectSingleNode("./Type").InnerText.Trim();
                                         // mandatory:Level, Type, Quantity, Angle
                                         switch (lLabel)
                                         {
@@ -552,7 +552,7 @@ namespace CanvasPoleScreeningTool
                                     {
                                         string lLabel = lParam.SelectSingleNode("./Label").InnerText.Trim();
                                         string lVal = lParam.SelectSingleNode("./Value").InnerText.Trim();
-                                        string lType2 = lParam.SelectSingleNode("./Type").InnerText.Trim();
+                                        string lFieldType = lParam.SelectSingleNode("./Type").InnerText.Trim();
                                         // mandatory:Level, Type, Quantity, Angle
                                         switch (lLabel)
                                         {
