@@ -30,7 +30,7 @@ namespace OCalcProPlugin
             // but the click is wired either way.
             if (pToolStrip.Items[MENUINDEX] is ToolStripDropDownButton)
             {
-                ToolStripDropDownButton tDropDown = (ToolStripDropDownButton)pToolStrip.Items[MENUINDEX] as ToolStripDropDownButton;
+                ToolStripDropDownButton tDropDown = (ToolStripDropDownButton)pToolStrip.Items[MENUINDEX];
                 tDropDown.DropDownItems.Insert(0, new ToolStripSeparator());
                 // Both inserts go to index 0, so the item ends up first with the separator below
                 // it.
