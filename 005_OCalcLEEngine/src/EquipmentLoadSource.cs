@@ -77,14 +77,14 @@ namespace OCalcLE_Engine
             rForceSummary.cWindLoadComponent.SetHorizontalForce(pLoadCase.GetWindAngleRadians(), lWindLoadLbs, lPoleWindLF);
 
             // Wind on the offset body also twists the pole; wind times offset in feet gives lb-ft.
-            Double lBendingLoadLbsIn = (lWindLoadLbs * (lOffsetInInches / 12.0));
+            Double lBendingLoadFtLbs = (lWindLoadLbs * (lOffsetInInches / 12.0));
 
             double lWindDirectionAngleRad = pLoadCase.GetWindAngleRadians();                        
             double lHorizontalOffsetAngleRad = AngleInDegrees * Math.PI / 180; ;                        
 
             // Torsion depends on the sine of the angle between mount direction and wind, so wind
             // along the mount direction gives none.
-            rForceSummary.cOffsetBendingLoadComponent.SetBendingLoadVerticalTorsion(lBendingLoadLbsIn * Math.Sin((lHorizontalOffsetAngleRad - lWindDirectionAngleRad)) / -1, 1);
+            rForceSummary.cOffsetBendingLoadComponent.SetBendingLoadVerticalTorsion(lBendingLoadFtLbs * Math.Sin((lHorizontalOffsetAngleRad - lWindDirectionAngleRad)) / -1, 1);
             double lOffsetAngle = AngleInDegrees * Math.PI / 180;
              
             Double lWeightDeratingFactor = 1.0;
@@ -135,14 +135,14 @@ namespace OCalcLE_Engine
             double lZft = lZin / 12;
 
             double l33 = 33.0;
-            double l020 = 0.670;
+            double l067 = 0.670;
 
             double lG = 1.43; //used a default;
 
 
-            double lIz = 0.346 * Math.Pow(l33 / (l020 * lZft), 1.0 / 7.0);
+            double lIz = 0.346 * Math.Pow(l33 / (l067 * lZft), 1.0 / 7.0);
 
-            double lQ = 1.0 / (1.0 + 0.56 * ((l020 * lZft) / 220.0));
+            double lQ = 1.0 / (1.0 + 0.56 * ((l067 * lZft) / 220.0));
 
             double lGrf = (1.0 + 2.7 * (lIz) * Math.Pow(lQ, 0.5)) / Math.Pow(lG, 2);
 

@@ -92,9 +92,9 @@ namespace OCalcLE_Engine
 				rForceSummary.cTensionLoadComponent.SetForceVertical(lFaVert, lSpanTenLF);
 			
 				var lElevationAngle = acuteAngle;
-				var lWeirTen_Vert_SinComponent = Math.Abs(Math.Sin(lElevationAngle));
-				rForceSummary.cTensionLoadComponent.cForceAxisA *= lWeirTen_Vert_SinComponent;
-				rForceSummary.cTensionLoadComponent.cForceAxisB *= lWeirTen_Vert_SinComponent;				
+				var lWireTen_Vert_SinComponent = Math.Abs(Math.Sin(lElevationAngle));
+				rForceSummary.cTensionLoadComponent.cForceAxisA *= lWireTen_Vert_SinComponent;
+				rForceSummary.cTensionLoadComponent.cForceAxisB *= lWireTen_Vert_SinComponent;				
 				
 			}
 
@@ -233,11 +233,11 @@ namespace OCalcLE_Engine
         /// </summary>
         public double ElementWeightInLbs(LoadCase pLAC, bool pIncludeChildren)
         {
-            Double lElemWtPerMeterInLbs = WeightLbsPerIn;
+            Double lElemWtPerInchInLbs = WeightLbsPerIn;
             Double lLenInMeters = SpanLengthInInches;           
             Double lLenInInches = lLenInMeters;
 
-            Double lElemWt = lElemWtPerMeterInLbs * lLenInInches;
+            Double lElemWt = lElemWtPerInchInLbs * lLenInInches;
 
 
             Double lIceThickness = pLAC.IceThicknessIn;
