@@ -109,8 +109,7 @@ namespace OCalcLE_Engine
         /// </summary>
         public double Kz(double pHeightAboveGLinInches)
         {
-            double lZin    = pHeightAboveGLinInches;
-            double lZft    = lZin / 12;
+            double lZft = pHeightAboveGLinInches / 12;
 
             double lReturnValue = 0.0;
 
@@ -131,8 +130,7 @@ namespace OCalcLE_Engine
         /// </summary>
         public double Grf(double pHeightAboveGLinInches)
         {
-            double lZin = pHeightAboveGLinInches;
-            double lZft = lZin / 12;
+            double lZft = pHeightAboveGLinInches / 12;
 
             double l33 = 33.0;
             double l067 = 0.670;

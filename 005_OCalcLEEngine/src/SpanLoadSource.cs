@@ -84,15 +84,13 @@ namespace OCalcLE_Engine
 			// horizontal parts.
 			if (Math.Round(lSpanEndHeightDeltaInInches) != 0)
 			{
-				var hypotenuse = lSpanLenIn;
-				var acuteAngle = LoadComponent.GetVectorAngle(Math.Abs(hypotenuse), -(lSpanEndHeightDeltaInInches), 0, 0);;
+				var acuteAngle = LoadComponent.GetVectorAngle(Math.Abs(lSpanLenIn), -(lSpanEndHeightDeltaInInches), 0, 0);;
 				
 				lCos = Math.Cos(acuteAngle);
 				lFaVert = lSpanTenLbf * lSpanTenLF * lCos;
 				rForceSummary.cTensionLoadComponent.SetForceVertical(lFaVert, lSpanTenLF);
 			
-				var lElevationAngle = acuteAngle;
-				var lWireTen_Vert_SinComponent = Math.Abs(Math.Sin(lElevationAngle));
+				var lWireTen_Vert_SinComponent = Math.Abs(Math.Sin(acuteAngle));
 				rForceSummary.cTensionLoadComponent.cForceAxisA *= lWireTen_Vert_SinComponent;
 				rForceSummary.cTensionLoadComponent.cForceAxisB *= lWireTen_Vert_SinComponent;				
 				
@@ -188,8 +186,7 @@ namespace OCalcLE_Engine
 
         public double Kz(double pHeightAboveGLinInches)
         {
-            double lZin    = pHeightAboveGLinInches;
-            double lZft    = lZin / 12;
+            double lZft = pHeightAboveGLinInches / 12;
 
             double lReturnValue = 0.0;
 
@@ -207,8 +204,7 @@ namespace OCalcLE_Engine
 
         public double Grf(double pHeightAboveGLinInches)
         {
-            double lZin = pHeightAboveGLinInches;
-            double lZft = lZin / 12;
+            double lZft = pHeightAboveGLinInches / 12;
 
             double l33 = 33.0;
 
@@ -234,8 +230,7 @@ namespace OCalcLE_Engine
         public double ElementWeightInLbs(LoadCase pLAC, bool pIncludeChildren)
         {
             Double lElemWtPerInchInLbs = WeightLbsPerIn;
-            Double lLenInMeters = SpanLengthInInches;           
-            Double lLenInInches = lLenInMeters;
+            Double lLenInInches = SpanLengthInInches;
 
             Double lElemWt = lElemWtPerInchInLbs * lLenInInches;
 
