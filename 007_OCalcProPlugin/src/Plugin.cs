@@ -75,14 +75,14 @@ namespace OCalcProPlugin
 			cPPLMain = pPPLMain;
 			// Create button WITHOUT shortcut
 			cToolStripMenuItemButton = new System.Windows.Forms.ToolStripMenuItem(Name);
-			// a is the index where the item will be added.
-			int a = 0;
+			// lMenuIndex is the index where the item will be added.
+			int lMenuIndex = 0;
 			// If the type is ToolStripDropDownButton we're on the TOOLS button of O-Calc Pro.
 			// Only add the option to that button.
-			if (pToolStrip.Items[a] is System.Windows.Forms.ToolStripDropDownButton)
+			if (pToolStrip.Items[lMenuIndex] is System.Windows.Forms.ToolStripDropDownButton)
 			{
 				// tsb = Treat as ToolStripDropDownButton.
-				System.Windows.Forms.ToolStripDropDownButton tsb = pToolStrip.Items[a] as System.Windows.Forms.ToolStripDropDownButton;
+				System.Windows.Forms.ToolStripDropDownButton tsb = pToolStrip.Items[lMenuIndex] as System.Windows.Forms.ToolStripDropDownButton;
 				// insert as child item at the location second to last.
 				tsb.DropDownItems.Insert(tsb.DropDownItems.Count - 1, cToolStripMenuItemButton);
 				// Insert a separator after this entry.
