@@ -83,7 +83,7 @@ namespace LoadCalc
 
         public double BearingRadians()
         {
-            double r = (double)(BearingDeg * Math.PI) / 180.0;
+            double r = BearingDeg * Math.PI / 180.0;
             while (r < 0.0) r += Math.PI * 2.0;
             while (r >= Math.PI * 2.0) r -= Math.PI * 2.0;
             return r;
