@@ -87,11 +87,11 @@ namespace LoadCalc
             // Enum.Parse throws if the Type attribute is missing, and this method does not catch
             // it.
             Type = (MeasurementType)Enum.Parse(typeof(MeasurementType), pReader.GetAttr("Type"));
-            string Tacct = pReader.GetAttr("Accuracy");
+            string lAccuracy = pReader.GetAttr("Accuracy");
             // Data with no Accuracy keeps the ESTIMATED default.
-            if (Tacct != null && Tacct.Length > 0)
+            if (lAccuracy != null && lAccuracy.Length > 0)
             {
-                Accuracy = (MeasurementAccuracy)Enum.Parse(typeof(MeasurementAccuracy), Tacct);
+                Accuracy = (MeasurementAccuracy)Enum.Parse(typeof(MeasurementAccuracy), lAccuracy);
             }
             // Steps past this block so that later searches do not match it again.
             pReader.Read();
