@@ -51,14 +51,14 @@ namespace LoadCalcEngine
 
 				// Enum and boolean keys are required. The dictionary indexer throws when a key is
 				// missing, and Enum.Parse or Convert.ToBoolean throws on unknown text.
-				string standardsBodyStr = pReader["StandardsBody"].ToString();
-				AnalysisEnvironment.StandardsBody = (OCalcLE_Engine.LoadCase.STANDARDS_BODY)Enum.Parse(typeof(OCalcLE_Engine.LoadCase.STANDARDS_BODY), standardsBodyStr);
+				string lEnumText = pReader["StandardsBody"].ToString();
+				AnalysisEnvironment.StandardsBody = (OCalcLE_Engine.LoadCase.STANDARDS_BODY)Enum.Parse(typeof(OCalcLE_Engine.LoadCase.STANDARDS_BODY), lEnumText);
 
-				standardsBodyStr = pReader["WindDistrict"].ToString();
-				AnalysisEnvironment.WindDistrict = (OCalcLE_Engine.LoadCase.DISTRICT)Enum.Parse(typeof(OCalcLE_Engine.LoadCase.DISTRICT),standardsBodyStr);
+				lEnumText = pReader["WindDistrict"].ToString();
+				AnalysisEnvironment.WindDistrict = (OCalcLE_Engine.LoadCase.DISTRICT)Enum.Parse(typeof(OCalcLE_Engine.LoadCase.DISTRICT),lEnumText);
 
-				standardsBodyStr = pReader["WindCalculation"].ToString();
-				AnalysisEnvironment.WindCalculation = (OCalcLE_Engine.LoadCase.WIND_CALCULATION)Enum.Parse(typeof(OCalcLE_Engine.LoadCase.WIND_CALCULATION), standardsBodyStr); 
+				lEnumText = pReader["WindCalculation"].ToString();
+				AnalysisEnvironment.WindCalculation = (OCalcLE_Engine.LoadCase.WIND_CALCULATION)Enum.Parse(typeof(OCalcLE_Engine.LoadCase.WIND_CALCULATION), lEnumText); 
 				// Numeric keys fall back to defaults instead of throwing. The load factors default
 				// to 1, and the guy wire tension factors are set below.
 				AnalysisEnvironment.PoleStrengthFactor = DVal(pReader, "PoleStrengthFactor",1);
@@ -70,15 +70,15 @@ namespace LoadCalcEngine
 				AnalysisEnvironment.WireUnguyedTangentLoadFactor = DVal(pReader, "WireUnguyedTangentLoadFactor", 1.1);
 				AnalysisEnvironment.WireGuyedDeadendLoadFactor = DVal(pReader, "WireGuyedDeadendLoadFactor", 1.65);
 
-				standardsBodyStr = pReader["ConstructionGrade"].ToString();
-				AnalysisEnvironment.ConstructionGrade = (OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE)Enum.Parse(typeof(OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE), standardsBodyStr);
+				lEnumText = pReader["ConstructionGrade"].ToString();
+				AnalysisEnvironment.ConstructionGrade = (OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE)Enum.Parse(typeof(OCalcLE_Engine.LoadCase.CONSRUCTION_GRADE), lEnumText);
 				AnalysisEnvironment.AtCrossing = Convert.ToBoolean(pReader["AtCrossing"]);
 
-				standardsBodyStr = pReader["WindRuleToApply"].ToString();
-				AnalysisEnvironment.WindRuleToApply = (OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY)Enum.Parse(typeof(OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY), standardsBodyStr);
+				lEnumText = pReader["WindRuleToApply"].ToString();
+				AnalysisEnvironment.WindRuleToApply = (OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY)Enum.Parse(typeof(OCalcLE_Engine.LoadCase.WIND_RULE_TO_APPLY), lEnumText);
 
-				standardsBodyStr = pReader["SoilClass"].ToString();
-				AnalysisEnvironment.SoilClass = (OCalcLE_Engine.LoadCase.SOIL_CLASS)Enum.Parse(typeof(OCalcLE_Engine.LoadCase.SOIL_CLASS), standardsBodyStr);
+				lEnumText = pReader["SoilClass"].ToString();
+				AnalysisEnvironment.SoilClass = (OCalcLE_Engine.LoadCase.SOIL_CLASS)Enum.Parse(typeof(OCalcLE_Engine.LoadCase.SOIL_CLASS), lEnumText);
 
 				AnalysisEnvironment.ApplyFSR_Per_ANSI = Convert.ToBoolean(pReader["ApplyFSR_Per_ANSI"]);
 
@@ -673,9 +673,9 @@ namespace LoadCalcEngine
                                         // converted from inches to feet. For example, 50 lbs at
                                         // 240 in gives 50 * 20 = 1000 ft-lbs.
                                         double h = forces.cHeightOfActualForceAboveGLinInches / 12.0; // Height is in feet
-	                                    double wlbs = forces.cWindLoadComponent.ForceHorizontalMagnitude * h; // Wm=wh
+	                                    double windMomentFtLbs = forces.cWindLoadComponent.ForceHorizontalMagnitude * h; // Wm=wh
     	                               					double wa = forces.cWindLoadComponent.ForceHorizontalAngle * 180.0 / Math.PI;
-    	          		                sbMoment.Append(Pad(Math.Round(wlbs).ToString(),10));
+    	          		                sbMoment.Append(Pad(Math.Round(windMomentFtLbs).ToString(),10));
 		                               	j++;
       	                			    if (j >= 6)
        	              				    {

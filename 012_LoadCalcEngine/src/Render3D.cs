@@ -344,8 +344,8 @@ namespace LoadCalcEngine
                             {
                                 foreach (LoadCalc.DistanceBearingPair dbx in pSpan.DistancesAndBearings)
                                 {
-                                    double dbl_tmp = 0;
-                                    double dbr_tmp = 0;
+                                    double lPhaseX = 0;
+                                    double lPhaseZ = 0;
 
                                     if (pSpan.Count > 1)
                                     {
@@ -354,15 +354,15 @@ namespace LoadCalcEngine
                                         // phase 1 is the midpoint. Count must be above 1 or the
                                         // divisor is zero, which is why single-phase spans keep
                                         // the origin.
-                                        dbl_tmp = (s1.X*i + s2.X*(pSpan.Count - (i + 1)))/(pSpan.Count - 1); // interpolate between the two end points based on the phase
-                                        dbr_tmp = (s1.Z*i + s2.Z*(pSpan.Count - (i + 1)))/(pSpan.Count - 1);
+                                        lPhaseX = (s1.X*i + s2.X*(pSpan.Count - (i + 1)))/(pSpan.Count - 1); // interpolate between the two end points based on the phase
+                                        lPhaseZ = (s1.Z*i + s2.Z*(pSpan.Count - (i + 1)))/(pSpan.Count - 1);
                                     }
 
                                     double distance = Math.Min(1.9, FeetToView(dbx.DistanceFt)); // wire length in feet of Cartesian system
-                                    s = AddVertex(dbl_tmp, spanHeight, dbr_tmp);
+                                    s = AddVertex(lPhaseX, spanHeight, lPhaseZ);
                                     double sinvSpn = distance*Math.Sin(dbx.BearingRadians());
                                     double cosvSpn = distance*Math.Cos(dbx.BearingRadians());
-                                    AddVertex(dbl_tmp + sinvSpn, spanHeight, dbr_tmp + cosvSpn);
+                                    AddVertex(lPhaseX + sinvSpn, spanHeight, lPhaseZ + cosvSpn);
                                     AddEdge(s, s + 1, 1, Color_Blue); // draw blue lines from end of one brace to the other
                                 }
                             }
@@ -485,9 +485,9 @@ namespace LoadCalcEngine
             foreach (Point3D v in vertIn)
             {
                 // This is a standard rotation in the Y-Z plane; X is unchanged.
-                double sinPnt = v.Z*cosAng - v.Y*sinAng;
-                double cosPnt = v.Z*sinAng + v.Y*cosAng;
-                vertOut.Add(new Point3D(v.X, cosPnt, sinPnt));
+                double lNewZ = v.Z*cosAng - v.Y*sinAng;
+                double lNewY = v.Z*sinAng + v.Y*cosAng;
+                vertOut.Add(new Point3D(v.X, lNewY, lNewZ));
             }
             return vertOut;
         }
@@ -502,9 +502,9 @@ namespace LoadCalcEngine
             foreach (Point3D v in vertIn)
             {
                 // This is a standard rotation in the X-Z plane; Y is unchanged.
-                double sinPnt = v.X*cosAng - v.Z*sinAng;
-                double cosPnt = v.X*sinAng + v.Z*cosAng;
-                vertOut.Add(new Point3D(sinPnt, v.Y, cosPnt));
+                double lNewX = v.X*cosAng - v.Z*sinAng;
+                double lNewZ = v.X*sinAng + v.Z*cosAng;
+                vertOut.Add(new Point3D(lNewX, v.Y, lNewZ));
             }
             return vertOut;
         }
@@ -642,10 +642,10 @@ namespace LoadCalcEngine
             public double X;
             public double Y;
 
-            public Point(double eX, double wY)
+            public Point(double pX, double pY)
             {
-                X = eX;
-                Y = wY;
+                X = pX;
+                Y = pY;
             }
         }
 
@@ -660,11 +660,11 @@ namespace LoadCalcEngine
             public double Z;
 
 
-            public Point3D(double eX, double wY, double Ze)
+            public Point3D(double pX, double pY, double pZ)
             {
-                X = eX;
-                Y = wY;
-                Z = Ze;
+                X = pX;
+                Y = pY;
+                Z = pZ;
             }
         }
 
