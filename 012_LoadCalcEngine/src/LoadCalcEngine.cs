@@ -196,8 +196,7 @@ namespace LoadCalcEngine
 			/// </summary>
 			public void ParseWoodPoleKey(string pKey, bool pVerify = false)
 			{
-				string foo = pKey;
-				string[] terms = foo.Split(new char[]{','});
+				string[] terms = pKey.Split(new char[]{','});
 				if (terms.Length != 4)
 					throw new ArgumentException("Key is incomplete");
 				ParseStandardsBody(terms[0]);
