@@ -684,7 +684,7 @@ namespace LoadCalcEngine
                			               		sbMoment.Clear();
                    	                        j = 0;
 			                            }
-            			                pLoadCase.cWindAngleDegrees += 10;
+            			                pLoadCase.cWindAngleDegrees += OCalcLE_Engine.LoadCase.cWindIncrementDegrees;
                                     }
                                     // Flushes a partial last row when the angle count is not a
                                     // multiple of 6.
