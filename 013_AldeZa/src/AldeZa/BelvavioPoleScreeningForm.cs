@@ -220,11 +220,11 @@ namespace AldeZa
                             bay.cCommCount = 1;
                         }
 
-                        string cEarthCommType = ConductorType(rw1[cBayColumnKey + "_Earth_CondType"], cSpanTypes);
+                        string cEarthType = ConductorType(rw1[cBayColumnKey + "_Earth_CondType"], cSpanTypes);
 
-                        if (cEarthCommType != string.Empty)
+                        if (cEarthType != string.Empty)
                         {
-                            bay.cNeutralType = cEarthCommType;
+                            bay.cNeutralType = cEarthType;
                             bay.cNeutralCount = 1;
                         }
                     }
@@ -433,7 +433,7 @@ namespace AldeZa
                     throw new Exception(cError);
                 }
 
-                Dictionary<string, PPLElement> interstedKeys = new Dictionary<string, PPLElement>();
+                Dictionary<string, PPLElement> interstitialKeys = new Dictionary<string, PPLElement>();
 
                 // Every interstitial key must resolve. The first missing key logs an error and
                 // returns before any pole is closed or built.
@@ -442,7 +442,7 @@ namespace AldeZa
                     PPLElement keyElement = GetElement(key);
                     if (keyElement != null)
                     {
-                        interstedKeys.Add(key, keyElement);
+                        interstitialKeys.Add(key, keyElement);
                     }
                     else
                     {
@@ -581,7 +581,7 @@ namespace AldeZa
 
                
 
-                nposeBuilder.BuildPoleModel(cPPLMain,pPoleDef,aPowerArms,interstedKeys,cMappingSet.cCurrentFramingMapping.cPowerSpacingIn,
+                nposeBuilder.BuildPoleModel(cPPLMain,pPoleDef,aPowerArms,interstitialKeys,cMappingSet.cCurrentFramingMapping.cPowerSpacingIn,
                     cMappingSet.cCurrentFramingMapping.cServiceSpacingIn, cMappingSet.cCurrentFramingMapping.cBottomCommHeightFt, cMappingSet.cCurrentFramingMapping.cCommsSpacingIn, true, false, false);
 
                 int iIdx = 0;
@@ -924,13 +924,13 @@ namespace AldeZa
                         cB.AppendLine("Bays");
                         cB.AppendLine("------------------------------------------");
 
-                        foreach (BelvavioBay belvavioApplication in aBays)
+                        foreach (BelvavioBay bay in aBays)
 
                         {
                             cB.Append("Angle : ");
-                            cB.AppendLine(belvavioApplication.cAngleDegrees.ToString());
+                            cB.AppendLine(bay.cAngleDegrees.ToString());
                             cB.Append("Length : ");
-                            cB.AppendLine(belvavioApplication.cLengthMeters.ToString());
+                            cB.AppendLine(bay.cLengthMeters.ToString());
                         }
 
                         cNotes.Add(cB.ToString());
