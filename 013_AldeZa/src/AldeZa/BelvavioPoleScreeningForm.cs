@@ -741,9 +741,7 @@ namespace AldeZa
                 Dictionary<string, string> pAssetData = GetProperties(lasset);
                 foreach (AssetProperty pAssetProperty in lasset.assetProperties)
                 {
-                    string cKey = pAssetProperty.key;
-                    string cValue = pAssetProperty.value;
-                    pAssetData.Add(cKey, cValue);
+                    pAssetData.Add(pAssetProperty.key, pAssetProperty.value);
                 }
 
                 Dictionary<string, string> pJobData = GetProperties(job);
