@@ -757,11 +757,11 @@ namespace AldeZa
                 // The pole number drops every "Pole" substring and is made file-name legal. It
                 // names both the .pplx file and the photos. For example, "Pole 123" becomes "123"
                 // and gives "123.pplx" and "123_01.jpg".
-                pPoleDef.cPoleNumber = PPLMain.MakeLegalFileName(lasset.name.ToString().Replace("Pole","").Trim());
+                pPoleDef.cPoleNumber = PPLMain.MakeLegalFileName(lasset.name.Replace("Pole","").Trim());
 
                 string cOutputFileName = photoPath.Text.Trim();
                 if (!cOutputFileName.EndsWith("\\")) { cOutputFileName += "\\"; }
-                cOutputFileName += pPoleDef.cPoleNumber.ToString().Trim() + ".pplx";
+                cOutputFileName += pPoleDef.cPoleNumber.Trim() + ".pplx";
 
                 // An existing output file means this pole is skipped entirely, so rerunning a file
                 // only processes poles that were not yet saved.
@@ -793,7 +793,7 @@ namespace AldeZa
                                         string surl = lValue.value;
                                         string outputname = photoPath.Text.Trim();
                                         if (!outputname.EndsWith("\\")) { outputname += "\\"; }
-                                        outputname = outputname  + pPoleDef.cPoleNumber.ToString().Trim() + "_" + iFrontImageIndex.ToString("00") + ".jpg";
+                                        outputname = outputname  + pPoleDef.cPoleNumber.Trim() + "_" + iFrontImageIndex.ToString("00") + ".jpg";
                                         // The index advances before the existence check, so
                                         // numbering stays stable across reruns even when some
                                         // photos were already downloaded.
