@@ -84,17 +84,15 @@ namespace OCalcLE_Engine
 			// horizontal parts.
 			if (Math.Round(lSpanEndHeightDeltaInInches) != 0)
 			{
-				var hypotenuse = lSpanLenIn;
-				var acuteAngle = LoadComponent.GetVectorAngle(Math.Abs(hypotenuse), -(lSpanEndHeightDeltaInInches), 0, 0);;
+				var acuteAngle = LoadComponent.GetVectorAngle(Math.Abs(lSpanLenIn), -(lSpanEndHeightDeltaInInches), 0, 0);;
 				
 				lCos = Math.Cos(acuteAngle);
 				lFaVert = lSpanTenLbf * lSpanTenLF * lCos;
 				rForceSummary.cTensionLoadComponent.SetForceVertical(lFaVert, lSpanTenLF);
 			
-				var lElevationAngle = acuteAngle;
-				var lWeirTen_Vert_SinComponent = Math.Abs(Math.Sin(lElevationAngle));
-				rForceSummary.cTensionLoadComponent.cForceAxisA *= lWeirTen_Vert_SinComponent;
-				rForceSummary.cTensionLoadComponent.cForceAxisB *= lWeirTen_Vert_SinComponent;				
+				var lWireTen_Vert_SinComponent = Math.Abs(Math.Sin(acuteAngle));
+				rForceSummary.cTensionLoadComponent.cForceAxisA *= lWireTen_Vert_SinComponent;
+				rForceSummary.cTensionLoadComponent.cForceAxisB *= lWireTen_Vert_SinComponent;				
 				
 			}
 
@@ -188,8 +186,7 @@ namespace OCalcLE_Engine
 
         public double Kz(double pHeightAboveGLinInches)
         {
-            double lZin    = pHeightAboveGLinInches;
-            double lZft    = lZin / 12;
+            double lZft = pHeightAboveGLinInches / 12;
 
             double lReturnValue = 0.0;
 
@@ -207,8 +204,7 @@ namespace OCalcLE_Engine
 
         public double Grf(double pHeightAboveGLinInches)
         {
-            double lZin = pHeightAboveGLinInches;
-            double lZft = lZin / 12;
+            double lZft = pHeightAboveGLinInches / 12;
 
             double l33 = 33.0;
 
@@ -233,11 +229,10 @@ namespace OCalcLE_Engine
         /// </summary>
         public double ElementWeightInLbs(LoadCase pLAC, bool pIncludeChildren)
         {
-            Double lElemWtPerMeterInLbs = WeightLbsPerIn;
-            Double lLenInMeters = SpanLengthInInches;           
-            Double lLenInInches = lLenInMeters;
+            Double lElemWtPerInchInLbs = WeightLbsPerIn;
+            Double lLenInInches = SpanLengthInInches;
 
-            Double lElemWt = lElemWtPerMeterInLbs * lLenInInches;
+            Double lElemWt = lElemWtPerInchInLbs * lLenInInches;
 
 
             Double lIceThickness = pLAC.IceThicknessIn;

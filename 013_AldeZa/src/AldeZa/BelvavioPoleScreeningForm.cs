@@ -220,11 +220,11 @@ namespace AldeZa
                             bay.cCommCount = 1;
                         }
 
-                        string cEarthCommType = ConductorType(rw1[cBayColumnKey + "_Earth_CondType"], cSpanTypes);
+                        string cEarthType = ConductorType(rw1[cBayColumnKey + "_Earth_CondType"], cSpanTypes);
 
-                        if (cEarthCommType != string.Empty)
+                        if (cEarthType != string.Empty)
                         {
-                            bay.cNeutralType = cEarthCommType;
+                            bay.cNeutralType = cEarthType;
                             bay.cNeutralCount = 1;
                         }
                     }
@@ -433,7 +433,7 @@ namespace AldeZa
                     throw new Exception(cError);
                 }
 
-                Dictionary<string, PPLElement> interstedKeys = new Dictionary<string, PPLElement>();
+                Dictionary<string, PPLElement> interstitialKeys = new Dictionary<string, PPLElement>();
 
                 // Every interstitial key must resolve. The first missing key logs an error and
                 // returns before any pole is closed or built.
@@ -442,7 +442,7 @@ namespace AldeZa
                     PPLElement keyElement = GetElement(key);
                     if (keyElement != null)
                     {
-                        interstedKeys.Add(key, keyElement);
+                        interstitialKeys.Add(key, keyElement);
                     }
                     else
                     {
@@ -581,7 +581,7 @@ namespace AldeZa
 
                
 
-                nposeBuilder.BuildPoleModel(cPPLMain,pPoleDef,aPowerArms,interstedKeys,cMappingSet.cCurrentFramingMapping.cPowerSpacingIn,
+                nposeBuilder.BuildPoleModel(cPPLMain,pPoleDef,aPowerArms,interstitialKeys,cMappingSet.cCurrentFramingMapping.cPowerSpacingIn,
                     cMappingSet.cCurrentFramingMapping.cServiceSpacingIn, cMappingSet.cCurrentFramingMapping.cBottomCommHeightFt, cMappingSet.cCurrentFramingMapping.cCommsSpacingIn, true, false, false);
 
                 int iIdx = 0;
@@ -741,9 +741,7 @@ namespace AldeZa
                 Dictionary<string, string> pAssetData = GetProperties(lasset);
                 foreach (AssetProperty pAssetProperty in lasset.assetProperties)
                 {
-                    string cKey = pAssetProperty.key;
-                    string cValue = pAssetProperty.value;
-                    pAssetData.Add(cKey, cValue);
+                    pAssetData.Add(pAssetProperty.key, pAssetProperty.value);
                 }
 
                 Dictionary<string, string> pJobData = GetProperties(job);
@@ -759,11 +757,11 @@ namespace AldeZa
                 // The pole number drops every "Pole" substring and is made file-name legal. It
                 // names both the .pplx file and the photos. For example, "Pole 123" becomes "123"
                 // and gives "123.pplx" and "123_01.jpg".
-                pPoleDef.cPoleNumber = PPLMain.MakeLegalFileName(lasset.name.ToString().Replace("Pole","").Trim());
+                pPoleDef.cPoleNumber = PPLMain.MakeLegalFileName(lasset.name.Replace("Pole","").Trim());
 
                 string cOutputFileName = photoPath.Text.Trim();
                 if (!cOutputFileName.EndsWith("\\")) { cOutputFileName += "\\"; }
-                cOutputFileName += pPoleDef.cPoleNumber.ToString().Trim() + ".pplx";
+                cOutputFileName += pPoleDef.cPoleNumber.Trim() + ".pplx";
 
                 // An existing output file means this pole is skipped entirely, so rerunning a file
                 // only processes poles that were not yet saved.
@@ -795,7 +793,7 @@ namespace AldeZa
                                         string surl = lValue.value;
                                         string outputname = photoPath.Text.Trim();
                                         if (!outputname.EndsWith("\\")) { outputname += "\\"; }
-                                        outputname = outputname  + pPoleDef.cPoleNumber.ToString().Trim() + "_" + iFrontImageIndex.ToString("00") + ".jpg";
+                                        outputname = outputname  + pPoleDef.cPoleNumber.Trim() + "_" + iFrontImageIndex.ToString("00") + ".jpg";
                                         // The index advances before the existence check, so
                                         // numbering stays stable across reruns even when some
                                         // photos were already downloaded.
@@ -924,13 +922,13 @@ namespace AldeZa
                         cB.AppendLine("Bays");
                         cB.AppendLine("------------------------------------------");
 
-                        foreach (BelvavioBay belvavioApplication in aBays)
+                        foreach (BelvavioBay bay in aBays)
 
                         {
                             cB.Append("Angle : ");
-                            cB.AppendLine(belvavioApplication.cAngleDegrees.ToString());
+                            cB.AppendLine(bay.cAngleDegrees.ToString());
                             cB.Append("Length : ");
-                            cB.AppendLine(belvavioApplication.cLengthMeters.ToString());
+                            cB.AppendLine(bay.cLengthMeters.ToString());
                         }
 
                         cNotes.Add(cB.ToString());
