@@ -167,7 +167,7 @@ namespace IkePoleScreeningTool
                     oResult.Longitude = ParseDouble("Longitude", 0, oTpNode.SelectSingleNode("./Measurements/Point/Location/Longitude").InnerText);
                     // Unlike the span tools, this unit check is case-sensitive. Only exactly "ft"
                     // is converted from feet to metres; any other value is used as read.
-                    if (oTpNode.Attributes["unit"].Value.ToString()=="ft")
+                    if (oTpNode.Attributes["unit"].Value=="ft")
                     {
                         double dFeet = ParseDouble("Altitude", 0, oTpNode.SelectSingleNode("./Measurements/Point/Location/Altitude").InnerText);
                         oResult.Elevation = PPL_Lib.PPLGridModel.Attribute.FeetToMeters(dFeet);
@@ -235,7 +235,7 @@ namespace IkePoleScreeningTool
                         double dDistanceMultiplier = 1;
                         // Any unit other than FT, in any letter case, is taken as metres and
                         // scaled to feet. For example, 60.96 m × 3.28084 = 200.00 ft.
-                        string sDistanceUnit = oForeSpanNode.Attributes["unit"].Value.ToString().ToUpper().Trim();
+                        string sDistanceUnit = oForeSpanNode.Attributes["unit"].Value.ToUpper().Trim();
                         if (sDistanceUnit == "FT")
                         {
                             dDistanceMultiplier = 1;
@@ -270,7 +270,7 @@ namespace IkePoleScreeningTool
                     try
                     {
                         double dDistanceMultiplier = 1;
-                        string sDistanceUnit = oBackSpanNode.Attributes["unit"].Value.ToString().ToUpper().Trim();
+                        string sDistanceUnit = oBackSpanNode.Attributes["unit"].Value.ToUpper().Trim();
                         if (sDistanceUnit == "FT")
                         {
                             dDistanceMultiplier = 1;
@@ -601,7 +601,7 @@ namespace IkePoleScreeningTool
                             }
 
                             PoleModelBuilder.PoleAttachment newAttachment = new PoleModelBuilder.PoleAttachment();
-                            newAttachment.cLocation = System.Convert.ToInt32(iEarliestSpanLocation);
+                            newAttachment.cLocation = iEarliestSpanLocation;
                             newAttachment.cQuantity = System.Convert.ToInt32(sQuantity);
                             newAttachment.cConstruction = PoleModelBuilder.PoleAttachment.StringToConstruction(sConstruction);
                             if (iEarliestSpanLocation == 1)
@@ -853,7 +853,7 @@ namespace IkePoleScreeningTool
                         XmlNode oLeadNode = cXmlDoc.SelectSingleNode(sLeadTool);
 
                         double dDistanceMultiplier = 1;
-                        string sDistanceUnit = oLeadNode.Attributes["unit"].Value.ToString().ToUpper().Trim();
+                        string sDistanceUnit = oLeadNode.Attributes["unit"].Value.ToUpper().Trim();
                         if (sDistanceUnit == "FT")
                         {
                             dDistanceMultiplier = 1;
