@@ -2139,8 +2139,8 @@ namespace Oikonomos
 			float xstep = sn * TEXT_WIDTH;
 			float ystep = cs * TEXT_WIDTH;
 			// Character scaling
-			float scaleX = TEXT_WIDTH / (float)BASE_CHARACTER_WDTH;
-			float scaleY = TEXT_HEIGHT / (float)BASE_CHARACTER_HGHT;
+			float scaleX = TEXT_WIDTH / BASE_CHARACTER_WDTH;
+			float scaleY = TEXT_HEIGHT / BASE_CHARACTER_HGHT;
 			System.Drawing.PointF ptOld;
 			ptOld = new System.Drawing.PointF();
 			// Character transform
