@@ -23,8 +23,8 @@ namespace Oikonomos
 		/// or moved; above it they are small squares.
 		/// </summary>
 		const double LARGE_MARKER_ZOOM = 20.0;
-		const int CONST_INT = 500000;
-		const int CONST_QUAD = 45000000;
+		const int UNITS_PER_DEGREE = 500000;
+		const int NORTH_LIMIT = 45000000;
 
 		//=================================================
 		// for saving control position
@@ -379,11 +379,11 @@ namespace Oikonomos
 
 			{
 				// The US outline and state bounds cover latitude 24 to 50 and longitude -125 to
-				// -66, each scaled by CONST_INT.
-				int lMinLat = 24 * CONST_INT;
-				int lMinLon = -125 * CONST_INT;
-				int lMaxLat = 50 * CONST_INT;
-				int lMaxLon = -66 * CONST_INT;
+				// -66, each scaled by UNITS_PER_DEGREE.
+				int lMinLat = 24 * UNITS_PER_DEGREE;
+				int lMinLon = -125 * UNITS_PER_DEGREE;
+				int lMaxLat = 50 * UNITS_PER_DEGREE;
+				int lMaxLon = -66 * UNITS_PER_DEGREE;
 				this.cUSTile = new MapTile();
 				this.cUSTile.cPath = @"usbounds.omvt";
 				this.cUSTile.cMinLat = lMinLat;
@@ -392,10 +392,10 @@ namespace Oikonomos
 				this.cUSTile.cMaxLon = lMaxLon;
 			}
 			{
-				int lMinLat = 24 * CONST_INT;
-				int lMinLon = -125 * CONST_INT;
-				int lMaxLat = 50 * CONST_INT;
-				int lMaxLon = -66 * CONST_INT;
+				int lMinLat = 24 * UNITS_PER_DEGREE;
+				int lMinLon = -125 * UNITS_PER_DEGREE;
+				int lMaxLat = 50 * UNITS_PER_DEGREE;
+				int lMaxLon = -66 * UNITS_PER_DEGREE;
 				this.cBoundsTile = new MapTile();
 				this.cBoundsTile.cPath = @"statebounds.omvt";
 				this.cBoundsTile.cMinLat = lMinLat;
@@ -770,22 +770,22 @@ namespace Oikonomos
 				double y1 = ((pAnchor.Y + pCursor.Y) * 0.5) * z + offsetY;
 				
 				{
-					double lMidPoint;
+					double lSwap;
 					if (pAnchor.X > pCursor.X)
 					{
-						lMidPoint = pAnchor.X;
+						lSwap = pAnchor.X;
 						pAnchor.X = pCursor.X;
-						pCursor.X = (int)lMidPoint;
+						pCursor.X = (int)lSwap;
 					}
 					// Dragging upward (anchor below cursor) zooms out by the same ratio instead of
 					// in.
 					int lInvert = 0;
 					if (pAnchor.Y > pCursor.Y)
 					{
-						lMidPoint = pAnchor.Y;
+						lSwap = pAnchor.Y;
 
 						pAnchor.Y = pCursor.Y;
-						pCursor.Y = (int)lMidPoint;
+						pCursor.Y = (int)lSwap;
 						lInvert = 1;
 					}
 					double hRatio = (double)(pCursor.X - pAnchor.X) / (double)lClientRect.Width;
@@ -1249,19 +1249,19 @@ namespace Oikonomos
 						if (lKeyValuePair2.Value.cRectangle.Contains(lGeoCoordinate))
 						{
 							lFound = true;
-							// all pples are in this tile
-							foreach (PPLX lPPple in lKeyValuePair2.Value.cPPLXs)
+							// all PPLXs are in this tile
+							foreach (PPLX lPPLX in lKeyValuePair2.Value.cPPLXs)
 							{
 								// For example, at cZoom 2 the tolerance is 16 units.
 								int lTestDeltaZoom = (int)(8.0 * this.cZoom);
-								int lLatDelta = Math.Abs(lLatitude - lPPple.cLatitude);
+								int lLatDelta = Math.Abs(lLatitude - lPPLX.cLatitude);
 								if (lLatDelta < lTestDeltaZoom)
 								{
-									int lLongDelta = Math.Abs(lLongitude - lPPple.cLongitude);
+									int lLongDelta = Math.Abs(lLongitude - lPPLX.cLongitude);
 									if (lLongDelta < lTestDeltaZoom)
 									{
 										// we found a PPLX under the mouse
-										return lPPple;
+										return lPPLX;
 									}
 								}
 							}
