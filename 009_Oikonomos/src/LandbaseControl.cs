@@ -921,10 +921,10 @@ namespace Oikonomos
 				}
 
 				// Flips latitude the same way as LatLonToViewport, so min and max swap roles in Y.
-				lMaxY = 45000000 - lMinLat;
+				lMaxY = NORTH_LIMIT - lMinLat;
 				lMinX = lMinLon;
 
-				lMinY = 45000000 - lMaxLat;
+				lMinY = NORTH_LIMIT - lMaxLat;
 				lMaxX = lMaxLon;
 			}
 			{
@@ -1093,7 +1093,7 @@ namespace Oikonomos
 							double lLongitude;
 							lLatitude = lPPLX.cLatitude;
 							lLongitude = lPPLX.cLongitude;
-							lLatitude = 45000000 - lLatitude;
+							lLatitude = NORTH_LIMIT - lLatitude;
 							lLatitude -= this.cTopOffset;
 							lLongitude -= this.cLeftOffset;
 							lLatitude /= this.cZoom;
@@ -1115,7 +1115,7 @@ namespace Oikonomos
 							double lLongitude;
 							lLatitude = lPPLX.cLatitude;
 							lLongitude = lPPLX.cLongitude;
-							lLatitude = 45000000 - lLatitude;
+							lLatitude = NORTH_LIMIT - lLatitude;
 							lLatitude -= this.cTopOffset;
 							lLongitude -= this.cLeftOffset;
 							lLatitude /= this.cZoom;
@@ -1133,7 +1133,7 @@ namespace Oikonomos
 									// on screen. A positive sine moves it to a higher longitude.
 									lLatitude = lPPLX.cLatitude + -Math.Cos(lSpan.cRealWorldAngle) * lSpanLength;
 									lLongitude = lPPLX.cLongitude + Math.Sin(lSpan.cRealWorldAngle) * lSpanLength;
-									lLatitude = 45000000 - lLatitude;
+									lLatitude = NORTH_LIMIT - lLatitude;
 									lLatitude -= this.cTopOffset;
 									lLongitude -= this.cLeftOffset;
 									lLatitude /= this.cZoom;
@@ -1151,7 +1151,7 @@ namespace Oikonomos
 							double lLongitude;
 							lLatitude = lPPLX.cLatitude;
 							lLongitude = lPPLX.cLongitude;
-							lLatitude = 45000000 - lLatitude;
+							lLatitude = NORTH_LIMIT - lLatitude;
 							lLatitude -= this.cTopOffset;
 							lLongitude -= this.cLeftOffset;
 							lLatitude /= this.cZoom;
@@ -1294,7 +1294,7 @@ namespace Oikonomos
 					return this.cZoom;
 				}
 				// y corresponds to latitude in degrees
-				double y = this.cTopOffset / 500000.0;
+				double y = this.cTopOffset / UNITS_PER_DEGREE;
 				// adjust for 360 deg sphere to a 2PI cylinder, using
 				// tan to keep things flat in the Y - Mercator projection
 				double riseFactor = Math.Log(Math.Tan(Math.PI / 4 + y * Math.PI / 180 / 2));
@@ -1318,7 +1318,7 @@ namespace Oikonomos
 			// DrawTiles and in the tile and label drawers, so change them together.
 			double zoomFactor = this.LongitudeAdjustedZoomFactor;
 
-			pLatitude = 45000000 - pLatitude;
+			pLatitude = NORTH_LIMIT - pLatitude;
 			pLatitude -= this.cTopOffset;
 			pLongitude -= this.cLeftOffset;
 
@@ -1347,7 +1347,7 @@ namespace Oikonomos
 			// adjust for where we want to look at the earth
 			y += this.cTopOffset;
 			x += this.cLeftOffset;
-			y = 45000000 - y;
+			y = NORTH_LIMIT - y;
 			pLatOut = (int)y;
 			pLonOut = (int)x;
 		}
@@ -1420,7 +1420,7 @@ namespace Oikonomos
 				{
 					// Text is centred in a 100×40 box around the label point.
 					lPoint3.X = (float)((lStateLabel.cLongitude - this.cLeftOffset) / zoomFactor);
-					lPoint3.Y = (float)((45000000 - lStateLabel.cLatitude - this.cTopOffset) / this.cZoom);
+					lPoint3.Y = (float)((NORTH_LIMIT - lStateLabel.cLatitude - this.cTopOffset) / this.cZoom);
 					lRectangle.X = lPoint3.X - 50;
 					lRectangle.Y = lPoint3.Y - 20;
 					pGr.DrawString(lStateLabel.cName, this.Font, Brushes.Red, lRectangle, lFormat);
@@ -1459,7 +1459,7 @@ namespace Oikonomos
 							if (lLatLabel >= viewportMinLat && lLatLabel <= viewportMaxLat && lLonLabel >= viewportMinLon && lLonLabel <= viewportMaxLon)
 							{
 								lPoint3.X = (float)((lLonLabel - this.cLeftOffset) / lZoomFactor);
-								lPoint3.Y = (float)((45000000 - lLatLabel - this.cTopOffset) / this.cZoom);
+								lPoint3.Y = (float)((NORTH_LIMIT - lLatLabel - this.cTopOffset) / this.cZoom);
 								// Text is centred in a 400×40 box around the point.
 								lRectangle.X = lPoint3.X - 200;
 								lRectangle.Y = lPoint3.Y - 20;
@@ -1700,7 +1700,7 @@ namespace Oikonomos
 							int cLatitude = lOmvt.ReadInt32();
 							int cLongitude = lOmvt.ReadInt32();
 							cPrevX = (int)((cLongitude - this.cLeftOffset) / lZoomFactor);
-							cPrevY = (int)((45000000 - cLatitude - this.cTopOffset) / this.cZoom);
+							cPrevY = (int)((NORTH_LIMIT - cLatitude - this.cTopOffset) / this.cZoom);
 
 							Point lLabelP1 = new Point(cCurrX, cCurrY);
 							Point lLabelP2 = new Point(cPrevX, cPrevY);
@@ -1715,7 +1715,7 @@ namespace Oikonomos
 								cLatitude -= cDeltaLatitude;
 								cLongitude -= cDeltaLongitude;
 								cPrevX = (int)((cLongitude - this.cLeftOffset) / lZoomFactor);
-								cPrevY = (int)((45000000 - cLatitude - this.cTopOffset) / this.cZoom);
+								cPrevY = (int)((NORTH_LIMIT - cLatitude - this.cTopOffset) / this.cZoom);
 
 								// vector length
 								int lDeltaX = System.Math.Abs(cCurrX - cPrevX);
@@ -1843,7 +1843,7 @@ namespace Oikonomos
 							int cLatitude = lOmvt.ReadInt32();
 							int cLongitude = lOmvt.ReadInt32();
 							cPrevX = (int)((cLongitude - this.cLeftOffset) / lZoomFactor);
-							cPrevY = (int)((45000000 - cLatitude - this.cTopOffset) / this.cZoom);
+							cPrevY = (int)((NORTH_LIMIT - cLatitude - this.cTopOffset) / this.cZoom);
 							for (int cSegmentId = 1; cSegmentId < cDetailLevel; cSegmentId++)
 							{
 								cCurrX = cPrevX;
@@ -1854,7 +1854,7 @@ namespace Oikonomos
 								cLatitude -= cDeltaLatitude;
 								cLongitude -= cDeltaLongitude;
 								cPrevX = (int)((cLongitude - this.cLeftOffset) / lZoomFactor);
-								cPrevY = (int)((45000000 - cLatitude - this.cTopOffset) / this.cZoom);
+								cPrevY = (int)((NORTH_LIMIT - cLatitude - this.cTopOffset) / this.cZoom);
 								// test cull segment against window
 								if (cCurrX >= lClipLeft || cPrevX >= lClipLeft)
 								{
