@@ -87,7 +87,7 @@ namespace OCalcProPlugin
         {
             try
             {
-                return Environment.UserName.ToString();
+                return Environment.UserName;
             }
             catch
             {
