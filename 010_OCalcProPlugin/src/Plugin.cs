@@ -207,10 +207,9 @@ namespace OCalcProPlugin
                         bool bFound = false;
                         foreach(double d in pLevels)
                         {
-                            double dL = d;
                             // Heights within 2 of a level already in the list count as that level,
                             // so the first span seen at a level sets its value.
-                            if (Math.Abs(dL-dThis)<2)
+                            if (Math.Abs(d-dThis)<2)
                             {
                                 bFound = true;
                             }
