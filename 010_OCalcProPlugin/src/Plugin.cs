@@ -165,12 +165,12 @@ namespace OCalcProPlugin
                 if (folderBrowserDialog1.ShowDialog()== DialogResult.OK)
                 {
                     string cPluginKey = PPLMain.cRegistryBase + "Upload_to_SAP_DMS";
-                    string PKEY_AttachFileHistory = "DeliveryFolderPath";
+                    string sDeliveryFolderValue = "DeliveryFolderPath";
                     RegistryKey rk;
                     // CreateSubKey opens the key if it already exists, so a new choice overwrites
                     // the old one.
                     rk = Registry.CurrentUser.CreateSubKey(cPluginKey);
-                    rk.SetValue(PKEY_AttachFileHistory, folderBrowserDialog1.SelectedPath);
+                    rk.SetValue(sDeliveryFolderValue, folderBrowserDialog1.SelectedPath);
                 }
                 else
                 {
@@ -308,10 +308,10 @@ namespace OCalcProPlugin
 
                     string cDeliveryFolder = string.Empty; ;
                     string cPluginKey = PPLMain.cRegistryBase + "Upload_to_SAP_DMS";
-                    string PKEY_AttachFileHistory = "DeliveryFolderPath";
+                    string sDeliveryFolderValue = "DeliveryFolderPath";
                     RegistryKey rk;
                     rk = Registry.CurrentUser.OpenSubKey(cPluginKey);
-                    if (rk != null) cDeliveryFolder = rk.GetValue(PKEY_AttachFileHistory, string.Empty).ToString();
+                    if (rk != null) cDeliveryFolder = rk.GetValue(sDeliveryFolderValue, string.Empty).ToString();
                     // A stored folder that no longer exists counts as unset, so the user is asked
                     // again.
                     if (cDeliveryFolder == string.Empty || !Directory.Exists(cDeliveryFolder))
@@ -321,7 +321,7 @@ namespace OCalcProPlugin
                     // The key is read again because SetDeliveryPath writes the new folder to the
                     // registry and does not return it.
                     rk = Registry.CurrentUser.OpenSubKey(cPluginKey);
-                    if (rk != null) cDeliveryFolder = rk.GetValue(PKEY_AttachFileHistory, string.Empty).ToString();
+                    if (rk != null) cDeliveryFolder = rk.GetValue(sDeliveryFolderValue, string.Empty).ToString();
                     if (cDeliveryFolder == string.Empty || !Directory.Exists(cDeliveryFolder))
                     {
                         // The working dialog is disposed by the using block, and no success
