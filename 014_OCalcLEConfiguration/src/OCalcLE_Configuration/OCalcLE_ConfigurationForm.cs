@@ -578,14 +578,14 @@ namespace OCalcLE_Configuration
         /// <summary>
         /// Counts the nodes in the subtree, pTn included. A node with two leaf children gives 3.
         /// </summary>
-        private int Depth(TreeNode pTn)
+        private int CountNodes(TreeNode pTn)
         {
-            int lDepth = 1;
+            int lCount = 1;
             foreach (TreeNode lSubNode in pTn.Nodes)
             {
-                lDepth += Depth(lSubNode);
+                lCount += CountNodes(lSubNode);
             }
-            return lDepth;
+            return lCount;
         }
         private void SetFolderImages(TreeNode pNode, int pImageIndex)
         {
@@ -1361,7 +1361,7 @@ namespace OCalcLE_Configuration
             cConfigSchema = null;
             pplTreeBase1.BeginUpdate();
             pplTreeBase1.Nodes.Clear();
-            TreeNode pTreeNode = new TreeNode();
+            TreeNode lTreeNodeCatalogRoot = new TreeNode();
             List<string> lLoadEquipment;
             List<string> lReceptacleDescriptions;
             if (pPitPrModel)
@@ -1551,8 +1551,8 @@ namespace OCalcLE_Configuration
                                         // top-level children are then moved into the tree.
                                         // EndUpdate pairs with BeginUpdate at the start of this
                                         // method.
-                                        cRootElement.BuildTreeView(pTreeNode.Nodes, PPLElement.DISPLAY_NAME_MODE.WITH_SIGN_VALUES, cPPLMain);
-                                        foreach (TreeNode lNode in pTreeNode.Nodes)
+                                        cRootElement.BuildTreeView(lTreeNodeCatalogRoot.Nodes, PPLElement.DISPLAY_NAME_MODE.WITH_SIGN_VALUES, cPPLMain);
+                                        foreach (TreeNode lNode in lTreeNodeCatalogRoot.Nodes)
                                         {
                                             SetCatalogImageIndexes(lNode);
                                             pplTreeBase1.Nodes.Add(lNode);
@@ -1859,11 +1859,11 @@ namespace OCalcLE_Configuration
                         lSchema.Save(lSWX);
                         lWriter.Flush();
                     }
-                    using (OCalcLE_Test.OCalcLE_Form lConfigurationForm2 = new OCalcLE_Test.OCalcLE_Form(false))
+                    using (OCalcLE_Test.OCalcLE_Form lAnalysisForm = new OCalcLE_Test.OCalcLE_Form(false))
                     {
-                        cPPLMain.SetToolFormPosition(lConfigurationForm2);
-                        lConfigurationForm2.InitialSchemaPath = lSchemaPath;
-                        lConfigurationForm2.ShowDialog();
+                        cPPLMain.SetToolFormPosition(lAnalysisForm);
+                        lAnalysisForm.InitialSchemaPath = lSchemaPath;
+                        lAnalysisForm.ShowDialog();
                     }
                 }
                 else

@@ -627,8 +627,8 @@ namespace OCalcLE_Configuration
             {
                 if (pChild is PPLCatalogFolder)
                 {
-                    List<PPLInsulator> pathingSet = new List<PPLInsulator>();
-                    if (IsLegalInsulatorFolder(pChild as PPLCatalogFolder, ref pathingSet))
+                    List<PPLInsulator> insulators = new List<PPLInsulator>();
+                    if (IsLegalInsulatorFolder(pChild as PPLCatalogFolder, ref insulators))
                     {
                         nInsulatorSetCount++;
                     }
