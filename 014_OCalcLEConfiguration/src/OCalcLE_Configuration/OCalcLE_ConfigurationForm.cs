@@ -14,7 +14,6 @@ using PPLSagTension;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Diagnostics;
 using LoadCalc;
-using Serializer = LoadCalc.Serializer;
 using Schema = LoadCalc.Schema;
 using SerializationWriter = LoadCalc.SerializationWriter;
 using Media3D = System.Windows.Media.Media3D;
@@ -1602,7 +1601,7 @@ namespace OCalcLE_Configuration
                         using (XmlReader lXmlReader = XmlReader.Create(lLoadConfig.FileName))
                         {
                             SerializationReaderXml lSRX = new LoadCalc.SerializationReaderXml(lXmlReader);
-                            ((Serializer)lSchema).Restore(lSRX);
+                            lSchema.Restore(lSRX);
                             // The editable tree comes from the schema's embedded reference
                             // catalog.
                             StringToCatalog(lSchema.cReferenceCatalog);
