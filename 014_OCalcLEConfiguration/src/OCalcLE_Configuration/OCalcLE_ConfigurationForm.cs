@@ -1083,8 +1083,7 @@ namespace OCalcLE_Configuration
         private string ColorToString(Color pColor)
         {
             TypeConverter lConverter = TypeDescriptor.GetConverter(pColor);
-            string lColorAsString = lConverter.ConvertToString(pColor);
-            return lColorAsString;
+            return lConverter.ConvertToString(pColor);
         }
 
         private void pplGridPanel1_EditCompleted(object sender, PPLGridPanel.EditCompleteData pECD)
@@ -1828,8 +1827,7 @@ namespace OCalcLE_Configuration
                 // cut to its first 16 bytes. Identical serialized schemas always give the same ID.
                 byte[] lHash = new SHA1CryptoServiceProvider().ComputeHash(lMemoryStream.ToArray());
                 Array.Resize(ref lHash, 16);
-                Guid lGuid = new Guid(lHash);
-                return lGuid;
+                return new Guid(lHash);
             }
         }
 
