@@ -15,7 +15,7 @@ namespace OCalcProPlugin
     {
         PPLMain cPPLMain;
         ModelGenerator cModelGenerator;
-        System.Windows.Forms.ToolStripMenuItem cImportOClacLEbutton;
+        System.Windows.Forms.ToolStripMenuItem cImportOCalcLEbutton;
         System.Windows.Forms.ToolStripMenuItem cSelectSchema;
         System.Windows.Forms.ToolStripMenuItem cClearSchemas;
         System.Windows.Forms.ToolStripMenuItem cImportAnalysis;
@@ -60,7 +60,7 @@ namespace OCalcProPlugin
             // the enabled states are correct from the first opening.
             cModelGenerator.RestoreSchemasList();
 
-            cImportOClacLEbutton = new System.Windows.Forms.ToolStripMenuItem("Import Collected Pole");
+            cImportOCalcLEbutton = new System.Windows.Forms.ToolStripMenuItem("Import Collected Pole");
             // The fourth toolbar item is taken to be the load drop-down. If it is not a drop-down
             // button, the import menu is still built and wired but never added to any toolbar.
             int iLoadItem = 3;
@@ -70,9 +70,9 @@ namespace OCalcProPlugin
                 // Both inserts go to index 0, so the separator is added first and the import item
                 // then pushed above it, leaving the item at the top followed by the separator.
                 tsb.DropDownItems.Insert(0, new System.Windows.Forms.ToolStripSeparator());
-                tsb.DropDownItems.Insert(0, cImportOClacLEbutton);
+                tsb.DropDownItems.Insert(0, cImportOCalcLEbutton);
             }
-            cImportOClacLEbutton.DropDownOpening += new EventHandler(cImportOClacLEbutton_DropDownOpening);
+            cImportOCalcLEbutton.DropDownOpening += new EventHandler(cImportOCalcLEbutton_DropDownOpening);
 
             cSelectSchema = new System.Windows.Forms.ToolStripMenuItem("Select Configurations");
             cClearSchemas = new System.Windows.Forms.ToolStripMenuItem("Clear Configuration");
@@ -87,17 +87,17 @@ namespace OCalcProPlugin
             cEditAnalysis.DropDownItems.Add(cEditAnalysisSchemaOnly);
             cHelpButton = new System.Windows.Forms.ToolStripMenuItem("Help");
 
-            cImportOClacLEbutton.DropDownItems.Add(cSelectSchema);
-            cImportOClacLEbutton.DropDownItems.Add(cClearSchemas);
-            cImportOClacLEbutton.DropDownItems.Add(new System.Windows.Forms.ToolStripSeparator());
-            cImportOClacLEbutton.DropDownItems.Add(cImportAnalysis);
+            cImportOCalcLEbutton.DropDownItems.Add(cSelectSchema);
+            cImportOCalcLEbutton.DropDownItems.Add(cClearSchemas);
+            cImportOCalcLEbutton.DropDownItems.Add(new System.Windows.Forms.ToolStripSeparator());
+            cImportOCalcLEbutton.DropDownItems.Add(cImportAnalysis);
             // The batch item is shown only when this registry flag is set, and it defaults to
             // false. The click handler is wired either way.
             if (PPLMain.PPLRegistry.GetValueBool("OCalcLE_Import", "ImportBatchToolEnabled", false))
-                cImportOClacLEbutton.DropDownItems.Add(cImportAnalysisBatch);
-            cImportOClacLEbutton.DropDownItems.Add(cEditAnalysis);
-            cImportOClacLEbutton.DropDownItems.Add(new System.Windows.Forms.ToolStripSeparator());
-            cImportOClacLEbutton.DropDownItems.Add(cHelpButton);
+                cImportOCalcLEbutton.DropDownItems.Add(cImportAnalysisBatch);
+            cImportOCalcLEbutton.DropDownItems.Add(cEditAnalysis);
+            cImportOCalcLEbutton.DropDownItems.Add(new System.Windows.Forms.ToolStripSeparator());
+            cImportOCalcLEbutton.DropDownItems.Add(cHelpButton);
 
             cSelectSchema.Click += new EventHandler(cSelectSchema_Click);
             cClearSchemas.Click += new EventHandler(cClearSchemas_Click);
@@ -254,7 +254,7 @@ namespace OCalcProPlugin
             PPLMessageBox.Show("O-Calc LE Import\r\n\r\nThis tool allows creation of an O-Calc Pole Model\r\nfrom a matched configuration (.lccfg) and analysis\r\n(.lcanx/.lcanb) file pair.\r\n\r\nFirst load one or more configurations then select\r\nthe analysis file to import.  The correct matching\r\nconfiguration will selected if it is present in \r\nset of configs you previously loaded.");
         }
         
-        private void cImportOClacLEbutton_DropDownOpening(object sender, EventArgs e)
+        private void cImportOCalcLEbutton_DropDownOpening(object sender, EventArgs e)
         {
             // Enabling is recomputed each time the menu opens, so it follows schema loads, clears
             // and imports made since the last opening.
