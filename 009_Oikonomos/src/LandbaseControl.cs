@@ -23,8 +23,8 @@ namespace Oikonomos
 		/// or moved; above it they are small squares.
 		/// </summary>
 		const double LARGE_MARKER_ZOOM = 20.0;
-		const int CONST_INT = 500000;
-		const int CONST_QUAD = 45000000;
+		const int UNITS_PER_DEGREE = 500000;
+		const int NORTH_LIMIT = 45000000;
 
 		//=================================================
 		// for saving control position
@@ -379,11 +379,11 @@ namespace Oikonomos
 
 			{
 				// The US outline and state bounds cover latitude 24 to 50 and longitude -125 to
-				// -66, each scaled by CONST_INT.
-				int lMinLat = 24 * CONST_INT;
-				int lMinLon = -125 * CONST_INT;
-				int lMaxLat = 50 * CONST_INT;
-				int lMaxLon = -66 * CONST_INT;
+				// -66, each scaled by UNITS_PER_DEGREE.
+				int lMinLat = 24 * UNITS_PER_DEGREE;
+				int lMinLon = -125 * UNITS_PER_DEGREE;
+				int lMaxLat = 50 * UNITS_PER_DEGREE;
+				int lMaxLon = -66 * UNITS_PER_DEGREE;
 				this.cUSTile = new MapTile();
 				this.cUSTile.cPath = @"usbounds.omvt";
 				this.cUSTile.cMinLat = lMinLat;
@@ -392,10 +392,10 @@ namespace Oikonomos
 				this.cUSTile.cMaxLon = lMaxLon;
 			}
 			{
-				int lMinLat = 24 * CONST_INT;
-				int lMinLon = -125 * CONST_INT;
-				int lMaxLat = 50 * CONST_INT;
-				int lMaxLon = -66 * CONST_INT;
+				int lMinLat = 24 * UNITS_PER_DEGREE;
+				int lMinLon = -125 * UNITS_PER_DEGREE;
+				int lMaxLat = 50 * UNITS_PER_DEGREE;
+				int lMaxLon = -66 * UNITS_PER_DEGREE;
 				this.cBoundsTile = new MapTile();
 				this.cBoundsTile.cPath = @"statebounds.omvt";
 				this.cBoundsTile.cMinLat = lMinLat;
@@ -770,22 +770,22 @@ namespace Oikonomos
 				double y1 = ((pAnchor.Y + pCursor.Y) * 0.5) * z + offsetY;
 				
 				{
-					double lMidPoint;
+					double lSwap;
 					if (pAnchor.X > pCursor.X)
 					{
-						lMidPoint = pAnchor.X;
+						lSwap = pAnchor.X;
 						pAnchor.X = pCursor.X;
-						pCursor.X = (int)lMidPoint;
+						pCursor.X = (int)lSwap;
 					}
 					// Dragging upward (anchor below cursor) zooms out by the same ratio instead of
 					// in.
 					int lInvert = 0;
 					if (pAnchor.Y > pCursor.Y)
 					{
-						lMidPoint = pAnchor.Y;
+						lSwap = pAnchor.Y;
 
 						pAnchor.Y = pCursor.Y;
-						pCursor.Y = (int)lMidPoint;
+						pCursor.Y = (int)lSwap;
 						lInvert = 1;
 					}
 					double hRatio = (double)(pCursor.X - pAnchor.X) / (double)lClientRect.Width;
@@ -921,10 +921,10 @@ namespace Oikonomos
 				}
 
 				// Flips latitude the same way as LatLonToViewport, so min and max swap roles in Y.
-				lMaxY = 45000000 - lMinLat;
+				lMaxY = NORTH_LIMIT - lMinLat;
 				lMinX = lMinLon;
 
-				lMinY = 45000000 - lMaxLat;
+				lMinY = NORTH_LIMIT - lMaxLat;
 				lMaxX = lMaxLon;
 			}
 			{
@@ -1093,7 +1093,7 @@ namespace Oikonomos
 							double lLongitude;
 							lLatitude = lPPLX.cLatitude;
 							lLongitude = lPPLX.cLongitude;
-							lLatitude = 45000000 - lLatitude;
+							lLatitude = NORTH_LIMIT - lLatitude;
 							lLatitude -= this.cTopOffset;
 							lLongitude -= this.cLeftOffset;
 							lLatitude /= this.cZoom;
@@ -1115,7 +1115,7 @@ namespace Oikonomos
 							double lLongitude;
 							lLatitude = lPPLX.cLatitude;
 							lLongitude = lPPLX.cLongitude;
-							lLatitude = 45000000 - lLatitude;
+							lLatitude = NORTH_LIMIT - lLatitude;
 							lLatitude -= this.cTopOffset;
 							lLongitude -= this.cLeftOffset;
 							lLatitude /= this.cZoom;
@@ -1133,7 +1133,7 @@ namespace Oikonomos
 									// on screen. A positive sine moves it to a higher longitude.
 									lLatitude = lPPLX.cLatitude + -Math.Cos(lSpan.cRealWorldAngle) * lSpanLength;
 									lLongitude = lPPLX.cLongitude + Math.Sin(lSpan.cRealWorldAngle) * lSpanLength;
-									lLatitude = 45000000 - lLatitude;
+									lLatitude = NORTH_LIMIT - lLatitude;
 									lLatitude -= this.cTopOffset;
 									lLongitude -= this.cLeftOffset;
 									lLatitude /= this.cZoom;
@@ -1151,7 +1151,7 @@ namespace Oikonomos
 							double lLongitude;
 							lLatitude = lPPLX.cLatitude;
 							lLongitude = lPPLX.cLongitude;
-							lLatitude = 45000000 - lLatitude;
+							lLatitude = NORTH_LIMIT - lLatitude;
 							lLatitude -= this.cTopOffset;
 							lLongitude -= this.cLeftOffset;
 							lLatitude /= this.cZoom;
@@ -1249,19 +1249,19 @@ namespace Oikonomos
 						if (lKeyValuePair2.Value.cRectangle.Contains(lGeoCoordinate))
 						{
 							lFound = true;
-							// all pples are in this tile
-							foreach (PPLX lPPple in lKeyValuePair2.Value.cPPLXs)
+							// all PPLXs are in this tile
+							foreach (PPLX lPPLX in lKeyValuePair2.Value.cPPLXs)
 							{
 								// For example, at cZoom 2 the tolerance is 16 units.
 								int lTestDeltaZoom = (int)(8.0 * this.cZoom);
-								int lLatDelta = Math.Abs(lLatitude - lPPple.cLatitude);
+								int lLatDelta = Math.Abs(lLatitude - lPPLX.cLatitude);
 								if (lLatDelta < lTestDeltaZoom)
 								{
-									int lLongDelta = Math.Abs(lLongitude - lPPple.cLongitude);
+									int lLongDelta = Math.Abs(lLongitude - lPPLX.cLongitude);
 									if (lLongDelta < lTestDeltaZoom)
 									{
 										// we found a PPLX under the mouse
-										return lPPple;
+										return lPPLX;
 									}
 								}
 							}
@@ -1294,7 +1294,7 @@ namespace Oikonomos
 					return this.cZoom;
 				}
 				// y corresponds to latitude in degrees
-				double y = this.cTopOffset / 500000.0;
+				double y = this.cTopOffset / UNITS_PER_DEGREE;
 				// adjust for 360 deg sphere to a 2PI cylinder, using
 				// tan to keep things flat in the Y - Mercator projection
 				double riseFactor = Math.Log(Math.Tan(Math.PI / 4 + y * Math.PI / 180 / 2));
@@ -1318,7 +1318,7 @@ namespace Oikonomos
 			// DrawTiles and in the tile and label drawers, so change them together.
 			double zoomFactor = this.LongitudeAdjustedZoomFactor;
 
-			pLatitude = 45000000 - pLatitude;
+			pLatitude = NORTH_LIMIT - pLatitude;
 			pLatitude -= this.cTopOffset;
 			pLongitude -= this.cLeftOffset;
 
@@ -1347,7 +1347,7 @@ namespace Oikonomos
 			// adjust for where we want to look at the earth
 			y += this.cTopOffset;
 			x += this.cLeftOffset;
-			y = 45000000 - y;
+			y = NORTH_LIMIT - y;
 			pLatOut = (int)y;
 			pLonOut = (int)x;
 		}
@@ -1420,7 +1420,7 @@ namespace Oikonomos
 				{
 					// Text is centred in a 100×40 box around the label point.
 					lPoint3.X = (float)((lStateLabel.cLongitude - this.cLeftOffset) / zoomFactor);
-					lPoint3.Y = (float)((45000000 - lStateLabel.cLatitude - this.cTopOffset) / this.cZoom);
+					lPoint3.Y = (float)((NORTH_LIMIT - lStateLabel.cLatitude - this.cTopOffset) / this.cZoom);
 					lRectangle.X = lPoint3.X - 50;
 					lRectangle.Y = lPoint3.Y - 20;
 					pGr.DrawString(lStateLabel.cName, this.Font, Brushes.Red, lRectangle, lFormat);
@@ -1459,7 +1459,7 @@ namespace Oikonomos
 							if (lLatLabel >= viewportMinLat && lLatLabel <= viewportMaxLat && lLonLabel >= viewportMinLon && lLonLabel <= viewportMaxLon)
 							{
 								lPoint3.X = (float)((lLonLabel - this.cLeftOffset) / lZoomFactor);
-								lPoint3.Y = (float)((45000000 - lLatLabel - this.cTopOffset) / this.cZoom);
+								lPoint3.Y = (float)((NORTH_LIMIT - lLatLabel - this.cTopOffset) / this.cZoom);
 								// Text is centred in a 400×40 box around the point.
 								lRectangle.X = lPoint3.X - 200;
 								lRectangle.Y = lPoint3.Y - 20;
@@ -1700,7 +1700,7 @@ namespace Oikonomos
 							int cLatitude = lOmvt.ReadInt32();
 							int cLongitude = lOmvt.ReadInt32();
 							cPrevX = (int)((cLongitude - this.cLeftOffset) / lZoomFactor);
-							cPrevY = (int)((45000000 - cLatitude - this.cTopOffset) / this.cZoom);
+							cPrevY = (int)((NORTH_LIMIT - cLatitude - this.cTopOffset) / this.cZoom);
 
 							Point lLabelP1 = new Point(cCurrX, cCurrY);
 							Point lLabelP2 = new Point(cPrevX, cPrevY);
@@ -1715,7 +1715,7 @@ namespace Oikonomos
 								cLatitude -= cDeltaLatitude;
 								cLongitude -= cDeltaLongitude;
 								cPrevX = (int)((cLongitude - this.cLeftOffset) / lZoomFactor);
-								cPrevY = (int)((45000000 - cLatitude - this.cTopOffset) / this.cZoom);
+								cPrevY = (int)((NORTH_LIMIT - cLatitude - this.cTopOffset) / this.cZoom);
 
 								// vector length
 								int lDeltaX = System.Math.Abs(cCurrX - cPrevX);
@@ -1843,7 +1843,7 @@ namespace Oikonomos
 							int cLatitude = lOmvt.ReadInt32();
 							int cLongitude = lOmvt.ReadInt32();
 							cPrevX = (int)((cLongitude - this.cLeftOffset) / lZoomFactor);
-							cPrevY = (int)((45000000 - cLatitude - this.cTopOffset) / this.cZoom);
+							cPrevY = (int)((NORTH_LIMIT - cLatitude - this.cTopOffset) / this.cZoom);
 							for (int cSegmentId = 1; cSegmentId < cDetailLevel; cSegmentId++)
 							{
 								cCurrX = cPrevX;
@@ -1854,7 +1854,7 @@ namespace Oikonomos
 								cLatitude -= cDeltaLatitude;
 								cLongitude -= cDeltaLongitude;
 								cPrevX = (int)((cLongitude - this.cLeftOffset) / lZoomFactor);
-								cPrevY = (int)((45000000 - cLatitude - this.cTopOffset) / this.cZoom);
+								cPrevY = (int)((NORTH_LIMIT - cLatitude - this.cTopOffset) / this.cZoom);
 								// test cull segment against window
 								if (cCurrX >= lClipLeft || cPrevX >= lClipLeft)
 								{
@@ -2139,8 +2139,8 @@ namespace Oikonomos
 			float xstep = sn * TEXT_WIDTH;
 			float ystep = cs * TEXT_WIDTH;
 			// Character scaling
-			float scaleX = TEXT_WIDTH / (float)BASE_CHARACTER_WDTH;
-			float scaleY = TEXT_HEIGHT / (float)BASE_CHARACTER_HGHT;
+			float scaleX = TEXT_WIDTH / BASE_CHARACTER_WDTH;
+			float scaleY = TEXT_HEIGHT / BASE_CHARACTER_HGHT;
 			System.Drawing.PointF ptOld;
 			ptOld = new System.Drawing.PointF();
 			// Character transform

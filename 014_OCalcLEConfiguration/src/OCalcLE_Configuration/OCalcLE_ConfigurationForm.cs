@@ -14,7 +14,6 @@ using PPLSagTension;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Diagnostics;
 using LoadCalc;
-using Serializer = LoadCalc.Serializer;
 using Schema = LoadCalc.Schema;
 using SerializationWriter = LoadCalc.SerializationWriter;
 using Media3D = System.Windows.Media.Media3D;
@@ -578,14 +577,14 @@ namespace OCalcLE_Configuration
         /// <summary>
         /// Counts the nodes in the subtree, pTn included. A node with two leaf children gives 3.
         /// </summary>
-        private int Depth(TreeNode pTn)
+        private int CountNodes(TreeNode pTn)
         {
-            int lDepth = 1;
+            int lCount = 1;
             foreach (TreeNode lSubNode in pTn.Nodes)
             {
-                lDepth += Depth(lSubNode);
+                lCount += CountNodes(lSubNode);
             }
-            return lDepth;
+            return lCount;
         }
         private void SetFolderImages(TreeNode pNode, int pImageIndex)
         {
@@ -1084,8 +1083,7 @@ namespace OCalcLE_Configuration
         private string ColorToString(Color pColor)
         {
             TypeConverter lConverter = TypeDescriptor.GetConverter(pColor);
-            string lColorAsString = lConverter.ConvertToString(pColor);
-            return lColorAsString;
+            return lConverter.ConvertToString(pColor);
         }
 
         private void pplGridPanel1_EditCompleted(object sender, PPLGridPanel.EditCompleteData pECD)
@@ -1364,7 +1362,7 @@ namespace OCalcLE_Configuration
             cConfigSchema = null;
             pplTreeBase1.BeginUpdate();
             pplTreeBase1.Nodes.Clear();
-            TreeNode pTreeNode = new TreeNode();
+            TreeNode lTreeNodeCatalogRoot = new TreeNode();
             List<string> lLoadEquipment;
             List<string> lReceptacleDescriptions;
             if (pPitPrModel)
@@ -1554,8 +1552,8 @@ namespace OCalcLE_Configuration
                                         // top-level children are then moved into the tree.
                                         // EndUpdate pairs with BeginUpdate at the start of this
                                         // method.
-                                        cRootElement.BuildTreeView(pTreeNode.Nodes, PPLElement.DISPLAY_NAME_MODE.WITH_SIGN_VALUES, cPPLMain);
-                                        foreach (TreeNode lNode in pTreeNode.Nodes)
+                                        cRootElement.BuildTreeView(lTreeNodeCatalogRoot.Nodes, PPLElement.DISPLAY_NAME_MODE.WITH_SIGN_VALUES, cPPLMain);
+                                        foreach (TreeNode lNode in lTreeNodeCatalogRoot.Nodes)
                                         {
                                             SetCatalogImageIndexes(lNode);
                                             pplTreeBase1.Nodes.Add(lNode);
@@ -1605,7 +1603,7 @@ namespace OCalcLE_Configuration
                         using (XmlReader lXmlReader = XmlReader.Create(lLoadConfig.FileName))
                         {
                             SerializationReaderXml lSRX = new LoadCalc.SerializationReaderXml(lXmlReader);
-                            ((Serializer)lSchema).Restore(lSRX);
+                            lSchema.Restore(lSRX);
                             // The editable tree comes from the schema's embedded reference
                             // catalog.
                             StringToCatalog(lSchema.cReferenceCatalog);
@@ -1832,8 +1830,7 @@ namespace OCalcLE_Configuration
                 // cut to its first 16 bytes. Identical serialized schemas always give the same ID.
                 byte[] lHash = new SHA1CryptoServiceProvider().ComputeHash(lMemoryStream.ToArray());
                 Array.Resize(ref lHash, 16);
-                Guid lGuid = new Guid(lHash);
-                return lGuid;
+                return new Guid(lHash);
             }
         }
 
@@ -1862,11 +1859,11 @@ namespace OCalcLE_Configuration
                         lSchema.Save(lSWX);
                         lWriter.Flush();
                     }
-                    using (OCalcLE_Test.OCalcLE_Form lConfigurationForm2 = new OCalcLE_Test.OCalcLE_Form(false))
+                    using (OCalcLE_Test.OCalcLE_Form lAnalysisForm = new OCalcLE_Test.OCalcLE_Form(false))
                     {
-                        cPPLMain.SetToolFormPosition(lConfigurationForm2);
-                        lConfigurationForm2.InitialSchemaPath = lSchemaPath;
-                        lConfigurationForm2.ShowDialog();
+                        cPPLMain.SetToolFormPosition(lAnalysisForm);
+                        lAnalysisForm.InitialSchemaPath = lSchemaPath;
+                        lAnalysisForm.ShowDialog();
                     }
                 }
                 else
