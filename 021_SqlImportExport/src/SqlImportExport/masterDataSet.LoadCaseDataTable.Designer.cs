@@ -70,40 +70,40 @@ namespace SqlImportExport {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public event LoadCaseRowChangeEventHandler LoadCaseRowChanging {
                 add {
-                    this.bk = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Combine(this.bk, value)));
+                    this.cLoadCaseRowChanging = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Combine(this.cLoadCaseRowChanging, value)));
                 }
                 remove {
-                    this.bk = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Remove(this.bk, value)));
+                    this.cLoadCaseRowChanging = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Remove(this.cLoadCaseRowChanging, value)));
                 }
             }
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public event LoadCaseRowChangeEventHandler LoadCaseRowChanged {
                 add {
-                    this.bl = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Combine(this.bl, value)));
+                    this.cLoadCaseRowChanged = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Combine(this.cLoadCaseRowChanged, value)));
                 }
                 remove {
-                    this.bl = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Remove(this.bl, value)));
+                    this.cLoadCaseRowChanged = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Remove(this.cLoadCaseRowChanged, value)));
                 }
             }
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public event LoadCaseRowChangeEventHandler LoadCaseRowDeleting {
                 add {
-                    this.bm = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Combine(this.bm, value)));
+                    this.cLoadCaseRowDeleting = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Combine(this.cLoadCaseRowDeleting, value)));
                 }
                 remove {
-                    this.bm = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Remove(this.bm, value)));
+                    this.cLoadCaseRowDeleting = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Remove(this.cLoadCaseRowDeleting, value)));
                 }
             }
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public event LoadCaseRowChangeEventHandler LoadCaseRowDeleted {
                 add {
-                    this.bn = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Combine(this.bn, value)));
+                    this.cLoadCaseRowDeleted = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Combine(this.cLoadCaseRowDeleted, value)));
                 }
                 remove {
-                    this.bn = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Remove(this.bn, value)));
+                    this.cLoadCaseRowDeleted = ((LoadCaseRowChangeEventHandler)(global::System.Delegate.Remove(this.cLoadCaseRowDeleted, value)));
                 }
             }
             

@@ -971,10 +971,10 @@ namespace SqlImportExport {
             private global::System.Data.DataColumn columnGuyCapSignal;
             private global::System.Data.DataColumn columnCarryCapacityUp;
 
-            private LoadCaseRowChangeEventHandler bk;
-            private LoadCaseRowChangeEventHandler bl;
-            private LoadCaseRowChangeEventHandler bm;
-            private LoadCaseRowChangeEventHandler bn;
+            private LoadCaseRowChangeEventHandler cLoadCaseRowChanging;
+            private LoadCaseRowChangeEventHandler cLoadCaseRowChanged;
+            private LoadCaseRowChangeEventHandler cLoadCaseRowDeleting;
+            private LoadCaseRowChangeEventHandler cLoadCaseRowDeleted;
 
             public LoadCaseDataTable() {
                 this.TableName = "LoadCase";
