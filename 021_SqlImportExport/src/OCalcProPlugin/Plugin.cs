@@ -411,7 +411,7 @@ namespace OCalcProPlugin
                             cSchema[lTableName].Add(lColumnName);
                         }
 
-                        bool lReglenish = false;
+                        bool lReplenish = false;
 
                         foreach (KeyValuePair<string, PPLGridModel.Object> lTbA in cPPLMain.cSchema.Model.cObjects)
                         {
@@ -423,7 +423,7 @@ namespace OCalcProPlugin
                             // ground line, so a missing table under that name also triggers the
                             // column re-read below.
                             if (!cSchema.ContainsKey(lTableName))
-                                lReglenish = true;
+                                lReplenish = true;
 
                             // A table that already exists is left alone unless dumping, so
                             // existing columns are never altered; in dump mode every definition is
@@ -614,7 +614,7 @@ namespace OCalcProPlugin
                         }
                         // When any table was absent, the column map is read again so SaveElement
                         // sees the columns of tables created above.
-                        if (lReglenish)
+                        if (lReplenish)
                         {
                             cSchema.Clear();
                             lTbl = cSqlConnection.GetSchema("Columns");
