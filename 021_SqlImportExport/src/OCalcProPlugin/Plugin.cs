@@ -827,10 +827,9 @@ namespace OCalcProPlugin
                 if (lCols.Contains(lColName))
                 {
                     lISql.Append(", ");
-                    string lCol = lColName;
-                    lISql.Append(lCol);
+                    lISql.Append(lColName);
                     lVSql.Append(", @V");
-                    lVSql.Append(lCol);
+                    lVSql.Append(lColName);
                 }
             }
             lISql.Append(") VALUES ");
