@@ -859,7 +859,7 @@ namespace OCalcProReporting {
             double PoleVerticalLoadSumTotal = results.Sum(sum => sum.VerticalLoadSum);
             double PoleVerticalStressSumTotal = results.Sum(sum => sum.VerticalStressSum);
             double PoleTotalStressSumTotal = results.Sum(sum => sum.TotalStressSum);
-            double PoleStressoleCapacitySumTotal = results.Sum(sum => sum.PercentOfPoleStressCapacitySum);
+            double PoleStressCapacitySumTotal = results.Sum(sum => sum.PercentOfPoleStressCapacitySum);
 
             DataRow newRow = lLoadSumTotals.Rows.Add();
             newRow["ShearLoadTotal"] = PoleShearLoadTotal;
@@ -871,7 +871,7 @@ namespace OCalcProReporting {
             newRow["VerticalLoadTotal"] = PoleVerticalLoadSumTotal;
             newRow["VerticalStressTotal"] = PoleVerticalStressSumTotal;
             newRow["TotalStressTotal"] = PoleTotalStressSumTotal;
-            newRow["PercentOfPoleStressCapacityTotal"] = PoleStressoleCapacitySumTotal;
+            newRow["PercentOfPoleStressCapacityTotal"] = PoleStressCapacitySumTotal;
 
             foreach (var group in results) {
                 DataRow newRow1 = lLoadSumTable.Rows.Add();
