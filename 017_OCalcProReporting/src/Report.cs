@@ -894,11 +894,9 @@ namespace OCalcProReporting {
         }
 
         private void SchematicViewAndElementInfo(ReportItems.ReportParameters RP, PPLPole pPole, ReportItems pReportItems, PoleLoadInfo pPoleLoadInfo) {
-            PPLPole lPole = pPole as PPLPole;
-
             // The side view is drawn for the current ground-line scene, with legend numbers and
             // without span buttons.
-            PoleSideView lView = new PoleSideView(lPole, cPPLMain);
+            PoleSideView lView = new PoleSideView(pPole, cPPLMain);
 
             lView.cDrawLegendNumbers = true;
             lView.cDrawSpanButtons = false;
@@ -1187,9 +1185,7 @@ namespace OCalcProReporting {
         public override string Name {
             get {
                 // Only subtype 0 has a name, and every other index reports "Error".
-                int lSubIndex = SubtypeIndex;
-
-                switch (lSubIndex) {
+                switch (SubtypeIndex) {
 
                     case 0: return "ADE Review Report";
                 }
