@@ -1031,7 +1031,7 @@ namespace OCalcProReporting {
             string lConductor = string.Empty;
             string lWeight = ((double)crossarm.ElementWeightInLbs(cPPLMain.CurrentPoleLoadInfo.cLAC, true)).ToString("0.#");
             string lAngle = (((double)crossarm.GetRealWorldCoordinateA()) * 180.0 / Math.PI).ToString("0.#") + "°";
-            string lLength = ((double)(crossarm.LengthInInches / 12.0)).ToString("0.##") + "'";
+            string lLength = (crossarm.LengthInInches / 12.0).ToString("0.##") + "'";
             string lSag = "N/A";
             string lTension = "N/A";
             string lMoment = GetMoment(crossarm, pReportItems, pPoleLoadInfo);
@@ -1065,19 +1065,19 @@ namespace OCalcProReporting {
             string lMoment = GetMoment(span, pReportItems, pPoleLoadInfo);
             // A span in a bundle that stops at a tap is reported with the tap's offset as its
             // length instead of the full span distance.
-            double lLengthInInches = (double)span.GetValueDouble("SpanDistanceInInches");
+            double lLengthInInches = span.GetValueDouble("SpanDistanceInInches");
             if (span.Parent is PPLSpanBundle) {
-                if ((bool)span.GetValueBoolean("StopAtTap")) {
+                if (span.GetValueBoolean("StopAtTap")) {
                     PPLTap lTap = span.GetTap();
                     if (lTap != null) {
-                        lLengthInInches = (double)lTap.GetValueDouble("OffsetInches");
+                        lLengthInInches = lTap.GetValueDouble("OffsetInches");
                     }
                 }
             }
-            string lLength = ((double)(lLengthInInches / 12.0)).ToString("0.##");
+            string lLength = (lLengthInInches / 12.0).ToString("0.##");
             // Nominal catenary sag is given in feet and converted to inches. For example, 1.5
             // becomes "18\"".
-            string lSag = ((double)(span.GetSagsForClearanceAnalysis(cPPLMain.CurrentPoleLoadInfo.cLAC).cNominalCatenary.SagInFeet * 12.0)).ToString("0.##") + "\"";
+            string lSag = (span.GetSagsForClearanceAnalysis(cPPLMain.CurrentPoleLoadInfo.cLAC).cNominalCatenary.SagInFeet * 12.0).ToString("0.##") + "\"";
             string lTension = ((double)(span.MaxAppliedTension)).ToString("0.#");
             AddRow(
                 Cell(lHeight, 1, JustifyLeft),
