@@ -1016,7 +1016,7 @@ namespace OCalcProReporting {
             AddRow(
                 Cell(lHeight, 1, JustifyLeft),
                 Cell(lType, 1, JustifyLeft),
-                Cell(lConductor, 2, JustifyLeft),
+                Cell(lConductor, typeWidthCols, JustifyLeft),
                 Cell(lWeight, 1, JustifyLeft),
                 Cell(lAngle, 1, JustifyLeft),
                 Cell(lLength, 1, JustifyLeft),
@@ -1039,7 +1039,7 @@ namespace OCalcProReporting {
             AddRow(
                 Cell(lHeight, 1, JustifyLeft),
                 Cell(lType, 1, JustifyLeft),
-                Cell(lConductor, 2, JustifyLeft),
+                Cell(lConductor, typeWidthCols, JustifyLeft),
                 Cell(lWeight, 1, JustifyLeft),
                 Cell(lAngle, 1, JustifyLeft),
                 Cell(lLength, 1, JustifyLeft),
@@ -1082,7 +1082,7 @@ namespace OCalcProReporting {
             AddRow(
                 Cell(lHeight, 1, JustifyLeft),
                 Cell(lSpanType, 1, JustifyLeft),
-                Cell(lType, 2, JustifyLeft),
+                Cell(lType, typeWidthCols, JustifyLeft),
                 Cell(lWeight, 1, JustifyLeft),
                 Cell(lAngle, 1, JustifyLeft),
                 Cell(lLength, 1, JustifyLeft),
