@@ -365,8 +365,7 @@ namespace OCalcProPlugin
                         bool bSame = false;
                         foreach (double dElem in pLevels)
                         {
-                            double dTest = dElem;
-                            if (Math.Abs(dTest - dHeight) < 2.0)
+                            if (Math.Abs(dElem - dHeight) < 2.0)
                             {
                                 bSame = true;
                             }//endif
