@@ -236,7 +236,7 @@ namespace OCalcProPlugin
         {
             try
             {
-                return this.cPPLMain.GetPole().ReadWorkingDataStore("Loader") != null ? cPPLMain.GetPole().ReadWorkingDataStore("Loader") : Environment.UserName.ToString();
+                return this.cPPLMain.GetPole().ReadWorkingDataStore("Loader") != null ? cPPLMain.GetPole().ReadWorkingDataStore("Loader") : Environment.UserName;
             }
             catch
             {
