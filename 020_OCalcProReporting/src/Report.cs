@@ -692,9 +692,7 @@ namespace OCalcProReporting
         {
             get
             {
-                int lSubtype = SubtypeIndex;
-
-                switch (lSubtype)
+                switch (SubtypeIndex)
                 {
                     case 0:
                         return "TELSANIX Header Page";
@@ -805,8 +803,7 @@ namespace OCalcProReporting
             }
             catch { }
 
-            PoleLoadInfo cPolesInfo = cPPLMain.CurrentPoleLoadInfo;
-            ReportItems lModel = new ReportItems(cPolesInfo,cPPLMain, lFileName);
+            ReportItems lModel = new ReportItems(cPPLMain.CurrentPoleLoadInfo,cPPLMain, lFileName);
             
 
 
