@@ -418,7 +418,6 @@ namespace OCalcProReporting
                 }
                 else if (lParam is TextColor)
                 {
-                    TextColor lMod = (TextColor)lParam;
                     lCell.cTextColor = ((TextColor)lParam).cColor;
                 }
             }
