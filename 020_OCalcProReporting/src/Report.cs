@@ -447,7 +447,7 @@ namespace OCalcProReporting
             // Keeps the first row with up to pKeepWith following rows so the header does not split
             // across a page break. It is capped at Rows.Count - 1; for a one-row table that gives
             // 0.
-            cCurrentTable.Rows[0].KeepWith = (int)Math.Min(pKeepWith, cCurrentTable.Rows.Count-1);
+            cCurrentTable.Rows[0].KeepWith = Math.Min(pKeepWith, cCurrentTable.Rows.Count-1);
 
             cCurrentTable = null;
         }
