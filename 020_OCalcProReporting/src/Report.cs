@@ -1372,7 +1372,7 @@ namespace OCalcProReporting
                 {
                     return ((PPLElement)cPPLMain.GetPole()).ReadWorkingDataStore("Loader");
                 }
-                return Environment.UserName.ToString();
+                return Environment.UserName;
             }
             catch
             {
