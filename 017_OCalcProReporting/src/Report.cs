@@ -859,7 +859,7 @@ namespace OCalcProReporting {
             double PoleVerticalLoadSumTotal = results.Sum(sum => sum.VerticalLoadSum);
             double PoleVerticalStressSumTotal = results.Sum(sum => sum.VerticalStressSum);
             double PoleTotalStressSumTotal = results.Sum(sum => sum.TotalStressSum);
-            double PoleStressoleCapacitySumTotal = results.Sum(sum => sum.PercentOfPoleStressCapacitySum);
+            double PoleStressCapacitySumTotal = results.Sum(sum => sum.PercentOfPoleStressCapacitySum);
 
             DataRow newRow = lLoadSumTotals.Rows.Add();
             newRow["ShearLoadTotal"] = PoleShearLoadTotal;
@@ -871,7 +871,7 @@ namespace OCalcProReporting {
             newRow["VerticalLoadTotal"] = PoleVerticalLoadSumTotal;
             newRow["VerticalStressTotal"] = PoleVerticalStressSumTotal;
             newRow["TotalStressTotal"] = PoleTotalStressSumTotal;
-            newRow["PercentOfPoleStressCapacityTotal"] = PoleStressoleCapacitySumTotal;
+            newRow["PercentOfPoleStressCapacityTotal"] = PoleStressCapacitySumTotal;
 
             foreach (var group in results) {
                 DataRow newRow1 = lLoadSumTable.Rows.Add();
@@ -894,11 +894,9 @@ namespace OCalcProReporting {
         }
 
         private void SchematicViewAndElementInfo(ReportItems.ReportParameters RP, PPLPole pPole, ReportItems pReportItems, PoleLoadInfo pPoleLoadInfo) {
-            PPLPole lPole = pPole as PPLPole;
-
             // The side view is drawn for the current ground-line scene, with legend numbers and
             // without span buttons.
-            PoleSideView lView = new PoleSideView(lPole, cPPLMain);
+            PoleSideView lView = new PoleSideView(pPole, cPPLMain);
 
             lView.cDrawLegendNumbers = true;
             lView.cDrawSpanButtons = false;
@@ -1018,7 +1016,7 @@ namespace OCalcProReporting {
             AddRow(
                 Cell(lHeight, 1, JustifyLeft),
                 Cell(lType, 1, JustifyLeft),
-                Cell(lConductor, 2, JustifyLeft),
+                Cell(lConductor, typeWidthCols, JustifyLeft),
                 Cell(lWeight, 1, JustifyLeft),
                 Cell(lAngle, 1, JustifyLeft),
                 Cell(lLength, 1, JustifyLeft),
@@ -1033,7 +1031,7 @@ namespace OCalcProReporting {
             string lConductor = string.Empty;
             string lWeight = ((double)crossarm.ElementWeightInLbs(cPPLMain.CurrentPoleLoadInfo.cLAC, true)).ToString("0.#");
             string lAngle = (((double)crossarm.GetRealWorldCoordinateA()) * 180.0 / Math.PI).ToString("0.#") + "°";
-            string lLength = ((double)(crossarm.LengthInInches / 12.0)).ToString("0.##") + "'";
+            string lLength = (crossarm.LengthInInches / 12.0).ToString("0.##") + "'";
             string lSag = "N/A";
             string lTension = "N/A";
             string lMoment = GetMoment(crossarm, pReportItems, pPoleLoadInfo);
@@ -1041,7 +1039,7 @@ namespace OCalcProReporting {
             AddRow(
                 Cell(lHeight, 1, JustifyLeft),
                 Cell(lType, 1, JustifyLeft),
-                Cell(lConductor, 2, JustifyLeft),
+                Cell(lConductor, typeWidthCols, JustifyLeft),
                 Cell(lWeight, 1, JustifyLeft),
                 Cell(lAngle, 1, JustifyLeft),
                 Cell(lLength, 1, JustifyLeft),
@@ -1067,24 +1065,24 @@ namespace OCalcProReporting {
             string lMoment = GetMoment(span, pReportItems, pPoleLoadInfo);
             // A span in a bundle that stops at a tap is reported with the tap's offset as its
             // length instead of the full span distance.
-            double lLengthInInches = (double)span.GetValueDouble("SpanDistanceInInches");
+            double lLengthInInches = span.GetValueDouble("SpanDistanceInInches");
             if (span.Parent is PPLSpanBundle) {
-                if ((bool)span.GetValueBoolean("StopAtTap")) {
+                if (span.GetValueBoolean("StopAtTap")) {
                     PPLTap lTap = span.GetTap();
                     if (lTap != null) {
-                        lLengthInInches = (double)lTap.GetValueDouble("OffsetInches");
+                        lLengthInInches = lTap.GetValueDouble("OffsetInches");
                     }
                 }
             }
-            string lLength = ((double)(lLengthInInches / 12.0)).ToString("0.##");
+            string lLength = (lLengthInInches / 12.0).ToString("0.##");
             // Nominal catenary sag is given in feet and converted to inches. For example, 1.5
             // becomes "18\"".
-            string lSag = ((double)(span.GetSagsForClearanceAnalysis(cPPLMain.CurrentPoleLoadInfo.cLAC).cNominalCatenary.SagInFeet * 12.0)).ToString("0.##") + "\"";
+            string lSag = (span.GetSagsForClearanceAnalysis(cPPLMain.CurrentPoleLoadInfo.cLAC).cNominalCatenary.SagInFeet * 12.0).ToString("0.##") + "\"";
             string lTension = ((double)(span.MaxAppliedTension)).ToString("0.#");
             AddRow(
                 Cell(lHeight, 1, JustifyLeft),
                 Cell(lSpanType, 1, JustifyLeft),
-                Cell(lType, 2, JustifyLeft),
+                Cell(lType, typeWidthCols, JustifyLeft),
                 Cell(lWeight, 1, JustifyLeft),
                 Cell(lAngle, 1, JustifyLeft),
                 Cell(lLength, 1, JustifyLeft),
@@ -1187,9 +1185,7 @@ namespace OCalcProReporting {
         public override string Name {
             get {
                 // Only subtype 0 has a name, and every other index reports "Error".
-                int lSubIndex = SubtypeIndex;
-
-                switch (lSubIndex) {
+                switch (SubtypeIndex) {
 
                     case 0: return "ADE Review Report";
                 }

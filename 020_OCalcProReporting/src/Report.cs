@@ -418,7 +418,6 @@ namespace OCalcProReporting
                 }
                 else if (lParam is TextColor)
                 {
-                    TextColor lMod = (TextColor)lParam;
                     lCell.cTextColor = ((TextColor)lParam).cColor;
                 }
             }
@@ -448,7 +447,7 @@ namespace OCalcProReporting
             // Keeps the first row with up to pKeepWith following rows so the header does not split
             // across a page break. It is capped at Rows.Count - 1; for a one-row table that gives
             // 0.
-            cCurrentTable.Rows[0].KeepWith = (int)Math.Min(pKeepWith, cCurrentTable.Rows.Count-1);
+            cCurrentTable.Rows[0].KeepWith = Math.Min(pKeepWith, cCurrentTable.Rows.Count-1);
 
             cCurrentTable = null;
         }
@@ -692,9 +691,7 @@ namespace OCalcProReporting
         {
             get
             {
-                int lSubtype = SubtypeIndex;
-
-                switch (lSubtype)
+                switch (SubtypeIndex)
                 {
                     case 0:
                         return "TELSANIX Header Page";
@@ -805,8 +802,7 @@ namespace OCalcProReporting
             }
             catch { }
 
-            PoleLoadInfo cPolesInfo = cPPLMain.CurrentPoleLoadInfo;
-            ReportItems lModel = new ReportItems(cPolesInfo,cPPLMain, lFileName);
+            ReportItems lModel = new ReportItems(cPPLMain.CurrentPoleLoadInfo,cPPLMain, lFileName);
             
 
 
@@ -1376,7 +1372,7 @@ namespace OCalcProReporting
                 {
                     return ((PPLElement)cPPLMain.GetPole()).ReadWorkingDataStore("Loader");
                 }
-                return Environment.UserName.ToString();
+                return Environment.UserName;
             }
             catch
             {
