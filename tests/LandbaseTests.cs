@@ -264,6 +264,15 @@ namespace Tests
             Point lClicked = cMap.LatLonToViewport((double)lTop, (double)lLeft);
             Assert.InRange(lClicked.X, lSize.Width / 2 - 4, lSize.Width / 2);
             Assert.InRange(lClicked.Y, lSize.Height / 2 - 4, lSize.Height / 2);
+
+            // close in, where the horizontal scale follows the latitude
+            CenterOn(40.0, -105.0, 5);
+            cMap.ViewportToLatLon(40, 50, out lTop, out lLeft);
+            Mouse("OnMouseDown", new Point(40, 50));
+            Mouse("OnMouseUp", new Point(45, 55));
+            lClicked = cMap.LatLonToViewport((double)lTop, (double)lLeft);
+            Assert.InRange(lClicked.X, lSize.Width / 2 - 4, lSize.Width / 2);
+            Assert.InRange(lClicked.Y, lSize.Height / 2 - 4, lSize.Height / 2);
         }
 
         [Fact]
