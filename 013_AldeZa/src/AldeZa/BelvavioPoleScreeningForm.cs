@@ -52,8 +52,9 @@ namespace AldeZa
         {
             if (cSqlConnection == null)
             {
-                cSqlConnection = new SqlConnection(cConnectString);
-                cSqlConnection.Open();
+                SqlConnection lConnection = new SqlConnection(cConnectString);
+                lConnection.Open();
+                cSqlConnection = lConnection;
             }
         }
 
