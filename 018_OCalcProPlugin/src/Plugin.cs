@@ -599,23 +599,7 @@ namespace OCalcProPlugin
                             cPPLMain.UpdateCapacitySummaryAndKillTimer();//Calls the update capacity summary function
                             // Wait for the Capacity Summary to be updated / calculated...
                             double dMCU = 0.0;
-                            // Blocks the UI thread until the host has recomputed the load analysis
-                            // for the newly selected case. The loop never exits if
-                            // CurrentPoleLoadInfo stays null, and each pass pumps messages so the
-                            // calculation can make progress.
-                            while (cPPLMain.CurrentPoleLoadInfo == null)
-                            {
-                                PPLMain.DoEvents(cPPLMain);
-                                System.Threading.Thread.Sleep(2500); // We are using a wait as we need to ensure that the LAC has been fully update before fetching the MCU
-                            }//endwhile
-
-                            // PercentAtMCU reads NaN until the capacity summary finishes, so
-                            // reading it earlier would record NaN as the case's MCU.
-                            while (cPPLMain.CapacitySummaryData.PercentAtMCU.ToString() == "NaN")
-                            {
-                                System.Threading.Thread.Sleep(500);
-                                PPLMain.DoEvents(cPPLMain);
-                            }
+                            WaitForCapacitySummary();
                             // Get the MCU immediately after calculations are done
                             dMCU = cPPLMain.CapacitySummaryData.PercentAtMCU;
 
@@ -677,16 +661,7 @@ namespace OCalcProPlugin
                     cPPLMain.KickIdleTimer(true);
                     cPPLMain.UpdateCapacitySummary();
                 }
-                while (cPPLMain.CurrentPoleLoadInfo == null)
-                {
-                    PPLMain.DoEvents(cPPLMain);
-                    System.Threading.Thread.Sleep(2500);
-                }//endwhile
-                while (cPPLMain.CapacitySummaryData.PercentAtMCU.ToString() == "NaN")
-                {
-                    System.Threading.Thread.Sleep(500);
-                    PPLMain.DoEvents(cPPLMain);
-                }
+                WaitForCapacitySummary();
                 // Saving must come after the case is chosen, because the save writes out the
                 // datastore entries set above.
                 cPPLMain.SavePole();//must come after the results are determined since it writes this out
@@ -1123,6 +1098,28 @@ namespace OCalcProPlugin
                 PPLMessageBox.Show("PIDS delivery did not complete: " + ex.Message);
             }//endcatch
         }//PIDS_Delivery()
+
+        /// <summary>
+        /// Blocks the UI thread until the host has recomputed the load analysis for the newly
+        /// selected case. The loop never exits if CurrentPoleLoadInfo stays null, and each pass
+        /// pumps messages so the calculation can make progress.
+        /// </summary>
+        private void WaitForCapacitySummary()
+        {
+            while (cPPLMain.CurrentPoleLoadInfo == null)
+            {
+                PPLMain.DoEvents(cPPLMain);
+                System.Threading.Thread.Sleep(2500); // We are using a wait as we need to ensure that the LAC has been fully update before fetching the MCU
+            }//endwhile
+
+            // PercentAtMCU reads NaN until the capacity summary finishes, so
+            // reading it earlier would record NaN as the case's MCU.
+            while (cPPLMain.CapacitySummaryData.PercentAtMCU.ToString() == "NaN")
+            {
+                System.Threading.Thread.Sleep(500);
+                PPLMain.DoEvents(cPPLMain);
+            }
+        }
 
         /// <summary>
         /// Appends to PIDS_Log.txt in the temp folder. Any failure while logging is ignored so that
