@@ -86,6 +86,13 @@ namespace Tests
             }
         }
 
+        /// <summary>The text of a message box Mono's MessageBox.Show opened (its caption when the field is missing).</summary>
+        public static string MessageBoxText(Form pBox)
+        {
+            System.Reflection.FieldInfo lText = pBox.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return lText == null ? pBox.Text : (string)lText.GetValue(pBox);
+        }
+
         public static string TempFile(string pName)
         {
             string lDir = Path.Combine(Path.GetTempPath(), "ocalc-tests");

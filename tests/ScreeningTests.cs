@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PPL_Lib;
 using Xunit;
@@ -189,7 +188,7 @@ namespace Tests
             {
                 Form lBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
                 if (lBox == null) return;
-                lShown = (string)lBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lBox);
+                lShown = HostRun.MessageBoxText(lBox);
                 lBox.Close();
             };
             lAnswer.Start();

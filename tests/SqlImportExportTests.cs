@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PPL_Lib;
 using SqlImportExport.masterDataSetTableAdapters;
@@ -54,8 +53,7 @@ namespace Tests
                     }
                     else if (lForm.GetType().Name.Contains("MessageBox"))
                     {
-                        FieldInfo lText = lForm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        cMessages.Add(lText == null ? lForm.Text : (string)lText.GetValue(lForm));
+                        cMessages.Add(HostRun.MessageBoxText(lForm));
                         lForm.Close();
                     }
                 }
