@@ -164,6 +164,46 @@ namespace Tests
             Assert.Equal(45 * 12 - 78, LoadCalcEngine.LoadCalcEngine.WoodPoleKeyHelperAdvanced.GetDefaultLengthAglIn(lAnalysis, lSchema), 6);
         }
 
+        /// <summary>A 25 kVA transformer (400 lb, 18 in off the pole) offered by the case and hung at 28 ft.</summary>
+        private static CollectedEquipment AddTransformer(LoadCase pCase, Analysis pAnalysis)
+        {
+            LoadCase.EquipmentTemplateCollection lTransformers = new LoadCase.EquipmentTemplateCollection();
+            lTransformers.Name = "Transformer";
+            LoadCase.EquipmentTemplate l25kVA = new LoadCase.EquipmentTemplate();
+            l25kVA.SizeKey = "25 kVA";
+            l25kVA.WeightPerUnitLbs = 400;
+            l25kVA.OffestDistanceIn = 18;
+            l25kVA.WindAreaIn2 = 600;
+            lTransformers.Add(l25kVA);
+            pCase.AvailableEquipment.Add(lTransformers);
+            CollectedEquipment rEquipment = new CollectedEquipment(l25kVA);
+            rEquipment.HeightSpecification.DistanceInFeet = 28;
+            pAnalysis.Equipment.Add(rEquipment);
+            return rEquipment;
+        }
+
+        [Fact]
+        public void TransformerWeightBendsThePoleUnderTheVerticalLoadFactor()
+        {
+            // No wind and no spans: the transformer's weight at its offset is the only bending.
+            Func<double, double, double> lUtilization = (pWindFactor, pVerticalFactor) =>
+            {
+                Schema lSchema = MakeSchema(1000, 10);
+                LoadCase lCase = lSchema.LoadCases.Get("Heavy");
+                LoadCaseDataExchange.SaveLoadCase(new OCalcLE_Engine.LoadCase() { WindPressurePSF = 0, PoleWindLoadFactor = pWindFactor, VerticalLoadFactor = pVerticalFactor }, lCase.AnalysisEnvironment);
+                Analysis lAnalysis = MakeAnalysis();
+                lAnalysis.Spans.Clear();
+                lAnalysis.Guys.Clear();
+                AddTransformer(lCase, lAnalysis);
+                new Calculator(lAnalysis, lCase).Calculate(lSchema);
+                return lAnalysis.GroundlineCapacityUtilization;
+            };
+
+            Assert.True(lUtilization(1, 1) > 0);
+            Assert.Equal(lUtilization(1, 1), lUtilization(2.5, 1), 9);
+            Assert.Equal(1.5 * lUtilization(1, 1), lUtilization(1, 1.5), 9);
+        }
+
         [Fact]
         public void AnalysisAndSchemaRestoreEqualValuesFromXml()
         {
@@ -181,19 +221,7 @@ namespace Tests
             lAnalysis.Guys[0].Type = CollectedGuy.GuyType.SIDEWALK;
             lAnalysis.Guys[0].StrutHeightSpecification.DistanceInFeet = 12;
             lAnalysis.Spans[0].DistancesAndBearings[0].MidspanHeight = new HeightSpecification() { DistanceInFeet = 22 };
-            LoadCase.EquipmentTemplateCollection lTransformers = new LoadCase.EquipmentTemplateCollection();
-            lTransformers.Name = "Transformer";
-            LoadCase.EquipmentTemplate l25kVA = new LoadCase.EquipmentTemplate();
-            l25kVA.SizeKey = "25 kVA";
-            l25kVA.WeightPerUnitLbs = 400;
-            l25kVA.OffestDistanceIn = 18;
-            l25kVA.WindAreaIn2 = 600;
-            lTransformers.Add(l25kVA);
-            lSchema.LoadCases.Get("Heavy").AvailableEquipment.Add(lTransformers);
-            CollectedEquipment lEquipment = new CollectedEquipment(l25kVA);
-            lEquipment.HeightSpecification.DistanceInFeet = 28;
-            lEquipment.BearingDeg = 180;
-            lAnalysis.Equipment.Add(lEquipment);
+            AddTransformer(lSchema.LoadCases.Get("Heavy"), lAnalysis).BearingDeg = 180;
 
             Schema lSchema2 = RoundTrip(lSchema, new Schema());
             Analysis lAnalysis2 = RoundTrip(lAnalysis, new Analysis());

@@ -89,7 +89,7 @@ namespace OCalcLE_Engine
              
             Double lWeightDeratingFactor = 1.0;
 
-            lWeightDeratingFactor = pLoadCase.PoleWindLoadFactor;
+            lWeightDeratingFactor = pLoadCase.VerticalLoadFactor;
 
             // Weight moment is added once per unit, so Quantity multiplies the offset weight
             // moment but not the wind.
