@@ -20,8 +20,7 @@ namespace OCalcLE_Engine
         public BendingComponent cOffsetBendingLoadComponent = new BendingComponent();
 
         /// <summary>
-        /// Only gravity is deep-cloned; the other components are shared with the original, so
-        /// Combine on the clone changes them too.
+        /// Every component is copied, so Combine on the clone leaves the original unchanged.
         /// </summary>
         public ForceSummary Clone()
         {
@@ -31,10 +30,10 @@ namespace OCalcLE_Engine
             rForceSummary.cHeightOfForceApplicationAboveGLinInches = cHeightOfForceApplicationAboveGLinInches;
             rForceSummary.cHeightOfActualForceAboveGLinInches = cHeightOfActualForceAboveGLinInches;
 
-            rForceSummary.cWindLoadComponent = this.cWindLoadComponent;
+            rForceSummary.cWindLoadComponent = this.cWindLoadComponent.Clone();
             rForceSummary.cGravityLoadComponent = this.cGravityLoadComponent.Clone();
-            rForceSummary.cOffsetBendingLoadComponent = this.cOffsetBendingLoadComponent;
-            rForceSummary.cTensionLoadComponent = this.cTensionLoadComponent;
+            rForceSummary.cOffsetBendingLoadComponent = this.cOffsetBendingLoadComponent.Clone();
+            rForceSummary.cTensionLoadComponent = this.cTensionLoadComponent.Clone();
 
             return rForceSummary;
         }
