@@ -95,7 +95,10 @@ namespace Tests
         public void ReviewReportFromTheReportsMenuListsTheGuyAndAnchorAgainstTheirCapacities()
         {
             HostRun lHost = new HostRun();
-            MakePole(lHost, "review.pplx");
+            PPLWoodPole lPole = MakePole(lHost, "review.pplx");
+            lPole.SetValue("MeasuredRadiusGL", 40 / (2 * System.Math.PI));
+            lPole.SetValue("EffectiveRadiusGL", 36 / (2 * System.Math.PI));
+            lPole.SetValue("ApplyEffectiveRadiusGL", true);
             string lPdf = ReportPath("review.pplx", "ADE Review Report");
             File.Delete(lPdf);
 
@@ -104,6 +107,8 @@ namespace Tests
             Assert.Contains("Report written to " + lPdf, PPLMessageBox.Shown);
             string lText = PdfText(lPdf);
             Assert.Contains("SAP Asset ID P-4711", lText);
+            Assert.Contains("G/L Reduction 4 ", lText);
+            Assert.Contains("G/L Circumference 36 ", lText);
             Assert.Contains("45.5 Maximum", lText);
             Assert.Contains("50% 50% ▶ Anchor North L:20' A:0° 4500/9000 4500/9000", lText);
             Assert.Contains("40.2% 40.2% ● Down Guy (3/8 H:34.0' 4500/11200 4500/11200", lText);

@@ -1327,7 +1327,7 @@ namespace OCalcProReporting {
             AddRow(Cell("LAN ID", lThirdWayNumbers, JustifyRight),
                 Cell(RP.Pole_Aux_Data_2, lThirdWayNumbers, Yellow, JustifyCenter),
                 Cell("G/L Reduction", lThirdWayNumbers, JustifyRight),
-                Cell((RP.Pole_Circum_GL_Applied).ToString("0.###"), lThirdWayNumbers, Yellow, JustifyCenter),
+                Cell((RP.Pole_Circum_GL_Reduction).ToString("0.###"), lThirdWayNumbers, Yellow, JustifyCenter),
                 Cell("Construction Grade", lThirdWayNumbers, JustifyRight),
                 Cell(RP.Pole_Construction_Grade, lThirdWayNumbers, Yellow, JustifyCenter));
 

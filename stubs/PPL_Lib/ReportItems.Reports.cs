@@ -32,7 +32,7 @@ namespace PPL_Lib
             public string Pole_Aux_Data_1, Pole_Aux_Data_2, Pole_Aux_Data_3, Pole_Aux_Data_4, Pole_Aux_Data_5, Pole_Aux_Data_6, Pole_Aux_Data_7, Pole_Aux_Data_8;
             public string Pole_Aux_Data_1_Label, Pole_Aux_Data_2_Label, Pole_Aux_Data_3_Label, Pole_Aux_Data_4_Label;
             public string Pole_Aux_Data_5_Label, Pole_Aux_Data_6_Label, Pole_Aux_Data_7_Label, Pole_Aux_Data_8_Label;
-            public double Pole_Mfg_Length, Pole_Circum_GL_Applied, Pole_Latitude, Pole_Longitude, Pole_Elevation;
+            public double Pole_Mfg_Length, Pole_Circum_GL_Applied, Pole_Circum_GL_Reduction, Pole_Latitude, Pole_Longitude, Pole_Elevation;
             public double Pole_Bending_Factor_Of_Safety, Pole_Vertical_Factor_Of_Safety, Pole_Strength_Factor;
             public double Pole_Allowable_Moment_GL, Pole_Overturn_Moment, Pole_SettingDepth;
             public double Sum_MCU, Sum_MCU_Height, Sum_MCU_Wind_Angle, Sum_MCU_Load_Angle;
@@ -81,6 +81,7 @@ namespace PPL_Lib
             RP.Pole_Mfg_Length = lPole.GetValueDouble("LengthInInches") / 12.0;
             double lRadiusGL = lPole.GetValueBoolean("ApplyEffectiveRadiusGL") ? lPole.GetValueDouble("EffectiveRadiusGL") : lPole.GetValueDouble("MeasuredRadiusGL");
             RP.Pole_Circum_GL_Applied = 2.0 * Math.PI * lRadiusGL;
+            RP.Pole_Circum_GL_Reduction = 2.0 * Math.PI * lPole.GetValueDouble("MeasuredRadiusGL") - RP.Pole_Circum_GL_Applied;
             PPLGroundLine lGroundLine = cPPLMain.cCurrentGroundlineElement;
             if (lGroundLine != null)
             {
