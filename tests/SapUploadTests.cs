@@ -64,7 +64,7 @@ namespace Tests
         }
 
         [Fact]
-        public void NineteenDigitsInAuxData1AreRefusedAndNothingIsWritten()
+        public void NineteenDigitsInAuxData1OrAFailedReportDeliverNothing()
         {
             HostRun lHost = new HostRun();
             string lPolePath = SavedPole(lHost, "1234567890123456789");
@@ -84,6 +84,22 @@ namespace Tests
             Assert.Empty(Directory.GetFiles(lFolder));
             Assert.Equal(lBefore, File.ReadAllText(lPolePath));
             Assert.Equal("", lHost.Main.GetPole().GetValueString("Aux Data 8"));
+
+            // A report list that cannot be built stops the delivery: no ZIP, and no success shown.
+            lHost.Main.GetPole().SetValue("Aux Data 1", "123");
+            lHost.Main.cReports.cFolder = HostRun.TempFile("no-reports-here");
+            try
+            {
+                PPLFolderSelectDialog.Answer = lFolder;
+                lHost.MenuItem("Upload to SAP DMS").PerformClick();
+            }
+            finally
+            {
+                PPLFolderSelectDialog.Answer = null;
+            }
+            Assert.Contains(PPLMessageBox.Shown, s => s.StartsWith("Upload to SAP DMS did not complete: "));
+            Assert.DoesNotContain(PPLMessageBox.Shown, s => s.StartsWith("Delivered to "));
+            Assert.Empty(Directory.GetFiles(lFolder));
         }
     }
 }

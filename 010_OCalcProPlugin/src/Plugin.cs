@@ -395,6 +395,7 @@ namespace OCalcProPlugin
                         Log(ex.Message);
                         Log(ex.Source);
                         Log(ex.StackTrace);
+                        throw;
                     }
 
                     //OK now write the zip file
