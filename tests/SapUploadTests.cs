@@ -63,6 +63,20 @@ namespace Tests
             Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), lName + ".pplx")));
         }
 
+        /// <summary>Clicks "Upload to SAP DMS" with pFolder chosen should the delivery folder be asked for.</summary>
+        private static void Deliver(HostRun pHost, string pFolder)
+        {
+            try
+            {
+                PPLFolderSelectDialog.Answer = pFolder;
+                pHost.MenuItem("Upload to SAP DMS").PerformClick();
+            }
+            finally
+            {
+                PPLFolderSelectDialog.Answer = null;
+            }
+        }
+
         [Fact]
         public void NineteenDigitsInAuxData1OrAFailedReportDeliverNothing()
         {
@@ -70,15 +84,7 @@ namespace Tests
             string lPolePath = SavedPole(lHost, "1234567890123456789");
             string lBefore = File.ReadAllText(lPolePath);
             string lFolder = HostRun.NewFolder("sap-refused");
-            try
-            {
-                PPLFolderSelectDialog.Answer = lFolder;
-                lHost.MenuItem("Upload to SAP DMS").PerformClick();
-            }
-            finally
-            {
-                PPLFolderSelectDialog.Answer = null;
-            }
+            Deliver(lHost, lFolder);
 
             Assert.Contains("Value of Aux Data 1 must be numeric and 1 to 18 digits.\n", PPLMessageBox.Shown.Select(s => s.Replace("\r", "")));
             Assert.Empty(Directory.GetFiles(lFolder));
@@ -88,15 +94,7 @@ namespace Tests
             // A report list that cannot be built stops the delivery: no ZIP, and no success shown.
             lHost.Main.GetPole().SetValue("Aux Data 1", "123");
             lHost.Main.cReports.cFolder = HostRun.TempFile("no-reports-here");
-            try
-            {
-                PPLFolderSelectDialog.Answer = lFolder;
-                lHost.MenuItem("Upload to SAP DMS").PerformClick();
-            }
-            finally
-            {
-                PPLFolderSelectDialog.Answer = null;
-            }
+            Deliver(lHost, lFolder);
             Assert.Contains(PPLMessageBox.Shown, s => s.StartsWith("Upload to SAP DMS did not complete: "));
             Assert.DoesNotContain(PPLMessageBox.Shown, s => s.StartsWith("Delivered to "));
             Assert.Empty(Directory.GetFiles(lFolder));

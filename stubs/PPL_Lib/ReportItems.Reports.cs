@@ -79,9 +79,10 @@ namespace PPL_Lib
             RP.Pole_Aux_Data_5_Label = lLabels[5]; RP.Pole_Aux_Data_6_Label = lLabels[6]; RP.Pole_Aux_Data_7_Label = lLabels[7]; RP.Pole_Aux_Data_8_Label = lLabels[8];
 
             RP.Pole_Mfg_Length = lPole.GetValueDouble("LengthInInches") / 12.0;
-            double lRadiusGL = lPole.GetValueBoolean("ApplyEffectiveRadiusGL") ? lPole.GetValueDouble("EffectiveRadiusGL") : lPole.GetValueDouble("MeasuredRadiusGL");
+            double lMeasuredRadiusGL = lPole.GetValueDouble("MeasuredRadiusGL");
+            double lRadiusGL = lPole.GetValueBoolean("ApplyEffectiveRadiusGL") ? lPole.GetValueDouble("EffectiveRadiusGL") : lMeasuredRadiusGL;
             RP.Pole_Circum_GL_Applied = 2.0 * Math.PI * lRadiusGL;
-            RP.Pole_Circum_GL_Reduction = 2.0 * Math.PI * lPole.GetValueDouble("MeasuredRadiusGL") - RP.Pole_Circum_GL_Applied;
+            RP.Pole_Circum_GL_Reduction = 2.0 * Math.PI * (lMeasuredRadiusGL - lRadiusGL);
             PPLGroundLine lGroundLine = cPPLMain.cCurrentGroundlineElement;
             if (lGroundLine != null)
             {
